@@ -1,0 +1,75 @@
+using UnityEngine;
+
+public class BrewingItemDetailsChangeQuantity : MonoBehaviour {
+	public Rect thisButtonRect;
+	//made in aawake
+	private GUITexture thisGUITexture;
+	
+	public float xSize;
+	public float ySize;
+	
+	public float xHoverSize;
+	public float yHoverSize;	
+	
+	public Texture2D texture;
+	public Texture2D hoverTexture;
+	
+	private float hoverTimeLast = 0.0f;
+	private float hoverTimeLength = 0.75f;
+	
+	private bool currentlyDragging = false;
+	private float dragItemSpeed = 0.75f;
+
+	private void Awake () {
+		thisGUITexture = GetComponent<GUITexture>();
+		thisButtonRect = thisGUITexture.GetScreenRect();
+	}
+
+	private void Start () {
+		thisGUITexture.texture = texture;
+	}
+
+	private void Update () {
+		HandleInput();
+		HandleHovering();
+	} //end update
+	
+	private void HandleInput(){
+		if (Input.GetMouseButtonDown(0)){
+			//check hit test here	
+			if (GetComponent<GUITexture>().HitTest(Input.mousePosition)){
+				// The same overlap-window gate as the brew button; blocked clicks show no hover
+				// either.
+				if (GameObject.Find("_Manager").GetComponent<MainMenuManager>().OverlapWindowString != string.Empty && transform.tag != "ConfirmDropButton"){
+					return;
+				}
+				
+				StartHover();
+				// The object's name is the command, so only objects named AddQuantity or
+				// RemoveQuantity do anything.
+				GameObject.FindWithTag("BrewingItemDetailsPanel").GetComponent<BrewingItemDetailsPrefab>().ChangeQuantityToBrew(transform.name);
+
+			}
+		}
+	}
+
+	private void StartHover(){
+		if (thisGUITexture != null){
+			thisGUITexture.texture = hoverTexture;
+		}
+		// The hover texture holds for 0.75 seconds after each click.
+		hoverTimeLast = Time.time + hoverTimeLength;
+	}
+	
+	private void StopHover () {
+		if (thisGUITexture != null){
+			thisGUITexture.texture = texture;
+		}
+	}
+	
+	private void HandleHovering () {
+		if (hoverTimeLast < Time.time){
+			StopHover();
+		}
+	} //end handle hovering
+} //end class

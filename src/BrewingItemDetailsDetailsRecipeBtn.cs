@@ -1,0 +1,75 @@
+using UnityEngine;
+
+public class BrewingItemDetailsDetailsRecipeBtn : MonoBehaviour {
+	public Rect thisButtonRect;
+	//made in aawake
+	private GUITexture thisGUITexture;
+	
+	public float xSize;
+	public float ySize;
+	
+	public float xHoverSize;
+	public float yHoverSize;	
+	
+	public Texture2D texture;
+	public Texture2D hoverTexture;
+	
+	private float hoverTimeLast = 0.0f;
+	private float hoverTimeLength = 0.75f;
+	
+	private bool currentlyDragging = false;
+	private float dragItemSpeed = 0.75f;
+
+	private void Awake () {
+		thisGUITexture = GetComponent<GUITexture>();
+		thisButtonRect = thisGUITexture.GetScreenRect();
+	}
+
+	private void Start () {
+		thisGUITexture.texture = texture;
+	}
+
+	private void Update () {
+		HandleInput();
+		HandleHovering();
+	} //end update
+	
+	private void HandleInput(){
+		if (Input.GetMouseButtonDown(0)){
+			//check hit test here	
+			if (GetComponent<GUITexture>().HitTest(Input.mousePosition)){
+				// Clicks are dropped while another overlap window is open, unless this is the
+				// confirm drop button.
+				if (GameObject.Find("_Manager").GetComponent<MainMenuManager>().OverlapWindowString != string.Empty && transform.tag != "ConfirmDropButton"){
+					return;
+				}
+				
+				StartHover();
+				string orderingBy = string.Empty;
+				// Swaps the panel between the recipe view and the effects view, then redraws it.
+				GameObject.FindWithTag("BrewingItemDetailsPanel").GetComponent<BrewingItemDetailsPrefab>().ToggleDetailsRecipe();
+
+			}
+		}
+	}
+
+	private void StartHover(){
+		if (thisGUITexture != null){
+			thisGUITexture.texture = hoverTexture;
+		}
+		// Keeps the pressed look for 0.75 seconds.
+		hoverTimeLast = Time.time + hoverTimeLength;
+	}
+	
+	private void StopHover () {
+		if (thisGUITexture != null){
+			thisGUITexture.texture = texture;
+		}
+	}
+	
+	private void HandleHovering () {
+		if (hoverTimeLast < Time.time){
+			StopHover();
+		}
+	} //end handle hovering
+} //end class

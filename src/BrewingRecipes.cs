@@ -1,0 +1,118 @@
+using UnityEngine;
+using System.Collections.Generic; // for lists
+
+/// <summary>
+/// Builds the brew list in a fixed order; that order is the order shown on the panel.
+/// </summary>
+public class BrewingRecipes : MonoBehaviour
+{
+	// Return a list of items we can brew (based on inventory items)
+	public static List<Inventory_Item> GetBrewableItems(string _category)
+	{
+		List<Inventory_Item> returnItems = new List<Inventory_Item>();
+		
+		if (_category == "brews") {
+			Inventory_BrewBase thisBrew = new Inventory_BrewBase();
+			// A separate fresh instance is used for the count, so the ingredient list read there
+			// is separate from the one on the listed item.
+			thisBrew.ItemAmount = GetQuantityCanBrew(new Inventory_BrewBase());
+			returnItems.Add(thisBrew);
+			
+			Inventory_EnergyBrew thisBrewB = new Inventory_EnergyBrew();
+			thisBrewB.ItemAmount = GetQuantityCanBrew(new Inventory_EnergyBrew());
+			returnItems.Add(thisBrewB);
+			
+			Inventory_TemperatureResistBrew thisBrewC = new Inventory_TemperatureResistBrew();
+			thisBrewC.ItemAmount = GetQuantityCanBrew(new Inventory_TemperatureResistBrew());
+			returnItems.Add(thisBrewC);
+			
+			Inventory_MemoryBrew thisBrewD = new Inventory_MemoryBrew();
+			thisBrewD.ItemAmount = GetQuantityCanBrew(new Inventory_MemoryBrew());
+			returnItems.Add(thisBrewD);
+			
+			Inventory_SpeedBrew thisBrewE = new Inventory_SpeedBrew();
+			thisBrewE.ItemAmount = GetQuantityCanBrew(new Inventory_SpeedBrew());
+			returnItems.Add(thisBrewE);
+			
+			Inventory_StrengthBrew thisBrewF = new Inventory_StrengthBrew();
+			thisBrewF.ItemAmount = GetQuantityCanBrew(new Inventory_StrengthBrew());
+			returnItems.Add(thisBrewF);
+			
+			Inventory_DefenseBrew thisBrewG = new Inventory_DefenseBrew();
+			thisBrewG.ItemAmount = GetQuantityCanBrew(new Inventory_DefenseBrew());
+			returnItems.Add(thisBrewG);
+			
+			Inventory_RadiationBrew thisBrewH = new Inventory_RadiationBrew();
+			thisBrewH.ItemAmount = GetQuantityCanBrew(new Inventory_RadiationBrew());
+			returnItems.Add(thisBrewH);
+		}
+		
+		return returnItems;
+	}
+	
+	// Returns a quantity of how many of an item we can brew
+	public static int GetQuantityCanBrew(Inventory_Item _item)
+	{
+		// If we are in creative mode, then always return a fixed amount of items
+		if (GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentMode") == "creative") {
+			// Creative mode offers ten of every brew regardless of inventory.
+			return 10;
+		}
+		
+		List<Inventory_Item> iInventory = InventoryItemFunctions.GetInventoryItems((byte)SlotTypes.Normal); // Player inventory
+		// -1 marks "no limit yet", so the first real ingredient always sets it; a recipe with only
+		// "empty" ingredients returns -1.
+		int quantityCanBrew = -1; // To begin with
+		
+		// Look through each item needed to work out quantity that is craftable
+		for (int i=0; i<_item.ItemsNeededToCraft.Count; i++)
+		{
+			Inventory_Item possibleItemNeeded = (Inventory_Item)_item.ItemsNeededToCraft[i];
+			var possibleItemNeededName = possibleItemNeeded.ItemName;
+			if (possibleItemNeededName == "empty") { continue; } // Skip over empty ones
+			
+			// See how many of this item we have in inventory
+			int possibleQuantityCanBrew = 0;
+			possibleQuantityCanBrew = InventoryItemFunctions.GetTotalItemAmountInInventory(possibleItemNeeded); // amount possesed of item
+			// Integer division: 7 owned with 3 needed per brew gives 2 brews; a needed amount of 0
+			// would throw.
+			possibleQuantityCanBrew = possibleQuantityCanBrew / possibleItemNeeded.ItemAmount; // Amount needed of this item in craft
+			
+			// If this is the lowest amount so far, or the first amount so far, then set it as the default limit
+			if (quantityCanBrew == -1 || possibleQuantityCanBrew < quantityCanBrew)
+			{
+				quantityCanBrew = possibleQuantityCanBrew;
+			}
+		}
+		
+		return quantityCanBrew;
+	}
+	
+	// Returns a boolean value as to whether this item was successfully removed from inventory
+	public static bool DeductItemRecipeFromInventory(Inventory_Item _item)
+	{
+		// Always return true if we are in creative mode
+		if (GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentMode") == "creative") {
+			return true;
+		}
+		
+		bool returnBool = true;
+		
+		for (int i=0; i<_item.ItemsNeededToCraft.Count; i++)
+		{
+			// Creation may be at a higher capacity, so multiple ingredients needed
+			_item.ItemsNeededToCraft[i].ItemAmount = _item.ItemsNeededToCraft[i].ItemAmount * _item.ItemAmount;
+			
+			// Deducts the item from inventory
+			if (InventoryItemFunctions.RemovePlayerInventoryItem(_item.ItemsNeededToCraft[i], -1) == false)
+			{
+				// Stops at the first failure; ingredients already removed are not returned.
+				returnBool = false;
+				break;
+			}
+		}
+		
+		return returnBool;
+	}
+	
+}

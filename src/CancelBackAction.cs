@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class CancelBackAction : MonoBehaviour
+{
+    private Transform _transform;
+
+    private void ButtonAction()
+    {
+        Action();
+    }
+
+    public void Action()
+    {
+        // "Back" as the panel argument returns the manager to the previous window.
+        GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty, string.Empty, "Back", string.Empty);
+    }
+}

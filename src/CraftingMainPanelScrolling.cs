@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour. Scrolling goes through CraftingMainPanelPrefab.ScrollItems.
+/// </summary>
+public class CraftingMainPanelScrolling : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,94 @@
+using UnityEngine;
+
+/// <summary>
+/// Takes off the equipped item whose cell number was stored by the equip item details button, then
+/// closes the details window.
+/// </summary>
+public class EquipItemTakeOff : MonoBehaviour {
+	
+	public Rect thisButtonRect;
+	private GUITexture thisGUITexture;
+	public float xSize = 0.0f;
+	public float ySize = 0.0f;
+	public float xHoverSize = 0.0f;
+	public float yHoverSize = 0.0f;
+	public Texture2D texture;
+	public Texture2D hoverTexture;
+	
+	private float hoverTimeLast;
+	private float hoverTimeLength = 0.75f;
+	private float dragItemSpeed = 0.75f;
+
+	private bool currentlyDragging = false;
+	
+	
+	void Awake(){
+		// Access Local Components
+		thisGUITexture = GetComponent<GUITexture>();
+		
+		// Cached once in Awake, so it does not follow later changes to the screen size or layout.
+		thisButtonRect = thisGUITexture.GetScreenRect();
+	}
+	
+	void Start () {	
+		thisGUITexture.texture = texture;
+	}
+	
+	void Update () {
+		// Read Input
+		HandleInput();
+		
+		// Handle Hover
+		HandleHovering();
+		
+	}
+	
+	private void HandleInput(){
+		// Clicks are ignored while an overlap window is open, unless this object is tagged as the
+		// confirm drop button.
+		if( Input.GetMouseButtonDown(0) && thisGUITexture.HitTest(Input.mousePosition)){
+			if(GameObject.Find("_Manager").GetComponent<MainMenuManager>().OverlapWindowString != string.Empty && transform.tag != "ConfirmDropButton"){
+				return;
+			}
+			
+			StartHover();
+			
+			string action = string.Empty;
+
+			// This cell number is stored by EquipMainPanelItemDetailsButton when an equip cell is
+			// clicked.
+			int pickupItemID = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CurrentSelectedEquipItemDetailsCellNum");
+			
+			InventoryItemFunctions.UnwearItem(pickupItemID);
+
+			// The "Back" argument returns the window panel once the item has been taken off.
+			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty,string.Empty,"Back",string.Empty);
+		}
+	}
+	
+	
+	// This happens when you click down on a button.
+	private void StartHover(){
+		GUITexture _buttonGUITexture = thisGUITexture;		
+		if(_buttonGUITexture != null){
+			_buttonGUITexture.texture = hoverTexture;
+		}
+		
+		// This sets the "timer" for the interface to fing back to normal
+		hoverTimeLast = Time.time + hoverTimeLength;
+	}
+	
+	
+	private void StopHover(){
+		GUITexture _buttonGUITexture = thisGUITexture;		
+		if(_buttonGUITexture != null){
+			_buttonGUITexture.texture = texture;
+		}
+	}
+	
+	private void HandleHovering(){
+		if (hoverTimeLast < Time.time){
+			StopHover();
+		}
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Plain stackable material; the singular and plural names are the same.
+/// </summary>
+public class Inventory_BearFur : Inventory_Item {
+
+	/// <summary>
+	/// Zero max and current health mark the item as having no durability.
+	/// </summary>
+	public Inventory_BearFur(){
+		ItemID = 18;
+		ItemName = "Bear fur";
+		PluralName = "Bear fur";
+		ItemDescription = "Material used for crafting";
+		ItemMainUsageButton = "";
+		ItemTexture = (Texture2D)Resources.Load("Images/Materials/bearFur",typeof(Texture2D));
+		ItemIsStackable = true;
+		ItemAmount = 1;
+		ItemConsumable = false;
+		ItemDegradable = false;
+		ItemMaxHealth = 0;
+		CurrentHealth = 0;
+		ItemWearable = false;
+	}
+}

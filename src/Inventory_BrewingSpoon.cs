@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Degradable tool made from steel ingots; each new spoon starts at full durability.
+/// </summary>
+public class Inventory_BrewingSpoon : Inventory_Item {
+
+	public Inventory_BrewingSpoon () {
+		ItemID = 108;
+		ItemName = "Brewing spoon";
+		PluralName = "Brewing spoons";
+		ItemDescription = "Used on brewing cauldrons.";
+		ItemMainUsageButton = "";
+		ItemTexture = (Texture2D)Resources.Load("Images/Materials/brewingSpoon",typeof(Texture2D));
+		ExperienceGainAmount=20;
+		ItemIsStackable=true;
+		ItemAmount = 1;
+		ItemConsumable=false;
+		ItemDegradable = true;
+		// Max and current health are kept equal so a new spoon starts undamaged.
+		ItemMaxHealth = 600;
+		CurrentHealth = 600;
+		ItemWearable = false;
+		ItemCraftable = true;
+		CraftTimePer = 5;
+		CraftingTabType = "Steel";
+		// Ingredient entries are separate item instances whose ItemAmount is the quantity
+		// required.
+		Inventory_SteelIngot ironA = new Inventory_SteelIngot ();
+		ironA.ItemAmount = 2;
+		ItemsNeededToCraft.Add (ironA);
+	}
+}

@@ -1,0 +1,51 @@
+using UnityEngine;
+
+/// <summary>
+/// Compass item that wears down over time and is marked consumable.
+/// </summary>
+public class Inventory_Compass : Inventory_Item
+{
+    public Inventory_Compass()
+    {
+        ItemID = 81;
+        ItemName = "Compass";
+        PluralName = "Compasses";
+        ItemDescription = "Helps navigate around the island.";
+        ItemMainUsageButton = string.Empty;
+        ItemTexture = (Texture2D)Resources.Load("Images/Tools/compass", typeof(Texture2D));
+
+        // general attributes
+        ItemIsStackable = false;
+
+        ItemAmount = 1;
+
+        ExperienceGainAmount = 40;
+
+        ItemDegradable = true;
+        ItemMaxHealth = 750;
+        // Starts at full health of 750.
+        CurrentHealth = ItemMaxHealth;
+        // Loses one health point every three seconds, so a new compass lasts about 2250 seconds.
+        ItemDegradableSecsPerDamage = 3;
+
+        ItemWearable = false;
+        ItemConsumable = true;
+        InventoryItemTypeObject = InventoryItemType.None;
+
+        // consumable attributes
+        ConsumableEffectTime = 0.0f;
+        // Consuming has no effect type and restores no hunger.
+        InventoryItemConsumableEffectType = ConsumableEffectType.None;
+
+        ItemConsumable = true;
+        HungerHealAmount = 0;
+
+        ItemCraftable = true;
+        CraftTimePer = 5.0f;
+        CraftingTabType = "Miscellaneous";
+
+        Inventory_IronIngot item1 = new Inventory_IronIngot();
+        item1.ItemAmount = 1;
+        ItemsNeededToCraft.Add(item1);
+    }
+}

@@ -1,0 +1,63 @@
+using UnityEngine;
+
+/// <summary>
+/// Glass vial item crafted from molten glass with a glassblowing pipe.
+/// </summary>
+public class Inventory_GlassVial : Inventory_Item
+{
+    public Inventory_GlassVial()
+    {
+        ItemID = 104;
+        ItemName = "Glass vial";
+        PluralName = "Glass vials";
+        ItemDescription = "Used for storing brews.";
+        ItemMainUsageButton = string.Empty;
+        ItemTexture = (Texture2D)Resources.Load("Images/Tools/glassVial", typeof(Texture2D));
+
+        // general attributes
+        ItemIsStackable = false;
+
+        ItemAmount = 1;
+
+        ExperienceGainAmount = 10;
+
+        ItemConsumable = false;
+        HungerHealAmount = 0;
+        ItemDegradable = false;
+        ItemMaxHealth = 0;
+        CurrentHealth = 0;
+        ItemDegradableSecsPerDamage = 0;
+        DamageMultiplier = 0.0f;
+        ItemWearable = false;
+        ItemWornOn = string.Empty;
+        InventoryItemTypeObject = InventoryItemType.None;
+        // Holds empty animation settings although it cannot be equipped.
+        WeaponAnimationState = string.Empty;
+        WeaponSecondaryAnimationState = string.Empty;
+        fireTime = 1.0f;
+        secondaryFireTime = 1.0f;
+        animParam = 1.0f;
+
+        ItemCraftable = true;
+        CraftTimePer = 5.0f;
+        // Uses the "Misc" tab, the same as the waterskin.
+        CraftingTabType = "Misc";
+
+        // Both ingredients are listed with an amount of one, and the pipe is listed among the
+        // items needed.
+        Inventory_MoltenGlass item1 = new Inventory_MoltenGlass();
+        item1.ItemAmount = 1;
+        Inventory_GlassblowingPipe item2 = new Inventory_GlassblowingPipe();
+        item2.ItemAmount = 1;
+        ItemsNeededToCraft.Add(item1);
+        ItemsNeededToCraft.Add(item2);
+    }
+
+    /// <summary>
+    /// Resets the animation parameter to its fixed value of 1.
+    /// </summary>
+    public override void setAnimParam()
+    {
+        animParam = 1.0f;
+    }
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// Non-stackable, degradable tool built from two iron ingots.
+/// </summary>
+public class Inventory_GlassblowingPipe : Inventory_Item {
+
+	public Inventory_GlassblowingPipe () {
+		ItemID = 103;
+		ItemName = "Glassblowing pipe";
+		PluralName = "Glassblowing pipes";
+		ItemDescription = "Can be used for blowing glass.";
+		ItemMainUsageButton = "";
+		ItemTexture = (Texture2D)Resources.Load("Images/Materials/glassblowPipe",typeof(Texture2D));
+		// Not stackable because each pipe tracks its own durability.
+		ItemIsStackable=false;
+		ItemAmount = 1;
+		ExperienceGainAmount=30;
+		ItemConsumable=false;
+		ItemDegradable=true;		
+		ItemMaxHealth=3000;
+		CurrentHealth=3000;
+		ItemWearable=false;
+		ItemCraftable = true;
+		CraftTimePer = 2;
+		CraftingTabType = "Iron";		
+		Inventory_IronIngot ironA = new Inventory_IronIngot ();
+		ironA.ItemAmount = 2;
+		ItemsNeededToCraft.Add (ironA);
+		AmountCrafted = 1;
+		// The flag is turned off for this tool, as it is for the pestle and mortar.
+		DoesDeductWhenCrafted = false;		
+	}
+}

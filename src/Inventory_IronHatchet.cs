@@ -1,0 +1,79 @@
+using UnityEngine;
+
+/// <summary>
+/// Iron hatchet item, an equippable tool and weapon that wears down.
+/// </summary>
+public class Inventory_IronHatchet : Inventory_Item
+{
+    public Inventory_IronHatchet()
+    {
+        ItemID = 5;
+        ItemName = "Iron Hatchet";
+        PluralName = "Iron Hatchets";
+        ItemDescription = "Strong and gets the job done.";
+        ItemMainUsageButton = string.Empty;
+        ItemTexture = (Texture2D)Resources.Load("Images/Equippables/Tools/ironHatchet", typeof(Texture2D));
+
+        // general attributes
+        ItemIsStackable = false;
+
+        ItemAmount = 1;
+
+        ExperienceGainAmount = 60;
+
+        ItemConsumable = false;
+        ItemDegradable = true;
+        ItemMaxHealth = 8000;
+        // Starts at its maximum health of 8000, the same as the iron hammer.
+        CurrentHealth = ItemMaxHealth;
+
+        ItemWearable = true;
+
+        // wearable attributes
+        ItemWornOn = string.Empty;
+        InventoryItemTypeObject = InventoryItemType.Tool;
+
+        ItemCraftable = true;
+        CraftTimePer = 10.0f;
+        CraftingTabType = "Tools";
+
+        // Needs one iron hatchet head and two logs.
+        Inventory_IronHatchetHead item1 = new Inventory_IronHatchetHead();
+        item1.ItemAmount = 1;
+        Inventory_WoodLogs item2 = new Inventory_WoodLogs();
+        item2.ItemAmount = 2;
+        ItemsNeededToCraft.Add(item1);
+        ItemsNeededToCraft.Add(item2);
+
+        // weapon attributes
+        WeaponAnimationState = "AttackingSword";
+        // The secondary action plays the kick animation.
+        WeaponSecondaryAnimationState = "Kicking";
+
+        fireTime = 1.0f;
+        secondaryFireTime = 1.0f;
+        fireStaminaCost = -10;
+
+        // A damage multiplier of 3.25, the highest among the tools here.
+        DamageMultiplier = 3.25f;
+        animParam = 1.0f;
+
+        // Can be used on enemies, trees, cactus, building foundations, wooden buildings and
+        // interactive objects.
+        TagsUsableWith.Add("enemy");
+        TagsUsableWith.Add("tree");
+        TagsUsableWith.Add("cactus");
+        // These tags must match the scene's object tags exactly, including their case.
+        TagsUsableWith.Add("BuildingFoundation");
+        TagsUsableWith.Add("BuildingWood");
+        TagsUsableWith.Add("Interactive");
+    }
+
+    /// <summary>
+    /// Resets the animation parameter to its fixed value of 1.
+    /// </summary>
+    public override void setAnimParam()
+    {
+        animParam = 1.0f;
+    }
+}

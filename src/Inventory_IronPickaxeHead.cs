@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Crafted from three iron ingots on the Iron tab.
+/// </summary>
+public class Inventory_IronPickaxeHead : Inventory_Item {
+
+	public Inventory_IronPickaxeHead () {
+		ItemID = 28;
+		ItemName = "Iron pickaxe head";
+		PluralName = "Iron pickaxe heads";
+		ItemDescription = "Used for making pickaxes";
+		ItemMainUsageButton = "";
+		ItemTexture = (Texture2D)Resources.Load("Images/Materials/ironPickaxeHead",typeof(Texture2D));
+		ExperienceGainAmount=40;
+		ItemIsStackable=true;
+		ItemAmount = 1;
+		ItemConsumable=false;
+		ItemDegradable = false;
+		ItemMaxHealth = 0;
+		CurrentHealth = 0;
+		ItemWearable = false;
+		ItemCraftable = true;
+		CraftTimePer = 5;
+		CraftingTabType = "Iron";		
+		// Three ingots per head, more than the hammer head and fewer than the shovel head.
+		Inventory_IronIngot ironA = new Inventory_IronIngot ();
+		ironA.ItemAmount = 3;
+		ItemsNeededToCraft.Add (ironA);
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// Smeltable ore that gives one lead bar after being cooked at a forge.
+/// </summary>
+public class Inventory_LeadOre : Inventory_Item {
+
+	public Inventory_LeadOre () {
+		ItemID = 164;
+		ItemName = "Lead ore";
+		PluralName = "Lead ores";
+		ItemDescription = "Can be used for smelting.";
+		ItemMainUsageButton = "";
+		ItemTexture = (Texture2D)Resources.Load("Images/Materials/leadOre",typeof(Texture2D));
+		ItemIsStackable=true;
+		ItemAmount = 1;
+		ItemConsumable=false;		
+		ItemDegradable = false;
+		ItemMaxHealth = 0;
+		CurrentHealth = 0;
+		ItemWearable = false;
+		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Smeltable;	
+		TagsUsableWith.Add ("forge");
+		// Cooks in 5 time units, half the 10 used for iron ore.
+		TimeToCook = 5;
+		// The result is a new instance set to an amount of one.
+		ItemAfterCooked = new Inventory_LeadBar ();
+		ItemAfterCooked.ItemAmount = 1;
+	}
+}

@@ -1,0 +1,72 @@
+using UnityEngine;
+
+/// <summary>
+/// Obsidian hammer, a hammer tool whose use in combat is limited to the enemy tag.
+/// </summary>
+public class Inventory_ObsidianHammer:Inventory_Item{
+	
+	//Default constructor
+	public Inventory_ObsidianHammer(){
+		//Base
+		ItemID = 88;
+		ItemName = "Obsidian hammer";
+		PluralName = "Obsidian hammers";
+		ItemDescription = "A tool used on anvils.";
+		ItemMainUsageButton = "";
+		ItemTexture = (Texture2D)Resources.Load("Images/Equippables/Tools/obsidianHammer", typeof(Texture2D));
+		ItemIsStackable = false;
+		ItemAmount = 1;
+		// Obsidian items give 120 experience, against 80 for steel, 60 for iron and 35 for stone.
+		ExperienceGainAmount = 120;
+		
+		//Consumable
+		ItemConsumable = false;
+		fireStaminaCost = -5;
+		
+		//Degradable
+		ItemDegradable = true;
+		// Obsidian tools have 30000 durability, while the obsidian machete has 35000.
+		ItemMaxHealth = 30000;
+		CurrentHealth = ItemMaxHealth;
+		
+		DamageMultiplier = 4.5f;
+		//Wearable
+		ItemWearable = true;
+		ItemWornOn = "";
+		
+		//Equippable
+		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;
+		WeaponAnimationState = "AttackingPickaxe";
+		WeaponSecondaryAnimationState = "";
+		fireTime = 1.0f;
+		secondaryFireTime = 1.0f;
+		
+		//Animation
+		animParam = 1.0f;
+		//length of item
+		
+		//Strings
+		TagsUsableWith.Add ("enemy");
+		
+		//Craftable
+		ItemCraftable = true;
+		CraftTimePer = 10.0f;
+		
+		
+		CraftingTabType = "Tools";
+		// Built straight from ten raw obsidian and two logs, with no separate head part.
+		Inventory_Obsidian obsidian = new Inventory_Obsidian();
+		obsidian.ItemAmount = 10;
+		Inventory_WoodLogs logs = new Inventory_WoodLogs();
+		logs.ItemAmount = 2;
+		ItemsNeededToCraft.Add(obsidian);
+		ItemsNeededToCraft.Add(logs);
+		
+	}
+	public override void setAnimParam ()
+	{
+			// set length of item here
+			animParam = 1.0f;
+	}
+	
+}

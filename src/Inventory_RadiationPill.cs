@@ -1,0 +1,62 @@
+using UnityEngine;
+
+/// <summary>
+/// Template for the radiation pill, item 80. It is a timed consumable that is crafted in batches
+/// from potassium and iodine.
+/// </summary>
+public class Inventory_RadiationPill : Inventory_Item {
+
+    //ItemID 80
+
+	public Inventory_RadiationPill() {
+
+        ItemID = 80;
+        ItemName = "Radiation pill";
+        PluralName = "Radiation pills";
+        ItemDescription = "Helps resist radiation.";
+        ItemMainUsageButton = string.Empty;
+        
+        // The texture path is built from a fixed lowercase name, so the icon does not follow
+        // changes to ItemName.
+        ItemTexture = (Texture2D)Resources.Load("Images/Materials/" +"radiationPill", typeof(Texture2D));
+
+        ItemIsStackable = true;
+        ItemAmount = 1;
+        ExperienceGainAmount = 85;
+
+        ItemDegradable = false;
+        ItemMaxHealth = 0;
+        CurrentHealth = 0;
+
+        ItemWearable = false;
+        ItemConsumable = true;
+
+        InventoryItemTypeObject = InventoryItemType.ConsumableEffect;
+        // The effect lasts 180 seconds, measured in the same units the effect system uses for this
+        // field.
+        ConsumableEffectTime = 180f;
+        InventoryItemConsumableEffectType = ConsumableEffectType.Radiation;
+
+        ItemConsumable = true;
+        HungerHealAmount = 0;
+
+        ItemCraftable = true;
+        CraftTimePer = 3f;
+        CraftingTabType = "Materials";
+
+        // Each craft uses 2 potassium and 2 iodine. Each ingredient is a fresh template instance,
+        // and its ItemAmount holds the count required.
+        Inventory_Potassium RI = new Inventory_Potassium();
+        RI.ItemAmount = 2;
+        ItemsNeededToCraft.Add(RI);
+
+        Inventory_Iodine RII = new Inventory_Iodine();
+        RII.ItemAmount = 2;
+        ItemsNeededToCraft.Add(RII);
+
+        // One craft gives 3 pills. Making 9 pills takes 3 crafts, which use 6 potassium and 6
+        // iodine.
+        AmountCrafted = 3;
+    }
+
+}

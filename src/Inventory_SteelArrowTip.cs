@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Steel arrow tip item crafted from steel on the "Steel" tab.
+/// </summary>
+public class Inventory_SteelArrowTip : Inventory_Item
+{
+    public Inventory_SteelArrowTip()
+    {
+        ItemID = 75;
+        ItemName = "Steel arrow tip";
+        PluralName = "Steel arrow tips";
+        ItemDescription = "Makes arrows more lethal.";
+        ItemMainUsageButton = string.Empty;
+        ItemTexture = (Texture2D)Resources.Load("Images/Materials/steelTip", typeof(Texture2D));
+
+        // general attributes
+        ItemIsStackable = true;
+        ItemAmount = 1;
+
+        ExperienceGainAmount = 25;
+
+        ItemConsumable = false;
+        ItemDegradable = false;
+        ItemMaxHealth = 0;
+        CurrentHealth = 0;
+        ItemWearable = false;
+
+        ItemCraftable = true;
+        CraftTimePer = 2.0f;
+        // The tab name must match the tab string the crafting menu groups by.
+        CraftingTabType = "Steel";
+
+        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
+        item1.ItemAmount = 1;
+        ItemsNeededToCraft.Add(item1);
+
+        // One steel ingot yields five tips per craft.
+        AmountCrafted = 5;
+    }
+}

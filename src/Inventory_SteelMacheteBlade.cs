@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Steel machete blade item crafted from five ingots.
+/// </summary>
+public class Inventory_SteelMacheteBlade : Inventory_Item
+{
+    public Inventory_SteelMacheteBlade()
+    {
+        ItemID = 66;
+        ItemName = "Steel machete blade";
+        PluralName = "Steel machete blades";
+        ItemDescription = "Used for making machetes.";
+        ItemMainUsageButton = string.Empty;
+        ItemTexture = (Texture2D)Resources.Load("Images/Materials/steelMacheteBlade", typeof(Texture2D));
+
+        // general attributes
+        ItemIsStackable = true;
+        ItemAmount = 1;
+
+        ExperienceGainAmount = 80;
+
+        ItemConsumable = false;
+        ItemDegradable = false;
+        ItemMaxHealth = 0;
+        CurrentHealth = 0;
+        ItemWearable = false;
+
+        ItemCraftable = true;
+        // Takes five seconds despite needing five ingots, half the time of the tool heads.
+        CraftTimePer = 5.0f;
+        CraftingTabType = "Steel";
+
+        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
+        item1.ItemAmount = 5;
+        ItemsNeededToCraft.Add(item1);
+    }
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// String item crafted from one animal hide.
+/// </summary>
+public class Inventory_String : Inventory_Item
+{
+    public Inventory_String()
+    {
+        ItemID = 70;
+        ItemName = "String";
+        PluralName = "Strings";
+        ItemDescription = "Useful for crafting.";
+        ItemMainUsageButton = string.Empty;
+        ItemTexture = (Texture2D)Resources.Load("Images/Materials/string", typeof(Texture2D));
+
+        ExperienceGainAmount = 5;
+
+        // general attributes
+        ItemIsStackable = true;
+
+        ItemAmount = 1;
+
+        ItemConsumable = false;
+        ItemDegradable = false;
+        ItemMaxHealth = 0;
+        CurrentHealth = 0;
+        ItemWearable = false;
+
+        // No special item type, so it cannot be equipped or smelted.
+        InventoryItemTypeObject = InventoryItemType.None;
+
+        ItemCraftable = true;
+        CraftTimePer = 3.0f;
+        // Crafted on the "Materials" tab in three seconds.
+        CraftingTabType = "Materials";
+
+        Inventory_AnimalHide item1 = new Inventory_AnimalHide();
+        item1.ItemAmount = 1;
+        ItemsNeededToCraft.Add(item1);
+    }
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Template for sugar cane, item 135, a stackable material that cannot be crafted.
+/// </summary>
+public class Inventory_Sugar : Inventory_Item {
+	
+	public Inventory_Sugar () {
+
+
+        ItemID = 135;
+        ItemName = "Sugar cane";
+        PluralName = "Sugar canes";
+		ItemDescription = "Useful crafting resource.";
+        ItemMainUsageButton = string.Empty;
+		
+        // This is a fixed resource path, so it does not depend on ItemName.
+        ItemTexture = (Texture2D)Resources.Load("Images/Materials/sugarcane", typeof(Texture2D));
+		
+		ItemIsStackable = true;
+		ItemAmount = 1;
+
+		ItemConsumable = false;
+		HungerHealAmount = 3;
+
+		ItemDegradable = false;
+		ItemMaxHealth = 0;
+		CurrentHealth = 0;
+		
+		ItemWearable = false;
+		
+		fireTime = 0.75f;
+		
+		// No InventoryItemTypeObject is set here, so the base class default applies.
+		ItemCraftable = false;
+		
+	}		
+
+}

@@ -1,0 +1,61 @@
+using UnityEngine;
+
+//====================================================
+//					ITEM ID: 165
+//	Building Item! Tiki torch!
+//====================================================
+public class Inventory_TikiTorch : Inventory_Item {
+	/// <summary>
+	/// Template for the tiki torch, item 165, a stackable deployable torch.
+	/// </summary>
+	public Inventory_TikiTorch() {
+
+        ItemID = 165;
+        ItemName = "Tiki torch";
+        PluralName = "Tiki torches";
+		ItemDescription = "A deployable torch.";
+        ItemMainUsageButton = string.Empty;
+		
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + "tikiTorch", typeof(Texture2D));
+		
+		ItemIsStackable	= true;
+		ItemAmount = 1;
+		ExperienceGainAmount = 27;
+		
+		ItemConsumable = true;
+		ItemDegradable = false;
+		ItemMaxHealth = 0;
+		CurrentHealth = 0;
+		
+		ItemWearable = false;
+		ItemWornOn = string.Empty;
+		
+        // These two flags are set again further down, and the later values are the ones that hold.
+        IsDestroyableInsteadOfTaking = true;
+		isTakeable = false;
+        InventoryItemTypeObject = InventoryItemType.Deployable;
+		
+		ItemCraftable = true;
+		CraftTimePer = 10f;
+		CraftingTabType = "Miscellaneous";
+		
+		
+		// The recipe is 5 coal and 3 wood logs.
+		Inventory_Coal Coal = new Inventory_Coal();
+		Coal.ItemAmount = 5;
+		ItemsNeededToCraft.Add(Coal);
+		
+		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
+		WLog.ItemAmount = 3;
+		ItemsNeededToCraft.Add(WLog);
+		
+		
+        // These are the values in effect once the constructor finishes: the torch can be taken
+        // back and is not destroyed.
+        IsDestroyableInsteadOfTaking = false;
+		isTakeable = true;
+		
+		fireTime = 0.5f;
+	}
+	
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// Wooden stick item crafted from logs.
+/// </summary>
+public class Inventory_WoodenStick : Inventory_Item
+{
+    public Inventory_WoodenStick()
+    {
+        ItemID = 72;
+        ItemName = "Wooden stick";
+        PluralName = "Wooden sticks";
+        ItemDescription = "Useful for crafting.";
+        ItemMainUsageButton = string.Empty;
+        ItemTexture = (Texture2D)Resources.Load("Images/Materials/woodenStick", typeof(Texture2D));
+
+        // general attributes
+        ItemIsStackable = true;
+        ItemAmount = 1;
+
+        ExperienceGainAmount = 5;
+
+        ItemConsumable = false;
+        ItemDegradable = false;
+        ItemMaxHealth = 0;
+        CurrentHealth = 0;
+        ItemWearable = false;
+        // No special item type, so it cannot be equipped.
+        InventoryItemTypeObject = InventoryItemType.None;
+
+        ItemCraftable = true;
+        CraftTimePer = 3.0f;
+        CraftingTabType = "Materials";
+
+        Inventory_WoodLogs item1 = new Inventory_WoodLogs();
+        item1.ItemAmount = 1;
+        ItemsNeededToCraft.Add(item1);
+
+        // One log yields five sticks per craft.
+        AmountCrafted = 5;
+    }
+}

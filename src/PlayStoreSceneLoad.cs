@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class PlayStoreSceneLoad : MonoBehaviour {
+	
+	float timeToLoad;
+	
+	bool isLoading;
+	
+	// Use this for initialization
+	void Start () {
+		// Loads the title screen about two seconds after start; isLoading makes sure the load is
+		// asked for only once.
+		timeToLoad = Time.time  + 2.0f;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if(timeToLoad < Time.time && isLoading == false)
+		{				
+			isLoading = true;
+			Application.LoadLevel("Titlescreen");
+		}
+	}
+}
