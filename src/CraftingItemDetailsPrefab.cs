@@ -165,7 +165,7 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 			GameObject.Find("DamageMultText").GetComponent<GUIText>().text = selectedItem.DamageMultiplier.ToString() + "x DMG"; 
 			
 			// if the item to craft is wearable clothing, calculate it's craftable detail ranges
-			if (selectedItem.InventoryClothingItemSlot != InventoryItemClothingSlotType.None){
+			if (selectedItem.InventoryClothingItemSlot != Inventory_Item.InventoryClothingSlot.None){
 				ClothingDetailsObject.SetActive(true);
 				
 				GameObject.Find("ArmorBonus").GetComponent<GUIText>().text = "Armor bonus: " + selectedItem.ArmorBonusWorn.ToString() + "%";

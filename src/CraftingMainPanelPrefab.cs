@@ -128,7 +128,7 @@ public class CraftingMainPanelPrefab : MonoBehaviour
 				
 				// display the gender of the item (if clothing)
 				if (currentTabCraftableItems[i].InventoryItemTypeObject == Inventory_Item.InventoryItemType.Clothing){
-					if (currentTabCraftableItems[i].InventoryClothingItemType == GameFunctions.InventoryItemClothingType.Male){
+					if (currentTabCraftableItems[i].InventoryClothingItemType == Inventory_Item.InventoryClothingType.Male){
 						GameObject.Find("GenderItemImage "+_currentCell.ToString()).GetComponent<GUITexture>().texture = MaleTexture;
 					} else {
 						GameObject.Find("GenderItemImage "+_currentCell.ToString()).GetComponent<GUITexture>().texture = FemaleTexture;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Opencoding.Console;
 
 /// <summary>
 /// Panel that holds the crafting selection, equipment selection and crafting progress views; only

@@ -38,7 +38,7 @@ public class EquipItemDetailsPrefab : MonoBehaviour
         ItemTexture.GetComponent<GUITexture>().texture = selectedItem.ItemTexture;
         NameText.GetComponent<GUIText>().text = selectedItem.ItemName;
         DescriptionText.GetComponent<GUIText>().text = selectedItem.ItemDescription;
-        if(selectedItem.InventoryClothingItemSlot != InventoryClothingItemSlot.None)
+        if(selectedItem.InventoryClothingItemSlot != Inventory_Item.InventoryClothingSlot.None)
         {
             ClothingDetailsObject.SetActive(true);
             // These lookups need objects named "ArmorBonus", "TemperatureBonus", "StaminaBonus"

@@ -124,7 +124,7 @@ public class ItemDetailsPrefab : MonoBehaviour
 		// Resets the worn icon every time so a previous item's icon never shows.
 		ThisWornIcon.GetComponent<GUITexture>().texture = transparentTexture;
 
-		if(selectedItem.InventoryClothingItemSlot != Inventory_Item.ClothingItemSlot.None)
+		if(selectedItem.InventoryClothingItemSlot != Inventory_Item.InventoryClothingSlot.None)
 		{
 			ClothingDetailsObject.SetActive(true);
 

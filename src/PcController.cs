@@ -1,6 +1,4 @@
 using UnityEngine;
-using Pathfinding.Serialization.JsonFx;
-using Opencoding.Console;
 
 /// <summary>
 /// Desktop-only input bridge: keys and mouse drive the same ControlPanelActionButton objects the

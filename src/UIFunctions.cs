@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Xml.Serialization;
-using Opencoding.Console;
-using Opencoding.CommandHandlers;
 
 //This class does all kinds of things for the UI, 
 //such as adjusting progress bars, updating the inventory etc.

@@ -1,0 +1,47 @@
+using UnityEngine;
+
+/// <summary>
+/// Tough pants that last twice as long as cloth pants. Female version.
+/// </summary>
+public class Inventory_FemaleDenimPants : Inventory_Item {
+
+	public Inventory_FemaleDenimPants(){
+		ItemID = 143;
+		ItemName = "Female denim pants";
+		PluralName = "Female denim pants";
+		ItemDescription = "Tough pants that last longer than cloth.";
+		ItemMainUsageButton = string.Empty;
+		ItemTexture = (Texture2D) Resources.Load("Images/Equippables/Clothing/femaleDenimPants", typeof(Texture2D));
+		ItemIsStackable = false;
+		ItemAmount = 1;
+		ExperienceGainAmount = 50;
+		ItemConsumable = false;
+		// Worn gear loses health when the player is hit.
+		ItemDegradable = true;
+		ItemMaxHealth = 2000;
+		CurrentHealth = ItemMaxHealth;
+
+		// wearable attributes
+		ItemWearable = true;
+		InventoryItemTypeObject = InventoryItemType.Clothing;
+		InventoryClothingItemSlot = InventoryClothingSlot.Pants;
+		InventoryClothingItemType = InventoryClothingType.Female;
+		ArmorBonusWorn = 5;
+		TempBonusWorn = 15;
+		StaminaBonusWorn = 5;
+		RadiationBonusWorn = 0;
+		CanWearVestTooWithThis = true;
+		DoesHideHairWhenWorn = false;
+
+		ItemCraftable = true;
+		CraftTimePer = 25.0f;
+		CraftingTabType = "Female Clothing";
+
+		Inventory_Cloth cloth = new Inventory_Cloth();
+		cloth.ItemAmount = 5;
+		ItemsNeededToCraft.Add(cloth);
+		Inventory_String str = new Inventory_String();
+		str.ItemAmount = 3;
+		ItemsNeededToCraft.Add(str);
+	}
+}

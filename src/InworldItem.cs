@@ -1,0 +1,60 @@
+using UnityEngine;
+
+/// <summary>
+/// Marks an object the player can select and use. ItemName is the inventory item it stands for.
+/// Activate hands the interaction to the object's own handler: a boat, the anvil and brewing
+/// cauldron windows, or any component with an ActivateObject method (loot, horse, chest, fire,
+/// forge).
+/// </summary>
+public class InworldItem : MonoBehaviour {
+
+	public string ItemName;
+
+	private bool isHighlighted;
+	private Color normalColor;
+
+	public void ActivateHighlighted(){
+		if(isHighlighted){
+			return;
+		}
+		isHighlighted = true;
+		Renderer myRenderer = GetComponentInChildren<Renderer>();
+		if(myRenderer != null){
+			normalColor = myRenderer.material.color;
+			myRenderer.material.color = new Color(1f, 0.85f, 0.4f, normalColor.a);
+		}
+	}
+
+	public void DeactivateHighlighted(){
+		if(!isHighlighted){
+			return;
+		}
+		isHighlighted = false;
+		Renderer myRenderer = GetComponentInChildren<Renderer>();
+		if(myRenderer != null){
+			myRenderer.material.color = normalColor;
+		}
+	}
+
+	public void Activate(){
+		BoatControllerInteract boat = GetComponent<BoatControllerInteract>();
+		if(boat != null){
+			if(boat.CurrentlyInBoat){
+				boat.TryGetOutBoat();
+			}else{
+				boat.TryGetInBoat();
+			}
+		}else if(ItemName == "Anvil"){
+			// Smithing needs a hammer in hand, as the paddle does for the boat.
+			if(!InventoryItemFunctions.GetSelectedConstantInventoryItem().ItemName.EndsWith("hammer")){
+				ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You must be wearing a hammer to use this") + ".");
+				return;
+			}
+			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel("Inventory", "Smithing", string.Empty, string.Empty);
+		}else if(ItemName == "Brewing cauldron"){
+			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel("Inventory", "Brewing", string.Empty, string.Empty);
+		}else{
+			gameObject.SendMessage("ActivateObject", null, SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}

@@ -1,0 +1,38 @@
+// Stand-in for Unity's Rect: an axis-aligned rectangle given by its corner (x, y) and its size.
+using System.Globalization;
+
+namespace UnityEngine {
+
+	public struct Rect {
+
+		public float x;
+		public float y;
+		public float width;
+		public float height;
+
+		public Rect (float x, float y, float width, float height) {
+			this.x = x;
+			this.y = y;
+			this.width = width;
+			this.height = height;
+		}
+
+		public float xMin { get { return x; } }
+		public float yMin { get { return y; } }
+		public float xMax { get { return x + width; } }
+		public float yMax { get { return y + height; } }
+
+		/// <summary>True when point lies inside, the min edges included and the max edges not.</summary>
+		public bool Contains (Vector2 point) {
+			return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
+		}
+
+		public bool Contains (Vector3 point) {
+			return Contains(new Vector2(point.x, point.y));
+		}
+
+		public override string ToString () {
+			return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", x, y, width, height);
+		}
+	}
+}
