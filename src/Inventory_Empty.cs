@@ -18,7 +18,7 @@ public class Inventory_Empty : Inventory_Item
 		// general attributes
 		ItemIsStackable = false;
 
-		ItemAmount = 0;
+		ItemAmount = 1;
 
 		ItemConsumable = false;
 		ItemDegradable = false;

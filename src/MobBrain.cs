@@ -67,7 +67,7 @@ public class MobBrain : MonoBehaviour {
 			myTransform.LookAt(player);
 			if(Time.time > nextAttackTime){
 				nextAttackTime = Time.time + TimeBetweenAttacks;
-				// A landed attack calls DoHit, which plays the attack.
+				// DoAttack calls DoHit, which plays the attack.
 				myAttack.DoAttack(player);
 			}
 		}else if(myAttack != null && (distance < ChaseRange || (isChasing && distance < GiveUpRange))){
