@@ -19,6 +19,7 @@ public static partial class GameScenes
 		GameMemory.intVariables.Clear();
 		GameMemory.floatVariables.Clear();
 		buttonCount = 0;
+		EngineHost.RegisterScene("Splash", 0, Splash);
 		EngineHost.RegisterScene("Titlescreen", 1, Titlescreen);
 		EngineHost.RegisterScene("LoadingScreen", 2, LoadingScreen);
 		EngineHost.RegisterScene("MainWorld", 3, MainWorld);
@@ -42,7 +43,6 @@ public static partial class GameScenes
 
 	static void LoadingScreen()
 	{
-		Manager();
 		BuildLoading();
 	}
 

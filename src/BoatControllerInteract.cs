@@ -72,6 +72,8 @@ public class BoatControllerInteract : MonoBehaviour
                 this.GetComponent<BoatDrive>().anim = GameObject.FindWithTag("Player").GetComponent<Animator>();
 
                 this.CurrentlyInBoat = true;
+                GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "IsInBoat", this.GetComponent<DeploySaving>().myID);
+                GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "ActiveBoatID", this.GetComponent<DeploySaving>().myID);
             }
         }
     }
@@ -121,6 +123,8 @@ public class BoatControllerInteract : MonoBehaviour
             this.GetComponent<BoatDrive>().SetEnableUserInput(false);
 
             this.CurrentlyInBoat = false;
+            GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "IsInBoat", -1);
+            GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "ActiveBoatID", -1);
         }
     }
 }

@@ -22,6 +22,7 @@ public class BrewsController : MonoBehaviour
             // The end time is stored in game memory; 600 s is 10 minutes from now.
             float TimeToEnd = Time.time + 600;
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"TemperatureResistTimeEnd",TimeToEnd);
+			PlayerFunctions.SetTemperatureResistTime(TimeToEnd);
         }
         else if (_brewType.ItemName == "Memory brew")
         {

@@ -1,11 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// The config button: opens the window named in window, which MainMenuManager sets to "Config"
-/// while nothing is open and to "Back" while something is.
+/// Opens the panels and the window it names through MainMenuManager.ToggleWindowPanel. On the config
+/// button, window is "Config" while nothing is open and "Back" while something is; on an inventory
+/// cell, the side panels name the item details that open beside the grid.
 /// </summary>
 public class ButtonActionToggleWindowPanel : MonoBehaviour {
 	
+	public string leftPanel = string.Empty;
+	public string rightPanel = string.Empty;
 	public string window = "Config";
 	
 	void ButtonAction(){
@@ -13,6 +16,6 @@ public class ButtonActionToggleWindowPanel : MonoBehaviour {
 	}
 	
 	public void Action(){
-		GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty, string.Empty, window, string.Empty);
+		GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(leftPanel, rightPanel, window, string.Empty);
 	}
 }

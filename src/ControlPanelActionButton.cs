@@ -12,7 +12,7 @@ public class ControlPanelActionButton : MonoBehaviour {
 	public ActionButtonType ButtonType;
 
 	// Set by an interact press and cleared by the release, so holding the main button uses an object
-	// once.
+	// once. A new press counts even when the release went unseen behind a window the press opened.
 	private bool isPressed;
 
 	void Update () {
@@ -30,7 +30,7 @@ public class ControlPanelActionButton : MonoBehaviour {
 	public void Action(){
 		if(ButtonType == ActionButtonType.Main){
 			if(transform.GetChild(0).name == "ActionButtonImage_Interact"){
-				if(!isPressed){
+				if(!isPressed || Input.GetMouseButtonDown(0)){
 					Interact();
 				}
 				isPressed = true;

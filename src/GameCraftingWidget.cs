@@ -154,6 +154,8 @@ public class GameCraftingWidget : MonoBehaviour
     public void TakeCraftedItemsToInventory()
     {
         Inventory_Item resultItem = InventoryItemFunctions.ParseInventoryItemsFromString(GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentCraftingItem"))[0];
+        // The saved amount counts crafts; each craft gives AmountCrafted items.
+        resultItem.ItemAmount = resultItem.AmountCrafted * resultItem.ItemAmount;
         
         if(InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(resultItem) == true)
         {

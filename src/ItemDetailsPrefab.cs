@@ -200,10 +200,10 @@ public class ItemDetailsPrefab : MonoBehaviour
 					UsageButtons[2].GetComponentInChildren<GUIText>().text = "Wear";
 				}
 			}
-			else //if it's in the weapon catagory or food or whatever
+			// Button 2 is hidden for anything but clothing of the player's gender, so a Wear button
+			// left from an earlier item cannot be pressed.
+			if(selectedItem.InventoryItemTypeObject != Inventory_Item.InventoryItemType.Clothing || selectedItem.InventoryClothingItemType.ToString().ToLower() != PlayerFunctions.GetPlayerGender())
 			{
-				// Button 2 is hidden for non-clothing so a Wear button left from an earlier item
-				// cannot be pressed.
 				if(UsageButtons[2].activeInHierarchy)
 				{
 					UsageButtons[2].GetComponentInChildren<GUIText>().text = string.Empty;
@@ -243,12 +243,12 @@ public class ItemDetailsPrefab : MonoBehaviour
 					UsageButtons[2].GetComponentInChildren<GUIText>().text = "Wear";
 				}
 			}
-			else //if it's in the weapon catagory or food or whatever
+			if(selectedItem.InventoryItemTypeObject != Inventory_Item.InventoryItemType.Clothing || selectedItem.InventoryClothingItemType.ToString().ToLower() != PlayerFunctions.GetPlayerGender())
 			{
 				if(UsageButtons[2].activeInHierarchy)
 				{
-					UsageButtons[2].SetActive(false);
 					UsageButtons[2].GetComponentInChildren<GUIText>().text = string.Empty;
+					UsageButtons[2].SetActive(false);
 
 				}
 				

@@ -40,7 +40,7 @@ public class MobAttack : MonoBehaviour {
 				hitAmount = 0; 	// player has gotten extra defense; reduces all attack to 0 for limited time
 			}
 			else if(GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "DefenseIncreaseTimeEnd") != 0.0f){
-				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "DefenseIncreaseTimeEnd", 0);
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "DefenseIncreaseTimeEnd", 0f);
 				ChatFunctions.AddChatMessage("game", "Your defense brew has worn off.");
 			}
 

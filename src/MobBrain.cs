@@ -15,8 +15,12 @@ public class MobBrain : MonoBehaviour {
 	public bool IsDead = false;
 	public bool DoesRoam = true;
 	public bool CanGoInWater = false;
-	public int MinHitAmount = 1;
-	public int MaxHitAmount = 5;
+	/// <summary>
+	/// The change a hit makes to the player's health, so both are negative; MaxHitAmount is the
+	/// harder hit.
+	/// </summary>
+	public int MinHitAmount = -1;
+	public int MaxHitAmount = -5;
 
 	public float RoamDistance = 25f;
 	public float ChaseRange = 15f;

@@ -60,7 +60,7 @@ public class PcController : MonoBehaviour {
 			{
 				JumpAction.GetComponent<ControlPanelActionButton>().Action();
 			}
-			else if(!GameController.instance.pausedInput && Input.GetButton("Run"))
+			else if(!GameController.instance.pausedInput && Input.GetButtonDown("Run"))
 			{
 				RunAction.GetComponent<ControlPanelActionButton>().Action();
 			}

@@ -105,8 +105,9 @@ public class Player : MonoBehaviour {
 		if(lookForVehicleToEnter){
 			
 			int ID = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"IsInBoat");
-			// This runs once. Whether or not a boat with a matching ID is found, the IsInBoat
-			// value is reset to -1 so the restore is not tried again.
+			// This runs once. IsInBoat is reset to -1 first; boarding a boat with a matching ID
+			// writes that ID again.
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"IsInBoat",-1);
 			boats = GameObject.FindGameObjectsWithTag("Vehicle");
 			for(int i=0; i < boats.Length; i++){
 				if(boats[i].GetComponent<DeploySaving>().myID == ID){
@@ -117,7 +118,6 @@ public class Player : MonoBehaviour {
 					break;
 				}
 			}
-			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"IsInBoat",-1);
 			lookForVehicleToEnter = false;
 		}
         // The Player tag is looked up lazily because the object may not exist yet in Start.
@@ -363,7 +363,8 @@ public class Player : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Every 30 s the scene name and player position are written and the storage is synced.
+	/// Every 30 s the scene name, the player position and, while boating, the boat's velocity are
+	/// written and the storage is synced.
 	/// </summary>
 	public void CheckUpdatePlayerPos(){
 		if( Time.time > nextUpdatePlayerPosTime ){
@@ -373,6 +374,12 @@ public class Player : MonoBehaviour {
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosX", playerTransform.position.x );
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosY", playerTransform.position.y );
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosZ", playerTransform.position.z );
+			if(IsBoating){
+				Vector3 boatVelocity = GameObject.Find("ACTIVE_BOAT").GetComponent<Rigidbody>().velocity;
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "VehicleVelocityX", boatVelocity.x );
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "VehicleVelocityY", boatVelocity.y );
+				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "VehicleVelocityZ", boatVelocity.z );
+			}
 			GameMemory.SyncStorage();
 		}
 	}

@@ -51,7 +51,7 @@ public class PlayerLevelFunctions : MonoBehaviour {
 	
 	public static void CheckIfLeveledUp (string skill) {
 		// Levels stop advancing past 99; experience keeps accumulating regardless.
-		if (GetPlayerLevel (skill) > 99) {
+		if (GetPlayerLevel (skill) >= 99) {
 			return;
 		}
 

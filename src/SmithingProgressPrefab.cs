@@ -72,15 +72,15 @@ public class SmithingProgressPrefab : MonoBehaviour
 
     public void TakeSmithedItemsToInventory()
     {
-        //mulitply amount by crafting amount
-        if(this.currentSmithingItem.AmountCrafted > 1)
-        {
-            this.currentSmithingItem.ItemAmount = this.currentSmithingItem.AmountCrafted * this.currentSmithingItem.ItemAmount;
-        }
-
         // On a full inventory nothing is reset, so the job stays finished and can be taken later.
         if (InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(this.currentSmithingItem))
         {
+            //mulitply amount by crafting amount
+            if(this.currentSmithingItem.AmountCrafted > 1)
+            {
+                this.currentSmithingItem.ItemAmount = this.currentSmithingItem.AmountCrafted * this.currentSmithingItem.ItemAmount;
+            }
+
             if (InventoryItemFunctions.AddItemToInventory(this.currentSmithingItem) != null)
             {
                 PlayerLevelFunctions.AddPlayerExperience("Smithing", this.currentSmithingItem.ExperienceGainAmount);

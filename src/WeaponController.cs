@@ -32,6 +32,12 @@ public class WeaponController : MonoBehaviour {
 		instance = this;
 	}
 
+	/// <summary>Holds the hot-bar item chosen when the game was left.</summary>
+	void Start () {
+		UIFunctions.RefreshConstantInventory();
+		WearWeapon(InventoryItemFunctions.GetSelectedConstantInventoryItem());
+	}
+
 	void Update () {
 		if(isFiring && Time.time > fireEndTime){
 			isFiring = false;
@@ -94,7 +100,7 @@ public class WeaponController : MonoBehaviour {
 			UseUp(item);
 		}else if(type == Inventory_Item.InventoryItemType.ConsumableEffect){
 			if(item.InventoryItemConsumableEffectType == Inventory_Item.ConsumableEffectType.Radiation){
-				PlayerFunctions.SetRadiationResistTime(item.ConsumableEffectTime);
+				PlayerFunctions.SetRadiationResistTime(Time.time + item.ConsumableEffectTime);
 			}else{
 				BrewsController.DoBrewEffect(item);
 			}

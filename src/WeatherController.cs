@@ -80,7 +80,7 @@ public class WeatherController : MonoBehaviour
         }
 
         // With particles off every request becomes "none", so effects never show.
-        if (currentSettings.ParticlesSetting == "Off")
+        if (GameMemory.GetString(string.Empty, "ParticleSetting") == "Off")
             weatherType = "none";
 
         if (weatherType == "none")

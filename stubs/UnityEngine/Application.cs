@@ -30,6 +30,13 @@ namespace UnityEngine {
 			return op;
 		}
 
+		internal static bool quitRequested;
+
+		/// <summary>Ends the player; here the host sees the request.</summary>
+		public static void Quit () {
+			quitRequested = true;
+		}
+
 		/// <summary>No browser here: the address is recorded for the host.</summary>
 		public static void OpenURL (string url) {
 			openedUrls.Add(url);

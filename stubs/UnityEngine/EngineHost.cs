@@ -17,6 +17,7 @@ namespace UnityEngine {
 			Application.loadedLevel = 0;
 			Application.loadedLevelName = string.Empty;
 			Application.openedUrls.Clear();
+			Application.quitRequested = false;
 			Physics.gravity = new Vector3(0f, -9.81f, 0f);
 			Time.fixedDeltaTime = 0.02f;
 			GUI.color = Color.white;
@@ -87,6 +88,9 @@ namespace UnityEngine {
 
 		/// <summary>Every address Application.OpenURL was given, oldest first.</summary>
 		public static IReadOnlyList<string> OpenedUrls { get { return Application.openedUrls; } }
+
+		/// <summary>True once a script has called Application.Quit.</summary>
+		public static bool QuitRequested { get { return Application.quitRequested; } }
 
 		public static void SetMousePosition (Vector3 position) { Input.mousePosition = position; }
 		public static void PressMouse (int button = 0) { Input.SetMouseButton(button, true); }

@@ -10,11 +10,12 @@ public class SaveSyncTests : GameTest
 		PlayerPrefs.SetString("CurrentGameID", "41");
 		GameScenes.Start();
 		string id = CurrentGame.instance.CURRENT_GAME_ID;
+		EngineHost.Run(1f);
 		GameMemory.Set(id, "PlayerHunger", 57);
 		GameMemory.Set(id, "CurrentLoadingLevel", "MainWorld");
 		GameMemory.Set("42", "PlayerHunger", 12);
 
-		EngineHost.Run(9.5f);
+		EngineHost.Run(8.5f);
 		Assert.Equal(0, PlayerPrefs.GetInt("PlayerHunger 41"));
 
 		EngineHost.Run(1f);

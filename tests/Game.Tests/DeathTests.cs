@@ -1,0 +1,130 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+/// <summary>W-J15 being hit, W-J16 catching fire, W-J17 and U-J22 death and respawn.</summary>
+public class DeathTests : SurvivalTest
+{
+	static void Touch(string trigger, Component other)
+	{
+		GameObject.Find(trigger).SendMessage("OnTriggerEnter", other.GetComponent<Collider>());
+	}
+
+	static int Overlays()
+	{
+		int count = 0;
+		foreach (GameObject go in EngineHost.Objects)
+			if (go.name == "BloodHitOverlay(Clone)")
+				count++;
+		return count;
+	}
+
+	static void Wear(Inventory_Item item, int health)
+	{
+		item.CurrentHealth = health;
+		List<Inventory_Item> equip = new List<Inventory_Item> { new Inventory_Empty(), item, new Inventory_Empty(), new Inventory_Empty(), new Inventory_Empty(), new Inventory_Empty() };
+		PlayerPrefs.SetString("PlayerEquipInventory " + Id, InventoryItemFunctions.ParseInventoryItemsToString(equip));
+	}
+
+	[Fact]
+	public void AFireBurnsForFiveSecondsHurtingWithSoundAndBloodWearingWornGearUntilItBreaks()
+	{
+		PlayerPrefs.SetString("CurrentGender " + Id, "male");
+		Wear(new Inventory_ArmorVestM(), 30);
+		Begin();
+		GameObject flames = Body.transform.Find("Flames").gameObject;
+		Touch("Campfire", Body.transform);
+		Assert.True(flames.activeSelf);
+		Assert.Equal(1, Overlays());
+		EngineHost.Run(1.1f);
+		Assert.Equal(90, Stat("Health"));
+		Assert.Equal("ManHurt", GameObject.Find("_SoundManager").GetComponent<AudioSource>().lastOneShotClip.name);
+		Assert.Equal(2, Overlays());
+		Assert.Equal(10, InventoryItemFunctions.GetEquipItems()[1].CurrentHealth);
+		EngineHost.Run(1f);
+		Assert.Equal("empty", InventoryItemFunctions.GetEquipItems()[1].ItemName);
+		Assert.Contains("Male armor vest has degraded.", Chat());
+		EngineHost.Run(3.1f);
+		Assert.False(flames.activeSelf);
+		Assert.Equal(61, Stat("Health"));
+		EngineHost.Run(5f);
+		Assert.Equal(0, Overlays());
+	}
+
+	[Fact]
+	public void WaterPutsTheFireOutAndTheFireIgnoresOthersAndTheSameBurnForTwoSeconds()
+	{
+		Begin();
+		PlayerFire fire = Body.GetComponent<PlayerFire>();
+		Touch("Campfire", GameObject.Find("PlayerHitCollider").transform);
+		Assert.False(fire.isOnFire);
+		Touch("Campfire", Body.transform);
+		EngineHost.Run(1.1f);
+		Touch("Pond", Body.transform);
+		Assert.False(fire.isOnFire);
+		Assert.False(Body.transform.Find("Flames").gameObject.activeSelf);
+		Touch("Campfire", Body.transform);
+		Assert.False(fire.isOnFire);
+		EngineHost.Run(3f);
+		Assert.Equal(90, Stat("Health"));
+		Touch("Campfire", Body.transform);
+		Assert.True(fire.isOnFire);
+	}
+
+	[Fact]
+	public void DeathShowsItsWindowStopsThePlayerRefillsAfterThreeSecondsAndRespawnOpensTheGameAgain()
+	{
+		PlayerPrefs.SetString("SavedGame0", Id);
+		PlayerPrefs.SetInt("CurrentGameNumber", 0);
+		PlayerPrefs.SetInt("PlayerHealthAmount " + Id, 15);
+		Begin();
+		Body.transform.position = new Vector3(3f, 254.58f, 3f);
+		MainMenuManager manager = GameObject.Find("_Manager").GetComponent<MainMenuManager>();
+		Touch("Campfire", Body.transform);
+		EngineHost.Run(2.1f);
+		Assert.Equal("Death", manager.WindowString);
+		GameObject window = manager.WindowObject;
+		Assert.False(Body.GetComponent<CharController>().enabled);
+		Assert.True(GameController.instance.pausedInput);
+		Assert.Null(GameObject.Find("_PlayerManager"));
+		Assert.Equal(0f, GameMemory.GetFloat(Id, "LastPlayerPosX"));
+		Assert.Equal("MainWorld", PlayerPrefs.GetString("CurrentLoadingLevel " + Id));
+		Assert.False(window.GetComponent<DeathWindowPrefab>().RespawnText.activeSelf);
+		Press(KeyCode.Escape);
+		EngineHost.Run(1f);
+		Assert.Equal("Death", manager.WindowString);
+		Assert.Equal(window, manager.WindowObject);
+
+		EngineHost.Run(2f);
+		Assert.True(window.GetComponent<DeathWindowPrefab>().RespawnText.activeSelf);
+		Assert.Null(GameObject.Find("_UI"));
+		Assert.Equal(100, PlayerPrefs.GetInt("PlayerHealthAmount " + Id));
+		Assert.Equal(100, PlayerPrefs.GetInt("PlayerHungerAmount " + Id));
+
+		EngineHost.Click(GameObject.Find("RespawnBtn").GetComponent<GUITexture>());
+		EngineHost.Run(0.1f);
+		Assert.Equal("MainWorld", Application.loadedLevelName);
+		Assert.Contains(Body.transform.position, GameScenes.SpawnPositions);
+		Assert.Equal("Health: 100%", Text("PlayerStatTextHealth"));
+		Assert.False(GameController.instance.pausedInput);
+	}
+
+	[Fact]
+	public void AfterAMemoryBrewTheRespawnIsWhereItWasDrunk()
+	{
+		PlayerPrefs.SetString("SavedGame0", Id);
+		PlayerPrefs.SetInt("CurrentGameNumber", 0);
+		Begin(null, new Inventory_MemoryBrew());
+		Vector3 drunk = new Vector3(6f, 254.58f, 6f);
+		Body.transform.position = drunk;
+		Click(0);
+		Assert.Contains("You will now respawn here on death.", Chat());
+		Body.transform.position = new Vector3(12f, 254.58f, 12f);
+		GameMemory.Set(Id, "PlayerHealthAmount", 10);
+		Touch("Campfire", Body.transform);
+		EngineHost.Run(4.2f);
+		EngineHost.Click(GameObject.Find("RespawnBtn").GetComponent<GUITexture>());
+		EngineHost.Run(0.1f);
+		Assert.Equal(drunk, Body.transform.position);
+	}
+}

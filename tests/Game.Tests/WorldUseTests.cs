@@ -1,0 +1,161 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>W-J25 eat, drink and use; W-J26 cook and smelt; W-J27 brews.</summary>
+public class WorldUseTests : WorldTest
+{
+	static Inventory_Item Item(Inventory_Item item, int amount)
+	{
+		item.ItemAmount = amount;
+		return item;
+	}
+
+	static Inventory_Item Slot(int cell)
+	{
+		return InventoryItemFunctions.GetInventoryItems()[cell];
+	}
+
+	/// <summary>Holds the item of the hot-bar cell and uses it with the main action, once the last use is over.</summary>
+	static void Use(int cell)
+	{
+		EngineHost.Run(1f);
+		Press(KeyCode.Alpha1 + cell);
+		Click(0);
+	}
+
+	[Fact]
+	public void EatingAndDrinkingFillHungerAndThirstAndUseTheItemUpOrGiveBackTheBowl()
+	{
+		Play(Item(new Inventory_Strawberry(), 2), new Inventory_SteelBowlWater());
+		PlayerFunctions.SetPlayerHunger(50);
+		PlayerFunctions.SetPlayerThirst(50);
+		Click(0);
+		Click(0);
+		Assert.Equal(53, PlayerFunctions.GetPlayerHunger());
+		Assert.Equal(1, Slot(0).ItemAmount);
+		EngineHost.Run(1f);
+		Click(0);
+		Assert.Equal(56, PlayerFunctions.GetPlayerHunger());
+		Assert.Equal("empty", Slot(0).ItemName);
+		Assert.Equal("Punch", Label("MainActionButton"));
+
+		Use(1);
+		Assert.Equal(70, PlayerFunctions.GetPlayerThirst());
+		Assert.Equal("Steel bowl", Slot(1).ItemName);
+	}
+
+	[Fact]
+	public void TheRadiationPillCountsDownItsResistanceFromWhenItIsTaken()
+	{
+		Play(Item(new Inventory_RadiationPill(), 2));
+		EngineHost.Run(30f);
+		Click(0);
+		GameObject countdown = GameObject.Find("RadResistText");
+		Assert.InRange(GameMemory.GetFloat(Id, "CurrentRadResistTimeEnd") - Time.time, 179.9f, 180f);
+		EngineHost.Run(10.5f);
+		Assert.Equal("169 seconds", countdown.GetComponent<GUIText>().text);
+		Assert.Equal(1, Slot(0).ItemAmount);
+	}
+
+	[Fact]
+	public void AFireCooksAndAForgeSmeltsTheHeldItemOneAtATime()
+	{
+		Play(new Inventory_Firepit(), new Inventory_Forge(), Item(new Inventory_RawBeef(), 2), Item(new Inventory_IronOre(), 1));
+		GameObject fire = null, forge = null;
+		for (int cell = 0; cell < 2; cell++)
+		{
+			Press(KeyCode.Alpha1 + cell);
+			Click(0);
+			EngineHost.Run(0.6f);
+		}
+		fire = GameObject.Find("Deployed_Firepit(Clone)");
+		forge = GameObject.Find("Deployed_Forge(Clone)");
+		Press(KeyCode.Alpha3);
+		Reach(fire);
+		Click(0);
+		Assert.Equal(1, Slot(2).ItemAmount);
+		Press(KeyCode.Alpha4);
+		Reach(fire, false);
+		Reach(fire);
+		Click(0);
+		Assert.Contains("You are already using this.", Chat());
+		Reach(fire, false);
+		Reach(forge);
+		Click(0);
+		Assert.Equal("empty", Slot(3).ItemName);
+
+		EngineHost.Run(6.5f);
+		Assert.Equal("Cooked beef", Slot(0).ItemName);
+		Assert.Equal(50, GameMemory.GetInt(Id, "CookingExp"));
+		Assert.Contains("Raw beef has been cooked.", Chat());
+		EngineHost.Run(4f);
+		Assert.Equal("Iron ingot", Slot(1).ItemName);
+		Assert.Equal(40, GameMemory.GetInt(Id, "SmeltingExp"));
+
+		Press(KeyCode.Alpha2);
+		Reach(forge, false);
+		Reach(forge);
+		Click(0);
+		Assert.Contains("Nothing interesting happens.", Chat());
+	}
+
+	[Fact]
+	public void BrewsGiveTheirEffects()
+	{
+		Play(new Inventory_EnergyBrew(), new Inventory_RadiationBrew(), new Inventory_TemperatureResistBrew(), new Inventory_MemoryBrew(), new Inventory_SpeedBrew());
+		PlayerFunctions.SetPlayerStamina(20);
+		PlayerFunctions.SetPlayerRadiation(50);
+		Use(0);
+		Assert.Equal(70, PlayerFunctions.GetPlayerStamina());
+		Assert.Equal("empty", Slot(0).ItemName);
+		Use(1);
+		Assert.Equal(90, PlayerFunctions.GetPlayerRadiation());
+		Use(2);
+		Assert.InRange(GameObject.Find("_PlayerManager").GetComponent<Player>().isResistantToTemperatureTime - Time.time, 599.9f, 600f);
+
+		Vector3 here = Body.transform.position;
+		Use(3);
+		Assert.Equal(1, GameMemory.GetInt(Id, "OverrideSpawnLocation"));
+		Assert.Equal(here.x, GameMemory.GetFloat(Id, "OverridedSpawnPosX"));
+		Assert.Equal(here.z, GameMemory.GetFloat(Id, "OverridedSpawnPosZ"));
+		Assert.Contains("You will now respawn here on death.", Chat());
+
+		Use(4);
+		EngineHost.Run(1f);
+		float z = Body.transform.position.z;
+		EngineHost.SetAxis("Vertical", 1f);
+		EngineHost.Run(1f);
+		Assert.InRange(Body.transform.position.z - z, 8.8f, 9.2f);
+		EngineHost.SetAxis("Vertical", 0f);
+		EngineHost.Run(180f, 0.25f);
+		Assert.Contains("Your speed brew has worn off.", Chat());
+		z = Body.transform.position.z;
+		EngineHost.SetAxis("Vertical", 1f);
+		EngineHost.Run(1f);
+		Assert.InRange(Body.transform.position.z - z, 5.8f, 6.2f);
+	}
+
+	[Fact]
+	public void StrengthDoublesTheHitsOnAMobAndDefenseBlocksItsBitesForAMinute()
+	{
+		Play(new Inventory_StrengthBrew(), new Inventory_DefenseBrew(), new Inventory_StoneHatchet());
+		Transform body = Body.transform;
+		GameObject wolf = (GameObject)Object.Instantiate(Resources.Load("Prefabs/SpawnableMobs/Spawnable_Wolf", typeof(GameObject)), body.position + body.forward * 2f, Quaternion.identity);
+		MobHealth health = wolf.GetComponent<MobHealth>();
+		Press(KeyCode.Alpha3);
+		Reach(wolf);
+		Click(0);
+		Assert.Equal(48, health.mobHealth);
+		Assert.Equal(35, GameMemory.GetInt(Id, "HuntingExp"));
+		Use(0);
+		Use(1);
+		Use(2);
+		Assert.Equal(24, health.mobHealth);
+
+		EngineHost.Run(50f);
+		Assert.Equal(100, PlayerFunctions.GetPlayerHealth());
+		EngineHost.Run(15f);
+		Assert.True(PlayerFunctions.GetPlayerHealth() < 90);
+		Assert.Single(Chat().FindAll(line => line == "Your defense brew has worn off."));
+	}
+}
