@@ -17,8 +17,6 @@ public static partial class GameScenes
 		world.TypesOfWeatherOnThisIsland = new[] { "rain", "sandstorm" };
 		world.MainAmbienceDaySound = Clip("Sounds/Ambience/Day");
 		world.MainAmbienceNightSound = Clip("Sounds/Ambience/Night");
-		world.WindAmbience = Clip("Sounds/Ambience/Wind");
-		world.CaveAmbience = Clip("Sounds/Ambience/Cave");
 		world.SecondaryAmbienceSound = Clip("Sounds/Ambience/Radiation");
 		Make("Sky Dome").AddComponent<TOD_Sky>();
 
@@ -69,14 +67,12 @@ public static partial class GameScenes
 		fire.FireObjectM = fire.FireObjectF = Inactive("Flames", body.transform);
 	}
 
-	/// <summary>The death screen: its respawn text, blood image and the respawn button.</summary>
+	/// <summary>The death screen: its respawn text and the respawn button.</summary>
 	static partial void AddWorldWindows(MainMenuManager manager)
 	{
 		GameObject death = Prefab("DeathScreen");
 		DeathWindowPrefab window = death.AddComponent<DeathWindowPrefab>();
 		window.RespawnText = Text("RespawnText", death.transform).gameObject;
-		window.BloodImage = Make("BloodImage", death.transform);
-		window.BloodImage.AddComponent<GUITexture>();
 		GUITexture respawn = Button("RespawnBtn", death.transform);
 		respawn.gameObject.AddComponent<StartSinglePlayButton>();
 		respawn.gameObject.AddComponent<ButtonActionClick>();

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public static partial class GameScenes
 {
@@ -82,7 +83,7 @@ public static partial class GameScenes
 		Deployed("Forge", "forge").AddComponent<Forge_Smelt>();
 		Deployed("Wooden foundation", "BuildingFoundation").AddComponent<BuildingDamageObject>();
 		Deployed("Wooden wall", "BuildingWood").AddComponent<BuildingDamageObject>();
-		GameObject boat = Deployed("Boatx", "Vehicle", "Wooden boat", Prefab("Prefabs/Deployed/Deployed_Wooden boat").transform);
+		GameObject boat = Placed(Make("Boatx", Prefab("Prefabs/Deployed/Deployed_Wooden boat").transform, "Vehicle"), "Wooden boat");
 		boat.AddComponent<Rigidbody>();
 		boat.AddComponent<BoatDrive>();
 		boat.AddComponent<BoatControllerInteract>();
@@ -101,12 +102,12 @@ public static partial class GameScenes
 	/// <summary>The placed form of a deployable item, as Resources "Prefabs/Deployed/Deployed_&lt;item&gt;".</summary>
 	static GameObject Deployed(string itemName, string tag)
 	{
-		return Deployed(null, tag, itemName, null);
+		return Placed(Prefab("Prefabs/Deployed/Deployed_" + itemName, tag), itemName);
 	}
 
-	static GameObject Deployed(string name, string tag, string itemName, Transform parent)
+	/// <summary>What a placed item carries: its collider, its look (for the highlight), its name and its saved record.</summary>
+	static GameObject Placed(GameObject go, string itemName)
 	{
-		GameObject go = parent == null ? Prefab("Prefabs/Deployed/Deployed_" + itemName, tag) : Make(name, parent, tag);
 		go.AddComponent<Collider>();
 		go.AddComponent<Renderer>();
 		go.AddComponent<InworldItem>().ItemName = itemName;
@@ -116,7 +117,7 @@ public static partial class GameScenes
 
 	static string EmptyInventory(int count)
 	{
-		System.Collections.Generic.List<Inventory_Item> items = new System.Collections.Generic.List<Inventory_Item>();
+		List<Inventory_Item> items = new List<Inventory_Item>();
 		for (int i = 0; i < count; i++)
 			items.Add(new Inventory_Empty());
 		return InventoryItemFunctions.ParseInventoryItemsToString(items);

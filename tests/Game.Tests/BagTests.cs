@@ -100,6 +100,7 @@ public class BagTests : BagTest
 
 		Cell(0);
 		Assert.Equal("ItemDetails InventoryRight", Windows.RightPanelString);
+		Assert.Equal(new Inventory_WoodLogs().ItemTexture, GameObject.Find("ItemDetailsImageIcon").GetComponent<GUITexture>().texture);
 		Assert.Equal("Log", Shows("ItemDetailsNameText"));
 		Assert.Equal("Material used for crafting", Shows("ItemDetailsDescriptionText"));
 		Assert.Equal("5", Shows("ItemDetailsAmountText"));
@@ -204,26 +205,27 @@ public class BagTests : BagTest
 	[Fact]
 	public void AHotBarSlotIsChosenByClickKeyAndWheelAndHeldButNotWhileInABoat()
 	{
-		Play(new Inventory_WoodenBoat(), new Inventory_WoodenPaddle(), new Inventory_StoneHatchet(), Stack(new Inventory_WoodLogs(), 5));
+		Play(new Inventory_StoneHatchet(), new Inventory_WoodenPaddle(), Stack(new Inventory_WoodLogs(), 5), new Inventory_WoodenBoat());
 		EngineHost.Run(1f);
 		ClickOn("ConstantCell 2");
 		Assert.Equal(2, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
-		Assert.Equal("Stone Hatchet", Body.GetComponentInChildren<WeaponHolder>().CurrentWeapon.ItemName);
-		Assert.Equal("Stone Hatchet", Shows("MainSelectedItemNameText"));
-
-		Press(KeyCode.Alpha4);
-		Assert.Equal(3, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
 		Assert.Equal("Log", Body.GetComponentInChildren<WeaponHolder>().CurrentWeapon.ItemName);
+		Assert.Equal("Log", Shows("MainSelectedItemNameText"));
+
+		Press(KeyCode.Alpha1);
+		Assert.Equal(0, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
+		Assert.Equal("Stone Hatchet", Body.GetComponentInChildren<WeaponHolder>().CurrentWeapon.ItemName);
 		Wheel(-1f);
-		Assert.Equal(4, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
+		Assert.Equal(1, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
 		Press(KeyCode.Alpha8);
 		Wheel(-1f);
 		Assert.Equal(0, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
 		Wheel(1f);
 		Assert.Equal(7, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
 
-		Press(KeyCode.Alpha1);
+		Press(KeyCode.Alpha4);
 		EngineHost.SetMousePosition(Vector3.zero);
+		EngineHost.Run(2f);
 		Click(0);
 		Reach(GameObject.Find("Boatx"));
 		Press(KeyCode.Alpha2);

@@ -16,6 +16,7 @@ public abstract class GameTest : IDisposable
 		Directory.CreateDirectory(dataPath);
 		EngineHost.persistentDataPath = dataPath;
 		GameScenes.Reset();
+		UnityEngine.Random.InitState(1);
 	}
 
 	/// <summary>Quits and starts the program again: the engine and every static cache start over, PlayerPrefs come from the file.</summary>

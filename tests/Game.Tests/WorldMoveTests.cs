@@ -51,6 +51,24 @@ public class WorldMoveTests : WorldTest
 	}
 
 	[Fact]
+	public void OnATouchScreenTheStickMovesAndTheButtonsAreTapped()
+	{
+		Open();
+		EngineHost.platform = RuntimePlatform.Android;
+		EngineHost.Step();
+		Transform body = Body.transform;
+		float z = body.position.z;
+		EngineHost.SetAxis("Vertical", 1f);
+		EngineHost.Run(1f);
+		EngineHost.SetAxis("Vertical", 0f);
+		Assert.InRange(body.position.z - z, 5.8f, 6.2f);
+		EngineHost.Click(GameObject.Find("RunActionButtonImage").GetComponent<GUITexture>());
+		Assert.Equal("Run", Label("RunActionButton"));
+		EngineHost.Click(GameObject.Find("JumpActionButtonImage").GetComponent<GUITexture>());
+		Assert.True(body.position.y > 254.7f);
+	}
+
+	[Fact]
 	public void ALongFallHurtsThreeHealthAMetreAndAShortOneNothing()
 	{
 		Play();

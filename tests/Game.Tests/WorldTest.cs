@@ -11,13 +11,19 @@ public abstract class WorldTest : GameTest
 
 	protected void Play(params Inventory_Item[] hotBar)
 	{
+		Open(hotBar);
+		EngineHost.Step();
+	}
+
+	/// <summary>Loads the scene as Play does, before its first frame.</summary>
+	protected void Open(params Inventory_Item[] hotBar)
+	{
 		List<Inventory_Item> items = new List<Inventory_Item>();
 		for (int i = 0; i < 16; i++)
 			items.Add(i < hotBar.Length ? hotBar[i] : new Inventory_Empty());
 		PlayerPrefs.SetString("CurrentGameID", Id);
 		PlayerPrefs.SetString("PlayerInventory " + Id, InventoryItemFunctions.ParseInventoryItemsToString(items));
 		GameScenes.Start();
-		EngineHost.Step();
 	}
 
 	protected static GameObject Body { get { return GameObject.FindWithTag("Player"); } }

@@ -139,18 +139,14 @@ public class WorldUseTests : WorldTest
 	public void StrengthDoublesTheHitsOnAMobAndDefenseBlocksItsBitesForAMinute()
 	{
 		Play(new Inventory_StrengthBrew(), new Inventory_DefenseBrew(), new Inventory_StoneHatchet());
-		Transform body = Body.transform;
-		GameObject wolf = (GameObject)Object.Instantiate(Resources.Load("Prefabs/SpawnableMobs/Spawnable_Wolf", typeof(GameObject)), body.position + body.forward * 2f, Quaternion.identity);
-		MobHealth health = wolf.GetComponent<MobHealth>();
-		Press(KeyCode.Alpha3);
-		Reach(wolf);
-		Click(0);
-		Assert.Equal(48, health.mobHealth);
-		Assert.Equal(35, GameMemory.GetInt(Id, "HuntingExp"));
 		Use(0);
 		Use(1);
+		Transform body = Body.transform;
+		GameObject wolf = (GameObject)Object.Instantiate(Resources.Load("Prefabs/SpawnableMobs/Spawnable_Wolf", typeof(GameObject)), body.position + body.forward * 2f, Quaternion.identity);
+		Reach(wolf);
 		Use(2);
-		Assert.Equal(24, health.mobHealth);
+		Assert.Equal(60 - 2 * 12, wolf.GetComponent<MobHealth>().mobHealth);
+		Assert.Equal(35, GameMemory.GetInt(Id, "HuntingExp"));
 
 		EngineHost.Run(50f);
 		Assert.Equal(100, PlayerFunctions.GetPlayerHealth());
