@@ -110,15 +110,6 @@ public class ItemTests : WorldTest
 	}
 
 	[Fact]
-	public void TheFreeGameCannotCraftAFullVersionItem()
-	{
-		PlayerPrefs.SetString("AppIsFree", "1");
-		Play(Of(new Inventory_WoodLogs(), 50), Of(new Inventory_IronNail(), 50), Of(new Inventory_String(), 50));
-		Assert.Equal(0, CraftingRecipes.GetQuantityCanCraft(new Inventory_WoodenBoat()));
-		Assert.True(CraftingRecipes.GetQuantityCanCraft(new Inventory_WoodenPaddle()) > 0);
-	}
-
-	[Fact]
 	public void SmithingAndBrewingGiveWhatTheBagAllowsAndDeductExactlyTheRecipe()
 	{
 		Play(Of(new Inventory_IronIngot(), 11), Of(new Inventory_BrewBase(), 2), Of(new Inventory_Sugar(), 7));

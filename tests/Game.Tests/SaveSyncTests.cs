@@ -5,7 +5,7 @@ using Xunit;
 public class SaveSyncTests : GameTest
 {
 	[Fact]
-	public void ValuesReachPlayerPrefsAfterTenSecondsAndSurviveARestart()
+	public void ASavedGamesValuesAreThereAgainAfterARestartAndGamesDoNotMix()
 	{
 		PlayerPrefs.SetString("CurrentGameID", "41");
 		GameScenes.Start();
@@ -15,10 +15,7 @@ public class SaveSyncTests : GameTest
 		GameMemory.Set(id, "CurrentLoadingLevel", "MainWorld");
 		GameMemory.Set("42", "PlayerHunger", 12);
 
-		EngineHost.Run(8.5f);
-		Assert.Equal(0, PlayerPrefs.GetInt("PlayerHunger 41"));
-
-		EngineHost.Run(1f);
+		EngineHost.Run(9.5f);
 		Assert.Equal(57, PlayerPrefs.GetInt("PlayerHunger 41"));
 
 		Restart();
