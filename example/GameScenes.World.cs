@@ -13,9 +13,9 @@ public static partial class GameScenes
 	{
 		string id = PlayerPrefs.GetString("CurrentGameID");
 		if (GameMemory.GetString(id, "PlayerInventory") == string.Empty)
-			GameMemory.Set(id, "PlayerInventory", EmptyInventory(16));
+			GameMemory.Set(id, "PlayerInventory", GenderSelectPanelPrefab.EmptySlots(16));
 		if (GameMemory.GetString(id, "PlayerEquipInventory") == string.Empty)
-			GameMemory.Set(id, "PlayerEquipInventory", EmptyInventory(6));
+			GameMemory.Set(id, "PlayerEquipInventory", GenderSelectPanelPrefab.EmptySlots(6));
 
 		GameObject ui = Make("_UI");
 		ui.AddComponent<Languages>();
@@ -113,14 +113,6 @@ public static partial class GameScenes
 		go.AddComponent<InworldItem>().ItemName = itemName;
 		go.AddComponent<DeploySaving>().ItemName = itemName;
 		return go;
-	}
-
-	static string EmptyInventory(int count)
-	{
-		List<Inventory_Item> items = new List<Inventory_Item>();
-		for (int i = 0; i < count; i++)
-			items.Add(new Inventory_Empty());
-		return InventoryItemFunctions.ParseInventoryItemsToString(items);
 	}
 
 	/// <summary>A player's body, tagged Player, hidden until Player.Start shows the one of the player's gender.</summary>
