@@ -10,12 +10,6 @@ public static partial class GameScenes
 	/// </summary>
 	static partial void BuildWorld(MainMenuManager manager)
 	{
-		string id = PlayerPrefs.GetString("CurrentGameID");
-		if (GameMemory.GetString(id, "PlayerInventory") == string.Empty)
-			GameMemory.Set(id, "PlayerInventory", GenderSelectPanelPrefab.EmptySlots(16));
-		if (GameMemory.GetString(id, "PlayerEquipInventory") == string.Empty)
-			GameMemory.Set(id, "PlayerEquipInventory", GenderSelectPanelPrefab.EmptySlots(6));
-
 		GameObject ui = Make("_UI");
 		ui.AddComponent<Languages>();
 		Make("_SoundManager").AddComponent<SoundManager>();

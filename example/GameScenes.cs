@@ -25,13 +25,11 @@ public static partial class GameScenes
 		EngineHost.RegisterScene("MainWorld", 3, MainWorld);
 	}
 
-	/// <summary>Opens the game named by CurrentGameID, or a new one, in its scene.</summary>
+	/// <summary>Loads the game's first scene, Splash.</summary>
 	public static void Start()
 	{
 		Reset();
-		if (PlayerPrefs.GetString("CurrentGameID") == string.Empty)
-			PlayerPrefs.SetString("CurrentGameID", TimeFunctions.GetUnixTimestamp().ToString());
-		EngineHost.LoadLevel("MainWorld");
+		EngineHost.LoadLevel("Splash");
 	}
 
 	static void Titlescreen()

@@ -3,9 +3,8 @@ using System.Globalization;
 using UnityEngine;
 
 /// <summary>
-/// The start: does the host's part of the engine. Builds the game's scenes, opens the game named by
-/// PlayerPrefs "CurrentGameID" (a new one when there is none), runs the given seconds of frames,
-/// prints what the player sees and saves.
+/// The start: does the host's part of the engine. Builds the game's scenes, loads the first one,
+/// Splash, runs the given seconds of frames and prints what the player sees.
 /// </summary>
 public static class Program
 {
@@ -16,9 +15,8 @@ public static class Program
 			EngineHost.persistentDataPath = args[1];
 
 		GameScenes.Start();
-		Console.WriteLine("Game " + PlayerPrefs.GetString("CurrentGameID") + " in " + Application.loadedLevelName);
 		EngineHost.Run(seconds);
-		GameMemory.SyncStorage();
+		Console.WriteLine("Scene " + Application.loadedLevelName);
 		GameScenes.Print(Console.Out);
 		return 0;
 	}

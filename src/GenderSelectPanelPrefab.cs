@@ -78,7 +78,7 @@ public class GenderSelectPanelPrefab : MonoBehaviour {
 		Application.LoadLevel("LoadingScreen");
 	}
 	
-	public static string EmptySlots(int _count){
+	private string EmptySlots(int _count){
 		List<Inventory_Item> items = new List<Inventory_Item>();
 		for(int i = 0; i < _count; i++){
 			items.Add(new Inventory_Empty());

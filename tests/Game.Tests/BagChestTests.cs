@@ -36,7 +36,7 @@ public class BagChestTests : BagTest
 	[Fact]
 	public void TheChestOpensBesideTheBagStoresTakesAndMovesAndKeepsItsItemsAfterARestart()
 	{
-		OpenChest(Slots(Stack(new Inventory_Stone(), 4), new Inventory_MaleShirt1(), Stack(new Inventory_WoodLogs(), 2), new Inventory_Empty(), new Inventory_FemaleJacket()), Stack(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet());
+		OpenChest(Slots(16, Of(new Inventory_Stone(), 4), new Inventory_MaleShirt1(), Of(new Inventory_WoodLogs(), 2), new Inventory_Empty(), new Inventory_FemaleJacket()), Of(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet());
 		Assert.Equal("Inventory", Windows.LeftPanelString);
 		Assert.Equal("ItemInventory", Windows.RightPanelString);
 		Assert.Equal("4", Shows("ItemInventory_CellText0"));
@@ -75,7 +75,7 @@ public class BagChestTests : BagTest
 
 		GameMemory.SyncStorage();
 		Restart();
-		GameScenes.Start();
+		EngineHost.LoadLevel("MainWorld");
 		EngineHost.Step();
 		Assert.Equal("Log 7", ChestSlot(0));
 		Assert.Equal("Male shirt 1", ChestSlot(1));

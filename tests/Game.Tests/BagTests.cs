@@ -7,21 +7,6 @@ public abstract class BagTest : WorldTest
 {
 	protected static MainMenuManager Windows { get { return GameObject.Find("_Manager").GetComponent<MainMenuManager>(); } }
 
-	protected static Inventory_Item Stack(Inventory_Item item, int amount)
-	{
-		item.ItemAmount = amount;
-		return item;
-	}
-
-	/// <summary>16 slots, the given items first.</summary>
-	protected static string Slots(params Inventory_Item[] items)
-	{
-		List<Inventory_Item> slots = new List<Inventory_Item>(items);
-		while (slots.Count < 16)
-			slots.Add(new Inventory_Empty());
-		return InventoryItemFunctions.ParseInventoryItemsToString(slots);
-	}
-
 	protected static Inventory_Item[] Sixteen(Inventory_Item item)
 	{
 		Inventory_Item[] items = new Inventory_Item[16];
@@ -33,11 +18,11 @@ public abstract class BagTest : WorldTest
 	/// <summary>16 slots, each holding item.</summary>
 	protected static string Full(Inventory_Item item)
 	{
-		return Slots(Sixteen(item));
+		return Slots(16, Sixteen(item));
 	}
 
 	/// <summary>"name amount" of a slot of the bag.</summary>
-	protected static string Slot(int n)
+	protected static new string Slot(int n)
 	{
 		Inventory_Item item = InventoryItemFunctions.GetInventoryItems()[n];
 		return item.ItemName + " " + item.ItemAmount;
@@ -90,7 +75,7 @@ public class BagTests : BagTest
 	public void TheInventoryKeyOpensTheBagAndACellShowsItsDetailsUntilClickedAgain()
 	{
 		PlayerPrefs.SetString("CurrentGender " + Id, "male");
-		Play(Stack(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet(), new Inventory_FemaleShirt1(), new Inventory_MaleShirt1());
+		Play(Of(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet(), new Inventory_FemaleShirt1(), new Inventory_MaleShirt1());
 		PressButton("Inventory");
 		Assert.Equal("Inventory", Windows.LeftPanelString);
 		Assert.Equal("Crafting", Windows.RightPanelString);
@@ -138,7 +123,7 @@ public class BagTests : BagTest
 	[Fact]
 	public void MovingMergesAStackSwapsOtherItemsAndIsSaved()
 	{
-		Play(Stack(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet(), Stack(new Inventory_WoodLogs(), 3));
+		Play(Of(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet(), Of(new Inventory_WoodLogs(), 3));
 		PressButton("Inventory");
 		Cell(0);
 		Use("Move");
@@ -169,7 +154,7 @@ public class BagTests : BagTest
 	[Fact]
 	public void DropAsksFirstNoKeepsTheItemAndYesEmptiesItsSlot()
 	{
-		Play(Stack(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet());
+		Play(Of(new Inventory_WoodLogs(), 5), new Inventory_StoneHatchet());
 		PressButton("Inventory");
 		Cell(0);
 		Use("Drop");
@@ -205,7 +190,7 @@ public class BagTests : BagTest
 	[Fact]
 	public void AHotBarSlotIsChosenByClickKeyAndWheelAndHeldButNotWhileInABoat()
 	{
-		Play(new Inventory_StoneHatchet(), new Inventory_WoodenPaddle(), Stack(new Inventory_WoodLogs(), 5), new Inventory_WoodenBoat());
+		Play(new Inventory_StoneHatchet(), new Inventory_WoodenPaddle(), Of(new Inventory_WoodLogs(), 5), new Inventory_WoodenBoat());
 		EngineHost.Run(1f);
 		ClickOn("ConstantCell 2");
 		Assert.Equal(2, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));

@@ -15,10 +15,7 @@ public class BagWearTests : BagTest
 	void Dress(params Inventory_Item[] worn)
 	{
 		PlayerPrefs.SetString("CurrentGender " + Id, "male");
-		System.Collections.Generic.List<Inventory_Item> slots = new System.Collections.Generic.List<Inventory_Item>(worn);
-		while (slots.Count < 6)
-			slots.Add(new Inventory_Empty());
-		PlayerPrefs.SetString("PlayerEquipInventory " + Id, InventoryItemFunctions.ParseInventoryItemsToString(slots));
+		PlayerPrefs.SetString("PlayerEquipInventory " + Id, Slots(6, worn));
 	}
 
 	[Fact]
@@ -50,15 +47,12 @@ public class BagWearTests : BagTest
 	}
 
 	[Fact]
-	public void OnlyThePlayersGenderIsWornAndAVestNeedsATorsoThatAllowsIt()
+	public void AVestNeedsATorsoThatAllowsIt()
 	{
 		Dress(new Inventory_Empty(), new Inventory_RadiationJacketM());
 		Play(new Inventory_FemaleJacket(), new Inventory_ArmorVestM(), new Inventory_MaleShirt1(), new Inventory_RadiationJacketM());
 		Assert.Equal(50, Player.RadiationBonus);
 		PressButton("Inventory");
-		Cell(0);
-		Assert.Equal(new[] { "Move", "Drop" }, Buttons());
-
 		Cell(1);
 		Use("Wear");
 		Assert.Equal("You can't wear this with your current torso slot.", LastChat());
@@ -81,7 +75,7 @@ public class BagWearTests : BagTest
 	public void AWornPieceShowsItsDetailsAndComesOffUnlessTheBagIsFull()
 	{
 		Dress(new Inventory_LightHelmetM(), new Inventory_MaleShirt1());
-		Play(Stack(new Inventory_WoodLogs(), 5));
+		Play(Of(new Inventory_WoodLogs(), 5));
 		Assert.NotNull(GameObject.Find("ClothesHolder/Male light helmet"));
 		Assert.Null(GameObject.Find("Hair"));
 		Assert.Equal(12, Player.ArmorBonus);

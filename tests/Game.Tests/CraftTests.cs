@@ -5,17 +5,6 @@ using Xunit;
 /// <summary>U-J15 craft, U-J16 smith at the anvil, U-J17 brew at the brewing cauldron.</summary>
 public class CraftTests : WorldTest
 {
-	static Inventory_Item Of(Inventory_Item item, int amount)
-	{
-		item.ItemAmount = amount;
-		return item;
-	}
-
-	static int Count(Inventory_Item item)
-	{
-		return InventoryItemFunctions.GetTotalItemAmountInInventory(item);
-	}
-
 	static MainMenuManager Manager { get { return GameObject.Find("_Manager").GetComponent<MainMenuManager>(); } }
 
 	static void Tap(string button)

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -22,8 +21,7 @@ public class DeathTests : SurvivalTest
 	static void Wear(Inventory_Item item, int health)
 	{
 		item.CurrentHealth = health;
-		List<Inventory_Item> equip = new List<Inventory_Item> { new Inventory_Empty(), item, new Inventory_Empty(), new Inventory_Empty(), new Inventory_Empty(), new Inventory_Empty() };
-		PlayerPrefs.SetString("PlayerEquipInventory " + Id, InventoryItemFunctions.ParseInventoryItemsToString(equip));
+		PlayerPrefs.SetString("PlayerEquipInventory " + Id, Slots(6, new Inventory_Empty(), item));
 	}
 
 	[Fact]
@@ -74,8 +72,6 @@ public class DeathTests : SurvivalTest
 	[Fact]
 	public void DeathShowsItsWindowStopsThePlayerRefillsAfterThreeSecondsAndRespawnOpensTheGameAgain()
 	{
-		PlayerPrefs.SetString("SavedGame0", Id);
-		PlayerPrefs.SetInt("CurrentGameNumber", 0);
 		PlayerPrefs.SetInt("PlayerHealthAmount " + Id, 15);
 		Begin();
 		Body.transform.position = new Vector3(3f, 254.58f, 3f);
@@ -112,8 +108,6 @@ public class DeathTests : SurvivalTest
 	[Fact]
 	public void AfterAMemoryBrewTheRespawnIsWhereItWasDrunk()
 	{
-		PlayerPrefs.SetString("SavedGame0", Id);
-		PlayerPrefs.SetInt("CurrentGameNumber", 0);
 		Begin(null, new Inventory_MemoryBrew());
 		Vector3 drunk = new Vector3(6f, 254.58f, 6f);
 		Body.transform.position = drunk;

@@ -5,17 +5,6 @@ using Xunit;
 /// <summary>The save format of the bag, the bag's placement rule, and the recipes of crafting, smithing and brewing.</summary>
 public class ItemTests : WorldTest
 {
-	static Inventory_Item Of(Inventory_Item item, int amount)
-	{
-		item.ItemAmount = amount;
-		return item;
-	}
-
-	static int Count(Inventory_Item item)
-	{
-		return InventoryItemFunctions.GetTotalItemAmountInInventory(item);
-	}
-
 	static int Quantity(List<Inventory_Item> items, string name)
 	{
 		return items.Find(item => item.ItemName == name).ItemAmount;

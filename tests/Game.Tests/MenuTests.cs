@@ -40,10 +40,9 @@ public class MenuTests : GameTest
 
 	static void Saved(int slot, string id, string name, string gender)
 	{
-		PlayerPrefs.SetString("SavedGame" + slot, id);
+		NewGame(slot, id, gender);
 		PlayerPrefs.SetString("GameName" + slot, name);
 		PlayerPrefs.SetInt("SavedGameDate" + slot, 1500000000 + slot);
-		PlayerPrefs.SetString("CurrentGender " + id, gender);
 	}
 
 	/// <summary>The main menu and the top bar slide for up to a second when a window opens or closes.</summary>
@@ -255,8 +254,8 @@ public class MenuTests : GameTest
 		Click("BackButton");
 		Assert.Equal("", manager.WindowString);
 
-		PlayerPrefs.SetString("CurrentGameID", "100");
-		GameScenes.Start();
+		NewGame(0, "100", "female");
+		EngineHost.LoadLevel("MainWorld");
 		EngineHost.Step();
 		manager = Manager;
 		Escape();
@@ -301,8 +300,8 @@ public class MenuTests : GameTest
 		Assert.True(EngineHost.QuitRequested);
 
 		Restart();
-		PlayerPrefs.SetString("CurrentGameID", "100");
-		GameScenes.Start();
+		NewGame(0, "100", "female");
+		EngineHost.LoadLevel("MainWorld");
 		EngineHost.Step();
 		GameMemory.Set("100", "PlayerHungerAmount", 33);
 		Escape();

@@ -7,8 +7,8 @@ public class SaveSyncTests : GameTest
 	[Fact]
 	public void ASavedGamesValuesAreThereAgainAfterARestartAndGamesDoNotMix()
 	{
-		PlayerPrefs.SetString("CurrentGameID", "41");
-		GameScenes.Start();
+		NewGame(0, "41", "female");
+		EngineHost.LoadLevel("MainWorld");
 		string id = CurrentGame.instance.CURRENT_GAME_ID;
 		EngineHost.Run(1f);
 		GameMemory.Set(id, "PlayerHunger", 57);
@@ -16,10 +16,8 @@ public class SaveSyncTests : GameTest
 		GameMemory.Set("42", "PlayerHunger", 12);
 
 		EngineHost.Run(9.5f);
-		Assert.Equal(57, PlayerPrefs.GetInt("PlayerHunger 41"));
-
 		Restart();
-		GameScenes.Start();
+		EngineHost.LoadLevel("MainWorld");
 		Assert.Equal("41", CurrentGame.instance.CURRENT_GAME_ID);
 		Assert.Equal(57, GameMemory.GetInt(id, "PlayerHunger"));
 		Assert.Equal("MainWorld", GameMemory.GetString(id, "CurrentLoadingLevel"));

@@ -54,15 +54,7 @@ public class SettingsLinkTests : SettingsTest
 	[Fact]
 	public void TheFreeEditionCannotCraftFullVersionItemsAndIsOfferedThePurchase()
 	{
-		System.Collections.Generic.List<Inventory_Item> bag = new System.Collections.Generic.List<Inventory_Item>();
-		bag.Add(new Inventory_WoodLogs());
-		bag.Add(new Inventory_IronNail());
-		bag[0].ItemAmount = 40;
-		bag[1].ItemAmount = 56;
-		while (bag.Count < 16)
-			bag.Add(new Inventory_Empty());
-		PlayerPrefs.SetString("PlayerInventory " + Id, InventoryItemFunctions.ParseInventoryItemsToString(bag));
-		Play();
+		Play(Of(new Inventory_WoodLogs(), 40), Of(new Inventory_IronNail(), 56));
 		Assert.True(Manager.IS_FREE_GAME);
 		EngineHost.SetButton("Inventory", true);
 		EngineHost.Step();

@@ -7,11 +7,11 @@ public abstract class SettingsTest : GameTest
 
 	protected static MainMenuManager Manager { get { return GameObject.Find("_Manager").GetComponent<MainMenuManager>(); } }
 
-	/// <summary>Game 5 in MainWorld, one frame in.</summary>
-	protected static void Play()
+	/// <summary>A new game 5 with the given items in its bag, in MainWorld, one frame in.</summary>
+	protected static void Play(params Inventory_Item[] bag)
 	{
-		PlayerPrefs.SetString("CurrentGameID", Id);
-		GameScenes.Start();
+		NewGame(0, Id, "female", bag);
+		EngineHost.LoadLevel("MainWorld");
 		EngineHost.Step();
 	}
 

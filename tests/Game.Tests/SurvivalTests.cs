@@ -13,12 +13,7 @@ public abstract class SurvivalTest : WorldTest
 			Play(hotBar);
 			return;
 		}
-		System.Collections.Generic.List<Inventory_Item> bag = new System.Collections.Generic.List<Inventory_Item>(hotBar);
-		while (bag.Count < 16)
-			bag.Add(new Inventory_Empty());
-		PlayerPrefs.SetString("CurrentGameID", Id);
-		PlayerPrefs.SetString("PlayerInventory " + Id, InventoryItemFunctions.ParseInventoryItemsToString(bag));
-		GameScenes.Start();
+		Open(hotBar);
 		setup(GameObject.Find("_WorldManager").GetComponent<WorldManager>());
 		EngineHost.Step();
 	}

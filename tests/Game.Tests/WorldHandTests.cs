@@ -4,17 +4,6 @@ using Xunit;
 /// <summary>W-J9 hold, W-J10 select and interact, W-J11 take or destroy, W-J12 hit with a tool, W-J19 deploy, W-J21 knock down.</summary>
 public class WorldHandTests : WorldTest
 {
-	static Inventory_Item Item(Inventory_Item item, int amount)
-	{
-		item.ItemAmount = amount;
-		return item;
-	}
-
-	static Inventory_Item Slot(int cell)
-	{
-		return InventoryItemFunctions.GetInventoryItems()[cell];
-	}
-
 	/// <summary>Holds the item of the hot-bar cell (key cell + 1) and places it with the main action.</summary>
 	static GameObject Deploy(int cell)
 	{
@@ -52,7 +41,7 @@ public class WorldHandTests : WorldTest
 	[Fact]
 	public void AnObjectInReachIsHighlightedAndTheButtonsInteractWithIt()
 	{
-		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), Item(new Inventory_RawBeef(), 2));
+		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), Of(new Inventory_RawBeef(), 2));
 		GameObject chest = Deploy(0);
 		GameObject fire = Deploy(1);
 		Press(KeyCode.Alpha3);
@@ -82,7 +71,7 @@ public class WorldHandTests : WorldTest
 	[Fact]
 	public void TheSecondaryActionTakesOrDestroysAPlacedObjectUnlessItIsInUseOrTheBagIsFull()
 	{
-		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), new Inventory_Forge(), new Inventory_WoodenBoat(), Item(new Inventory_RawBeef(), 2), Item(new Inventory_IronOre(), 1));
+		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), new Inventory_Forge(), new Inventory_WoodenBoat(), Of(new Inventory_RawBeef(), 2), Of(new Inventory_IronOre(), 1));
 		GameObject chest = Deploy(0), fire = Deploy(1), forge = Deploy(2), boat = Deploy(3);
 		Press(KeyCode.Alpha5);
 
@@ -199,7 +188,7 @@ public class WorldHandTests : WorldTest
 		GameMemory.SyncStorage();
 
 		Restart();
-		GameScenes.Start();
+		EngineHost.LoadLevel("MainWorld");
 		EngineHost.Step();
 		Assert.Equal(front, GameObject.Find("Deployed_Wooden chest(Clone)").transform.position);
 		Assert.Equal(1, GameObject.Find("Deployed_Wooden chest(Clone)").GetComponent<Item_Crate>().CrateID);

@@ -2,12 +2,17 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Base of the world tests: game "8" played in MainWorld with the given items in the first cells of
-/// the bag (the hot bar), the first one held.
+/// Base of the world tests: game "8", made as the new-game window makes it, played in MainWorld with
+/// the given items in the first cells of the bag (the hot bar), the first one held.
 /// </summary>
 public abstract class WorldTest : GameTest
 {
 	protected const string Id = "8";
+
+	protected WorldTest()
+	{
+		NewGame(0, Id, "female");
+	}
 
 	protected void Play(params Inventory_Item[] hotBar)
 	{
@@ -18,12 +23,18 @@ public abstract class WorldTest : GameTest
 	/// <summary>Loads the scene as Play does, before its first frame.</summary>
 	protected void Open(params Inventory_Item[] hotBar)
 	{
-		List<Inventory_Item> items = new List<Inventory_Item>();
-		for (int i = 0; i < 16; i++)
-			items.Add(i < hotBar.Length ? hotBar[i] : new Inventory_Empty());
-		PlayerPrefs.SetString("CurrentGameID", Id);
-		PlayerPrefs.SetString("PlayerInventory " + Id, InventoryItemFunctions.ParseInventoryItemsToString(items));
-		GameScenes.Start();
+		PlayerPrefs.SetString("PlayerInventory " + Id, Slots(16, hotBar));
+		EngineHost.LoadLevel("MainWorld");
+	}
+
+	protected static int Count(Inventory_Item item)
+	{
+		return InventoryItemFunctions.GetTotalItemAmountInInventory(item);
+	}
+
+	protected static Inventory_Item Slot(int cell)
+	{
+		return InventoryItemFunctions.GetInventoryItems()[cell];
 	}
 
 	protected static GameObject Body { get { return GameObject.FindWithTag("Player"); } }

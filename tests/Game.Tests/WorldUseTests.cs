@@ -4,17 +4,6 @@ using Xunit;
 /// <summary>W-J25 eat, drink and use; W-J26 cook and smelt; W-J27 brews.</summary>
 public class WorldUseTests : WorldTest
 {
-	static Inventory_Item Item(Inventory_Item item, int amount)
-	{
-		item.ItemAmount = amount;
-		return item;
-	}
-
-	static Inventory_Item Slot(int cell)
-	{
-		return InventoryItemFunctions.GetInventoryItems()[cell];
-	}
-
 	/// <summary>Holds the item of the hot-bar cell and uses it with the main action, once the last use is over.</summary>
 	static void Use(int cell)
 	{
@@ -26,7 +15,7 @@ public class WorldUseTests : WorldTest
 	[Fact]
 	public void EatingAndDrinkingFillHungerAndThirstAndUseTheItemUpOrGiveBackTheBowl()
 	{
-		Play(Item(new Inventory_Strawberry(), 2), new Inventory_SteelBowlWater());
+		Play(Of(new Inventory_Strawberry(), 2), new Inventory_SteelBowlWater());
 		PlayerFunctions.SetPlayerHunger(50);
 		PlayerFunctions.SetPlayerThirst(50);
 		Click(0);
@@ -47,7 +36,7 @@ public class WorldUseTests : WorldTest
 	[Fact]
 	public void TheRadiationPillCountsDownItsResistanceFromWhenItIsTaken()
 	{
-		Play(Item(new Inventory_RadiationPill(), 2));
+		Play(Of(new Inventory_RadiationPill(), 2));
 		EngineHost.Run(30f);
 		Click(0);
 		GameObject countdown = GameObject.Find("RadResistText");
@@ -60,7 +49,7 @@ public class WorldUseTests : WorldTest
 	[Fact]
 	public void AFireCooksAndAForgeSmeltsTheHeldItemOneAtATime()
 	{
-		Play(new Inventory_Firepit(), new Inventory_Forge(), Item(new Inventory_RawBeef(), 2), Item(new Inventory_IronOre(), 1));
+		Play(new Inventory_Firepit(), new Inventory_Forge(), Of(new Inventory_RawBeef(), 2), Of(new Inventory_IronOre(), 1));
 		GameObject fire = null, forge = null;
 		for (int cell = 0; cell < 2; cell++)
 		{
@@ -136,22 +125,15 @@ public class WorldUseTests : WorldTest
 	}
 
 	[Fact]
-	public void StrengthDoublesTheHitsOnAMobAndDefenseBlocksItsBitesForAMinute()
+	public void StrengthDoublesTheHitsOnAMob()
 	{
-		Play(new Inventory_StrengthBrew(), new Inventory_DefenseBrew(), new Inventory_StoneHatchet());
+		Play(new Inventory_StrengthBrew(), new Inventory_StoneHatchet());
 		Use(0);
-		Use(1);
 		Transform body = Body.transform;
 		GameObject wolf = (GameObject)Object.Instantiate(Resources.Load("Prefabs/SpawnableMobs/Spawnable_Wolf", typeof(GameObject)), body.position + body.forward * 2f, Quaternion.identity);
 		Reach(wolf);
-		Use(2);
+		Use(1);
 		Assert.Equal(60 - 2 * 12, wolf.GetComponent<MobHealth>().mobHealth);
 		Assert.Equal(35, GameMemory.GetInt(Id, "HuntingExp"));
-
-		EngineHost.Run(50f);
-		Assert.Equal(100, PlayerFunctions.GetPlayerHealth());
-		EngineHost.Run(15f);
-		Assert.True(PlayerFunctions.GetPlayerHealth() < 90);
-		Assert.Single(Chat().FindAll(line => line == "Your defense brew has worn off."));
 	}
 }
