@@ -51,7 +51,7 @@ public static partial class GameScenes
 		Player player = GameObject.Find("_PlayerManager").GetComponent<Player>();
 		Mortal(player.MaleCharacterObject, true);
 		Mortal(player.FemaleCharacterObject, false);
-		Trigger("Campfire", "fire", new Vector3(40f, 254.58f, -40f)).AddComponent<FireCollision>().gameObject.AddComponent<InworldItem>().ItemName = "Firepit";
+		Trigger("Campfire", "fire", new Vector3(40f, 254.58f, -40f)).AddComponent<FireCollision>().gameObject.AddComponent<Fire_Cook>().gameObject.AddComponent<InworldItem>().ItemName = "Firepit";
 		Trigger("Pond", "Untagged", new Vector3(-40f, 254.58f, -40f)).AddComponent<WaterCollision>();
 	}
 

@@ -193,7 +193,7 @@ public static partial class GameScenes
 		{
 			Make("ProgressBarPlayerStat" + skill + "Level", levels.transform);
 			Text("PlayerStatText" + skill + "Level", levels.transform);
-			Text("PlayerStatText" + skill + "AddedExp", levels.transform).gameObject.AddComponent<FadeTextLine>();
+			Text("PlayerStatText" + skill + "AddedExp", parent).gameObject.AddComponent<FadeTextLine>();
 		}
 	}
 }

@@ -39,6 +39,9 @@ public class Fire_Cook : MonoBehaviour {
 			return;
 		}
 		Inventory_Item cookedItem = cookingItem.ItemAfterCooked;
+		if(cookedItem.ItemName != "empty" && !InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(cookedItem)){
+			return;
+		}
 		// A steel bowl of water may boil away to nothing; the bowl itself comes back.
 		if(cookedItem.ItemName != "empty"){
 			InventoryItemFunctions.AddItemToInventory(cookedItem);

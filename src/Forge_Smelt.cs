@@ -39,6 +39,9 @@ public class Forge_Smelt : MonoBehaviour {
 			return;
 		}
 		Inventory_Item smeltedItem = smeltingItem.ItemAfterCooked;
+		if(!InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(smeltedItem)){
+			return;
+		}
 		InventoryItemFunctions.AddItemToInventory(smeltedItem);
 		ChatFunctions.AddChatMessage("game", smeltingItem.ItemName + " " + Languages.instance.Translate("has been smelted") + ".");
 

@@ -32,7 +32,7 @@ public class HorseRideInteract : MonoBehaviour
                 FemaleCharObject.SetActive(true);
             }
 
-            Camera.main.GetComponent<OrbitCamera>().SetTarget(GameObject.Find("CameraFocus").gameObject.transform);
+            Camera.main.GetComponent<OrbitCamera>().SetTarget(transform.Find("CameraFocus"));
 
             GetComponent<InworldItem>().DeactivateHighlighted();
 

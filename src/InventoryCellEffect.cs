@@ -83,10 +83,6 @@ public class InventoryCellEffect : MonoBehaviour {
 				string[] splitName = transform.name.Split(' ');
 				int invCell = int.Parse(splitName[1]);
 				GameObject.Find("ConstantInventory").GetComponent<ConstantInventoryPrefab>().SetNewCellActive(invCell);
-				// The clicked cell becomes the active hotbar cell and its item is equipped as the
-				// weapon, even when the cell is empty.
-				Inventory_Item item = InventoryItemFunctions.GetInventoryItems(0)[invCell];
-				WeaponController.instance.WearWeapon(item);
 			}
 		}
 	}

@@ -52,7 +52,7 @@ public class MobLoot : MonoBehaviour
 							}
 
 					} else {
-							ChatFunctions.AddChatMessage ("game", Languages.instance.Translate ("You need a tool to use this.") + ".");
+							ChatFunctions.AddChatMessage ("game", Languages.instance.Translate ("You need a tool to use this."));
 							return;
 					}
 			}

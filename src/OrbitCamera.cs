@@ -36,6 +36,10 @@ public class OrbitCamera : MonoBehaviour {
 	
 	public Vector3 overrideRot;
 	
+	public float Pitch { get { return _pitch; } }
+	public float Yaw { get { return _yaw; } }
+	public float Distance { get { return _distance; } }
+	
 	public void SetPlayerRenderer (Renderer renderer) {
 		_playerRenderer = renderer;
 	}

@@ -363,8 +363,8 @@ public class Player : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Every 30 s the scene name, the player position and, while boating, the boat's velocity are
-	/// written and the storage is synced.
+	/// Every 30 s the scene name, the player position, the camera's angle and, while boating, the
+	/// boat's velocity are written and the storage is synced.
 	/// </summary>
 	public void CheckUpdatePlayerPos(){
 		if( Time.time > nextUpdatePlayerPosTime ){
@@ -374,6 +374,10 @@ public class Player : MonoBehaviour {
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosX", playerTransform.position.x );
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosY", playerTransform.position.y );
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosZ", playerTransform.position.z );
+			OrbitCamera orbitCamera = Camera.main.GetComponent<OrbitCamera>();
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CamPitch", orbitCamera.Pitch );
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CamYaw", orbitCamera.Yaw );
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CamDistance", orbitCamera.Distance );
 			if(IsBoating){
 				Vector3 boatVelocity = GameObject.Find("ACTIVE_BOAT").GetComponent<Rigidbody>().velocity;
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "VehicleVelocityX", boatVelocity.x );

@@ -257,6 +257,7 @@ public class PlayerFunctions : MonoBehaviour {
 	/// </summary>
 	public static void DamageWornItems (int _dmg) {
 		System.Collections.Generic.List <Inventory_Item> currentEquippedItems = InventoryItemFunctions.GetEquipItems ();
+		bool anyDegraded = false;
 		for (int i = 0; i < currentEquippedItems.Count; i++) {
 			if (currentEquippedItems [i].ItemDegradable == true) {
 				currentEquippedItems [i].CurrentHealth += _dmg;
@@ -268,9 +269,13 @@ public class PlayerFunctions : MonoBehaviour {
 					// The name is read before the slot is replaced, because the placeholder no
 					// longer carries it.
 					ChatFunctions.AddChatMessage ("game", degradedItemName + " has degraded.");
+					anyDegraded = true;
 				}
 			}
 		}
 		InventoryItemFunctions.SetEquipItems (currentEquippedItems);
+		if (anyDegraded) {
+			GameObject.Find ("ClothesHolder").GetComponent<ClothesHolderHandler> ().RefreshAllVisualClothing ();
+		}
 	}
 }

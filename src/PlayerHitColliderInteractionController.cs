@@ -209,10 +209,10 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 			currentCollidingObject.GetComponent<InworldItem>().DeactivateHighlighted();
 		}
 		UIFunctions.RefreshConstantInventory();
-		UIFunctions.DoActionButtonDisplay(InventoryItemFunctions.GetSelectedConstantInventoryItem());
 		Destroy(currentCollidingObject);
 		currentCollidingObject = null;
 		InteractiveItemIsSelected = false;
+		UIFunctions.DoActionButtonDisplay(InventoryItemFunctions.GetSelectedConstantInventoryItem());
 	}
 
 	void FixedUpdate(){

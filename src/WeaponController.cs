@@ -124,7 +124,7 @@ public class WeaponController : MonoBehaviour {
 			if(_item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.Bow){
 				Inventory_Item arrow = InventoryItemFunctions.CheckForFirstItemByItemAmmoType(Inventory_Item.InventoryAmmoType.Arrow);
 				if(arrow.ItemName == "empty"){
-					ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You have no arrows") + ".");
+					ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You have no ammo to use this") + ".");
 					return;
 				}
 				InventoryItemFunctions.RemoveAnAmmo(arrow.ItemName);

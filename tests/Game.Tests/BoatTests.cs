@@ -69,6 +69,30 @@ public class BoatTests : WorldTest
 	}
 
 	[Fact]
+	public void OnATouchScreenAHotBarTapInTheBoatChangesNothing()
+	{
+		Open(new Inventory_WoodenBoat(), new Inventory_WoodenPaddle(), new Inventory_WorldMap());
+		EngineHost.platform = RuntimePlatform.Android;
+		EngineHost.Step();
+		Tap("MainActionButton");
+		Reach(GameObject.Find("Boatx"));
+		Tap("ConstantCell 1");
+		Tap("MainActionButton");
+		Assert.Equal("Get out", Label("MainActionButton"));
+
+		Tap("ConstantCell 2");
+		Assert.Equal("Get out", Label("MainActionButton"));
+		Assert.Null(GameObject.Find("WorldMap"));
+		Assert.Equal(1, GameMemory.GetInt(Id, "SelectedConstantInventoryCellNum"));
+	}
+
+	static void Tap(string button)
+	{
+		EngineHost.Run(1f);
+		EngineHost.Click(GameObject.Find(button).GetComponentInChildren<GUITexture>());
+	}
+
+	[Fact]
 	public void AGameSavedInTheBoatLoadsWithThePlayerBackInItAtItsSpeed()
 	{
 		Play(new Inventory_WoodenBoat(), new Inventory_WoodenPaddle());

@@ -42,6 +42,8 @@ public class DeathTests : SurvivalTest
 		EngineHost.Run(1f);
 		Assert.Equal("empty", InventoryItemFunctions.GetEquipItems()[1].ItemName);
 		Assert.Contains("Male armor vest has degraded.", Chat());
+		Assert.Null(GameObject.Find("ClothesHolder/Male armor vest"));
+		Assert.Equal(0, Survival.ArmorBonus);
 		EngineHost.Run(3.1f);
 		Assert.False(flames.activeSelf);
 		Assert.Equal(61, Stat("Health"));

@@ -39,7 +39,7 @@ public class HorseTests : WorldTest
 	{
 		Random.InitState(5);
 		Play(Strawberries(40), new Inventory_StoneHatchet());
-		GameObject horse = Horse();
+		GameObject horse = Horse(1);
 		Assert.True(horse.GetComponent<MobBrain>().DoesRoam);
 		int feeds = Tame(horse);
 		Assert.True(feeds > 1);

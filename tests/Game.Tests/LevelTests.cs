@@ -53,5 +53,9 @@ public class LevelTests : SurvivalTest
 		Assert.Equal("Cooking: 7", Text("PlayerStatTextCookingLevel"));
 		EngineHost.Click(GameObject.Find("ButtonMinimizeLevels").GetComponent<GUITexture>());
 		Assert.Null(GameObject.Find("PlayerLevelUI"));
+		int exp = GameMemory.GetInt(Id, "StaminaExp");
+		EngineHost.SetAxis("Vertical", 1f);
+		EngineHost.Run(3.2f);
+		Assert.Equal(exp + 2, GameMemory.GetInt(Id, "StaminaExp"));
 	}
 }

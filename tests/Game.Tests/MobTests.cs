@@ -174,7 +174,7 @@ public class MobTests : WorldTest
 		Kill(wolf);
 		Reach(wolf);
 		Click(0);
-		Assert.Equal("You need a tool to use this..", Chat()[Chat().Count - 1]);
+		Assert.Equal("You need a tool to use this.", Chat()[Chat().Count - 1]);
 
 		Press(KeyCode.Alpha2);
 		Click(0);

@@ -59,11 +59,15 @@ public class SurvivalTests : SurvivalTest
 	[Fact]
 	public void ThePositionIsSavedEveryThirtySecondsAndTheGameOpensThereWithTheCameraAsLeft()
 	{
-		PlayerPrefs.SetFloat("CamPitch 8", 20f);
-		PlayerPrefs.SetFloat("CamYaw 8", 40f);
 		Begin();
 		Assert.Contains(Body.transform.position, GameScenes.SpawnPositions);
-		EngineHost.Run(1f);
+		EngineHost.SetAxis("Mouse X", 1f);
+		EngineHost.SetAxis("Mouse Y", -1f);
+		EngineHost.Run(0.2f);
+		EngineHost.SetAxis("Mouse X", 0f);
+		EngineHost.SetAxis("Mouse Y", 0f);
+		EngineHost.Run(0.8f);
+		Vector3 angles = Camera.main.transform.eulerAngles;
 		Vector3 here = new Vector3(5f, 254.58f, 7f);
 		Body.transform.position = here;
 		EngineHost.Run(28.5f);
@@ -76,8 +80,8 @@ public class SurvivalTests : SurvivalTest
 		Begin();
 		EngineHost.Run(1f);
 		Assert.Equal(here, Body.transform.position);
-		Assert.Equal(20f, Camera.main.transform.eulerAngles.x, 1);
-		Assert.Equal(40f, Camera.main.transform.eulerAngles.y, 1);
+		Assert.Equal(angles.x, Camera.main.transform.eulerAngles.x, 1);
+		Assert.Equal(angles.y, Camera.main.transform.eulerAngles.y, 1);
 	}
 
 	[Fact]

@@ -109,7 +109,7 @@ public class SurvivalWorldTests : SurvivalTest
 		Begin(null, new Inventory_Longbow());
 		Click(0);
 		GameObject first = GameObject.Find("ChatPanel").transform.GetChild(0).gameObject;
-		Assert.Equal("You have no arrows.", first.GetComponent<GUIText>().text);
+		Assert.Equal("You have no ammo to use this.", first.GetComponent<GUIText>().text);
 		Assert.Equal(0.2f, first.transform.position.y, 3);
 		Click(0);
 		Assert.Equal(0.24f, first.transform.position.y, 3);

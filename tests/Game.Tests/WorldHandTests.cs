@@ -86,6 +86,7 @@ public class WorldHandTests : WorldTest
 		Assert.True(chest == null);
 		Assert.Equal("", GameMemory.GetString(Id, "Deployed_1"));
 		Assert.Equal("Wooden chest", Slot(0).ItemName);
+		Assert.Equal("Punch", Label("MainActionButton"));
 
 		Reach(fire);
 		Click(0);
@@ -99,6 +100,10 @@ public class WorldHandTests : WorldTest
 		Assert.True(fire == null);
 		Assert.Equal("", GameMemory.GetString(Id, "Deployed_2"));
 		Assert.Equal(0, InventoryItemFunctions.GetTotalItemAmountInInventory(new Inventory_Firepit()));
+		GameObject campfire = GameObject.Find("Campfire");
+		Reach(campfire);
+		Click(1);
+		Assert.True(campfire == null);
 
 		Press(KeyCode.Alpha6);
 		Reach(forge);
@@ -113,9 +118,7 @@ public class WorldHandTests : WorldTest
 		Assert.True(boat != null);
 		Reach(boat, false);
 		boat.GetComponent<BoatControllerInteract>().CurrentlyInBoat = false;
-		for (int i = 0; i < 16; i++)
-			if (Slot(i).ItemName == "empty")
-				InventoryItemFunctions.ChangeItemToNewFromCellNum(i, new Inventory_StoneHatchet());
+		FillBag();
 		Reach(boat);
 		Click(1);
 		Assert.Contains("You have no empty slots in inventory to take this item.", Chat());

@@ -37,6 +37,13 @@ public abstract class WorldTest : GameTest
 		return InventoryItemFunctions.GetInventoryItems()[cell];
 	}
 
+	protected static void FillBag()
+	{
+		for (int i = 0; i < 16; i++)
+			if (Slot(i).ItemName == "empty")
+				InventoryItemFunctions.ChangeItemToNewFromCellNum(i, new Inventory_StoneHatchet());
+	}
+
 	protected static GameObject Body { get { return GameObject.FindWithTag("Player"); } }
 
 	protected static string Bag { get { return GameMemory.GetString(Id, "PlayerInventory"); } }

@@ -73,7 +73,12 @@ public class WorldUseTests : WorldTest
 		Click(0);
 		Assert.Equal("empty", Slot(3).ItemName);
 
+		FillBag();
 		EngineHost.Run(6.5f);
+		Assert.DoesNotContain("Raw beef has been cooked.", Chat());
+		InventoryItemFunctions.ChangeItemToNewFromCellNum(0, new Inventory_Empty());
+		InventoryItemFunctions.ChangeItemToNewFromCellNum(1, new Inventory_Empty());
+		EngineHost.Step();
 		Assert.Equal("Cooked beef", Slot(0).ItemName);
 		Assert.Equal(50, GameMemory.GetInt(Id, "CookingExp"));
 		Assert.Contains("Raw beef has been cooked.", Chat());
