@@ -76,6 +76,16 @@ public static partial class GameScenes
 		Deployed("Forge", "forge").AddComponent<Forge_Smelt>();
 		Deployed("Wooden foundation", "BuildingFoundation").AddComponent<BuildingDamageObject>();
 		Deployed("Wooden wall", "BuildingWood").AddComponent<BuildingDamageObject>();
+		for (int i = 1; i < 200; i++)
+		{
+			Inventory_Item item = InventoryItemList.getItemNameFromId(i);
+			if (item.InventoryItemTypeObject != Inventory_Item.InventoryItemType.Deployable || Resources.Load("Prefabs/Deployed/Deployed_" + item.ItemName, typeof(GameObject)) != null)
+				continue;
+			if (item.CraftingTabType == "Building")
+				Deployed(item.ItemName, "BuildingWood").AddComponent<BuildingDamageObject>();
+			else
+				Deployed(item.ItemName, "Interactive");
+		}
 		GameObject boat = Placed(Make("Boatx", Prefab("Prefabs/Deployed/Deployed_Wooden boat").transform, "Vehicle"), "Wooden boat");
 		boat.AddComponent<Rigidbody>();
 		boat.AddComponent<BoatDrive>();

@@ -3,8 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Marks an object the player can select and use. ItemName is the inventory item it stands for.
 /// Activate hands the interaction to the object's own handler: a boat, the anvil and brewing
-/// cauldron windows, or any component with an ActivateObject method (loot, horse, chest, fire,
-/// forge).
+/// cauldron windows, sleep in a bed, or any component with an ActivateObject method (loot, horse,
+/// chest, fire, forge).
 /// </summary>
 public class InworldItem : MonoBehaviour {
 
@@ -53,6 +53,20 @@ public class InworldItem : MonoBehaviour {
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel("Inventory", "Smithing", string.Empty, string.Empty);
 		}else if(ItemName == "Brewing cauldron"){
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel("Inventory", "Brewing", string.Empty, string.Empty);
+		}else if(ItemName == "Cloth bed" || ItemName == "Sleeping bear fur" || ItemName == "Sleeping wolf skin"){
+			// Hours strictly between 7 and 19 are day, as Player reads the sky.
+			float currentTime = (float) GameObject.Find("Sky Dome").GetComponent<TOD_Sky>().Cycle.Hour;
+			if(currentTime > 7 && currentTime < 19){
+				ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You can only sleep at night time") + ".");
+				return;
+			}
+			ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You fall asleep") + ".");
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosX", transform.position.x);
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosY", transform.position.y);
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosZ", transform.position.z);
+			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentLoadingLevel", Application.loadedLevelName);
+			// The fader fades to black, sets the sky to morning, saves and reopens the level.
+			Instantiate(Resources.Load("ScreenFade"));
 		}else{
 			gameObject.SendMessage("ActivateObject", null, SendMessageOptions.DontRequireReceiver);
 		}

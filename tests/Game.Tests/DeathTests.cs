@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>W-J15 being hit, W-J16 catching fire, W-J17 and U-J22 death and respawn.</summary>
+/// <summary>W-J15 being hit, W-J16 catching fire, W-J17 and U-J22 death and respawn, sleeping in a bed.</summary>
 public class DeathTests : SurvivalTest
 {
 	static void Touch(string trigger, Component other)
@@ -105,6 +105,43 @@ public class DeathTests : SurvivalTest
 		Assert.Contains(Body.transform.position, GameScenes.SpawnPositions);
 		Assert.Equal("Health: 100%", Text("PlayerStatTextHealth"));
 		Assert.False(GameController.instance.pausedInput);
+	}
+
+	[Fact]
+	public void ABedSleepsOnlyAtNightThroughTheMorningLoadAndADeathRespawnsThere()
+	{
+		Begin(null, new Inventory_ClothBed());
+		Click(0);
+		EngineHost.Run(0.6f);
+		GameObject bed = GameObject.Find("Deployed_Cloth bed(Clone)");
+		Vector3 slept = bed.transform.position;
+		Reach(bed);
+		TOD_Sky sky = GameObject.Find("Sky Dome").GetComponent<TOD_Sky>();
+		sky.Cycle.Hour = 14f;
+		Click(0);
+		Assert.Equal("You can only sleep at night time.", Chat()[Chat().Count - 1]);
+		Assert.Equal(0f, GameMemory.GetFloat(Id, "PlayerSleptPosX"));
+		Assert.Null(GameObject.Find("ScreenFade(Clone)"));
+
+		sky.Cycle.Hour = 23f;
+		Click(0);
+		Assert.Equal("You fall asleep.", Chat()[Chat().Count - 1]);
+		Assert.Equal(slept, new Vector3(GameMemory.GetFloat(Id, "PlayerSleptPosX"), GameMemory.GetFloat(Id, "PlayerSleptPosY"), GameMemory.GetFloat(Id, "PlayerSleptPosZ")));
+		while (Application.loadedLevelName == "MainWorld")
+			EngineHost.Step();
+		Assert.Equal("LoadingScreen", Application.loadedLevelName);
+		Assert.Equal(9f, sky.Cycle.Hour);
+		Assert.Equal(slept.x, PlayerPrefs.GetFloat("PlayerSleptPosX " + Id));
+		EngineHost.Run(0.1f);
+		Assert.Equal("MainWorld", Application.loadedLevelName);
+
+		Body.transform.position = new Vector3(12f, 254.58f, 12f);
+		GameMemory.Set(Id, "PlayerHealthAmount", 10);
+		Touch("Campfire", Body.transform);
+		EngineHost.Run(4.2f);
+		EngineHost.Click(GameObject.Find("RespawnBtn").GetComponent<GUITexture>());
+		EngineHost.Run(0.1f);
+		Assert.Equal(slept, Body.transform.position);
 	}
 
 	[Fact]

@@ -174,7 +174,7 @@ public class WorldHandTests : WorldTest
 	[Fact]
 	public void PlacedPiecesAreSavedAndStandAgainAfterARestartInTheirSceneTheBoatInEvery()
 	{
-		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), new Inventory_WoodenFoundation(), new Inventory_WoodenBoat());
+		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), new Inventory_WoodenFoundation(), new Inventory_WoodenBoat(), new Inventory_WoodenDoor());
 		Vector3 front = Body.transform.position + Body.transform.forward * 3f;
 		GameObject chest = Deploy(0);
 		Assert.Equal(front, chest.transform.position);
@@ -183,9 +183,12 @@ public class WorldHandTests : WorldTest
 		Deploy(1);
 		Deploy(2);
 		Deploy(3);
+		Assert.NotNull(Deploy(4));
+		Assert.Equal("empty", Slot(4).ItemName);
 		Assert.StartsWith("Wooden chest*1*", GameMemory.GetString(Id, "Deployed_1"));
 		Assert.EndsWith("*MainWorld", GameMemory.GetString(Id, "Deployed_3"));
-		Assert.Equal(4, GameMemory.GetInt(Id, "MaxNumberItemsDeployed"));
+		Assert.StartsWith("Wooden door*5*", GameMemory.GetString(Id, "Deployed_5"));
+		Assert.Equal(5, GameMemory.GetInt(Id, "MaxNumberItemsDeployed"));
 		GameMemory.Set(Id, "Deployed_2", GameMemory.GetString(Id, "Deployed_2").Replace("*MainWorld", "*CaveWorld"));
 		GameMemory.Set(Id, "Deployed_4", GameMemory.GetString(Id, "Deployed_4").Replace("*MainWorld", "*CaveWorld"));
 		GameMemory.SyncStorage();
@@ -196,6 +199,7 @@ public class WorldHandTests : WorldTest
 		Assert.Equal(front, GameObject.Find("Deployed_Wooden chest(Clone)").transform.position);
 		Assert.Equal(1, GameObject.Find("Deployed_Wooden chest(Clone)").GetComponent<Item_Crate>().CrateID);
 		Assert.NotNull(GameObject.Find("Deployed_Wooden foundation(Clone)"));
+		Assert.NotNull(GameObject.Find("Deployed_Wooden door(Clone)"));
 		Assert.Null(GameObject.Find("Deployed_Firepit(Clone)"));
 		Assert.NotNull(GameObject.Find("Boatx"));
 	}
