@@ -58,6 +58,11 @@ public static partial class GameScenes
 				water = Make("Water", null, "Water");
 			if (water.GetComponent<Water>() == null)
 				water.AddComponent<Water>();
+			if (water.GetComponent<InworldItem>() == null)
+			{
+				water.AddComponent<Collider>();
+				water.AddComponent<InworldItem>().ItemName = "Water";
+			}
 			if (Terrain.activeTerrains.Length == 0)
 				Make("Terrain").AddComponent<Terrain>();
 		}

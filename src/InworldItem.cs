@@ -3,8 +3,8 @@ using UnityEngine;
 /// <summary>
 /// Marks an object the player can select and use. ItemName is the inventory item it stands for.
 /// Activate hands the interaction to the object's own handler: a boat, the anvil and brewing
-/// cauldron windows, sleep in a bed, or any component with an ActivateObject method (loot, horse,
-/// chest, fire, forge).
+/// cauldron windows, sleep in a bed, a bowl filled at the water, or any component with an
+/// ActivateObject method (loot, horse, chest, fire, forge).
 /// </summary>
 public class InworldItem : MonoBehaviour {
 
@@ -67,6 +67,16 @@ public class InworldItem : MonoBehaviour {
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentLoadingLevel", Application.loadedLevelName);
 			// The fader fades to black, sets the sky to morning, saves and reopens the level.
 			Instantiate(Resources.Load("ScreenFade"));
+		}else if(tag == "Water"){
+			Inventory_Item heldItem = InventoryItemFunctions.GetSelectedConstantInventoryItem();
+			if(heldItem.ItemName == "Steel bowl"){
+				InventoryItemFunctions.ChangeItemToNewFromCellNum(InventoryItemFunctions.GetSelectedConstantInventoryCellNum(), new Inventory_SteelBowlWater());
+				ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You collected water") + ".");
+			}else if(heldItem.ItemName == "Steel bowl of water"){
+				ChatFunctions.AddChatMessage("game", Languages.instance.Translate("This is already full") + ".");
+			}else{
+				ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You must be wearing a bucket to use this") + ".");
+			}
 		}else{
 			gameObject.SendMessage("ActivateObject", null, SendMessageOptions.DontRequireReceiver);
 		}

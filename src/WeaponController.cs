@@ -94,9 +94,13 @@ public class WeaponController : MonoBehaviour {
 			}
 		}else if(type == Inventory_Item.InventoryItemType.ConsumableFood){
 			PlayerFunctions.AddPlayerHunger(item.HungerHealAmount);
+			ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You ate") + " " + item.ItemName + ".");
 			UseUp(item);
 		}else if(type == Inventory_Item.InventoryItemType.ConsumableDrink){
 			PlayerFunctions.AddPlayerThirst(item.HungerHealAmount);
+			if(item.ItemName == "Steel bowl of water"){
+				ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You consumed water") + ".");
+			}
 			UseUp(item);
 		}else if(type == Inventory_Item.InventoryItemType.ConsumableEffect){
 			if(item.InventoryItemConsumableEffectType == Inventory_Item.ConsumableEffectType.Radiation){

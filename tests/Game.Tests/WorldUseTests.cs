@@ -94,6 +94,46 @@ public class WorldUseTests : WorldTest
 	}
 
 	[Fact]
+	public void ABowlFilledAtTheWaterBoilsOnAFireAndDrinkingAndEatingAreTold()
+	{
+		Play(new Inventory_SteelBowl(), new Inventory_WoodLogs(), new Inventory_Firepit(), new Inventory_SteelBowl(), new Inventory_CookedBeef());
+		GameObject water = GameObject.FindWithTag("Water");
+		Reach(water);
+		Assert.Equal("Interact", Label("MainActionButton"));
+		Click(0);
+		Assert.Equal("Steel bowl of water", Slot(0).ItemName);
+		Assert.Equal("You collected water.", Chat()[Chat().Count - 1]);
+		Click(0);
+		Assert.Equal("This is already full.", Chat()[Chat().Count - 1]);
+		Press(KeyCode.Alpha2);
+		Click(0);
+		Assert.Equal("You must be wearing a bucket to use this.", Chat()[Chat().Count - 1]);
+		Assert.Equal("Log", Slot(1).ItemName);
+		Press(KeyCode.Alpha4);
+		Click(0);
+		Assert.Equal("Steel bowl of water", Slot(3).ItemName);
+		Reach(water, false);
+
+		Use(2);
+		EngineHost.Run(0.6f);
+		GameObject fire = GameObject.Find("Deployed_Firepit(Clone)");
+		Press(KeyCode.Alpha1);
+		Reach(fire);
+		Click(0);
+		Assert.Contains("You started to cook Steel bowl of water.", Chat());
+		EngineHost.Run(3.1f);
+		Assert.Contains("Steel bowl of water has been cooked.", Chat());
+		Assert.Equal(1, Count(new Inventory_SteelBowl()));
+		Assert.InRange(Count(new Inventory_Potassium()) + Count(new Inventory_Iodine()), 0, 1);
+		Reach(fire, false);
+
+		Use(3);
+		Assert.Equal("You consumed water.", Chat()[Chat().Count - 1]);
+		Use(4);
+		Assert.Equal("You ate Cooked beef.", Chat()[Chat().Count - 1]);
+	}
+
+	[Fact]
 	public void BrewsGiveTheirEffects()
 	{
 		Play(new Inventory_EnergyBrew(), new Inventory_RadiationBrew(), new Inventory_TemperatureResistBrew(), new Inventory_MemoryBrew(), new Inventory_SpeedBrew());
