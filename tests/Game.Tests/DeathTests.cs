@@ -24,6 +24,17 @@ public class DeathTests : SurvivalTest
 		PlayerPrefs.SetString("PlayerEquipInventory " + Id, Slots(6, new Inventory_Empty(), item));
 	}
 
+	/// <summary>The player, moved away, dies in the campfire and presses Respawn.</summary>
+	static void DieElsewhereAndRespawn()
+	{
+		Body.transform.position = new Vector3(12f, 254.58f, 12f);
+		GameMemory.Set(Id, "PlayerHealthAmount", 10);
+		Touch("Campfire", Body.transform);
+		EngineHost.Run(4.2f);
+		EngineHost.Click(GameObject.Find("RespawnBtn").GetComponent<GUITexture>());
+		EngineHost.Run(0.1f);
+	}
+
 	[Fact]
 	public void AFireBurnsForFiveSecondsHurtingWithSoundAndBloodWearingWornGearUntilItBreaks()
 	{
@@ -135,12 +146,7 @@ public class DeathTests : SurvivalTest
 		EngineHost.Run(0.1f);
 		Assert.Equal("MainWorld", Application.loadedLevelName);
 
-		Body.transform.position = new Vector3(12f, 254.58f, 12f);
-		GameMemory.Set(Id, "PlayerHealthAmount", 10);
-		Touch("Campfire", Body.transform);
-		EngineHost.Run(4.2f);
-		EngineHost.Click(GameObject.Find("RespawnBtn").GetComponent<GUITexture>());
-		EngineHost.Run(0.1f);
+		DieElsewhereAndRespawn();
 		Assert.Equal(slept, Body.transform.position);
 	}
 
@@ -152,12 +158,7 @@ public class DeathTests : SurvivalTest
 		Body.transform.position = drunk;
 		Click(0);
 		Assert.Contains("You will now respawn here on death.", Chat());
-		Body.transform.position = new Vector3(12f, 254.58f, 12f);
-		GameMemory.Set(Id, "PlayerHealthAmount", 10);
-		Touch("Campfire", Body.transform);
-		EngineHost.Run(4.2f);
-		EngineHost.Click(GameObject.Find("RespawnBtn").GetComponent<GUITexture>());
-		EngineHost.Run(0.1f);
+		DieElsewhereAndRespawn();
 		Assert.Equal(drunk, Body.transform.position);
 	}
 }
