@@ -39,11 +39,11 @@ public class Fire_Cook : MonoBehaviour {
 			return;
 		}
 		Inventory_Item cookedItem = cookingItem.ItemAfterCooked;
-		if(cookedItem.ItemName != "empty" && !InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(cookedItem)){
-			return;
-		}
 		// A steel bowl of water may boil away to nothing; the bowl itself comes back.
 		if(cookedItem.ItemName != "empty"){
+			if(!InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(cookedItem)){
+				return;
+			}
 			InventoryItemFunctions.AddItemToInventory(cookedItem);
 		}
 		if(cookingItem.isReusable != null && InventoryItemFunctions.AddItemToInventory(cookingItem.isReusable) != null){
