@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public class DeploySaving : MonoBehaviour {
@@ -26,7 +27,7 @@ public class DeploySaving : MonoBehaviour {
 		string[] tempDeployArr = curDeployString.Split('*');
 		
 		string[] tempPositionArr = tempDeployArr[2].Split(',');
-		// Strips the brackets that Quaternion.ToString adds, leaving "x, y, z, w" to split on ','.
+		// Strips the brackets around the saved "x, y, z, w", leaving the four values to split on ','.
 		string tempRot = tempDeployArr[3].TrimStart('(');
 		tempRot = tempRot.TrimEnd(')');
 		myID = int.Parse(tempDeployArr[1]);
@@ -34,8 +35,8 @@ public class DeploySaving : MonoBehaviour {
 		
 		string customParm = tempDeployArr[4];
 		
-		transform.position = new Vector3(float.Parse(tempPositionArr[0]), float.Parse(tempPositionArr[1]), float.Parse(tempPositionArr[2]));
-		transform.rotation = new Quaternion(float.Parse(tempRotArr[0]), float.Parse(tempRotArr[1]), float.Parse(tempRotArr[2]), float.Parse(tempRotArr[3]));
+		transform.position = new Vector3(float.Parse(tempPositionArr[0], CultureInfo.InvariantCulture), float.Parse(tempPositionArr[1], CultureInfo.InvariantCulture), float.Parse(tempPositionArr[2], CultureInfo.InvariantCulture));
+		transform.rotation = new Quaternion(float.Parse(tempRotArr[0], CultureInfo.InvariantCulture), float.Parse(tempRotArr[1], CultureInfo.InvariantCulture), float.Parse(tempRotArr[2], CultureInfo.InvariantCulture), float.Parse(tempRotArr[3], CultureInfo.InvariantCulture));
 	
 		if(customParm!=string.Empty){
 			// The custom param is '~' separated. Its third field holds the crate contents.
@@ -70,14 +71,14 @@ public class DeploySaving : MonoBehaviour {
 		Quaternion prot = transform.rotation;
 		
 		// The name and param must not contain '*', or LoadDeploy reads the wrong fields.
-		GameMemory.Set(curGameID, "Deployed_"+myID.ToString(), ItemName+"*"+myID+"*"+ppos.x+","+ppos.y+","+ppos.z+"*"+prot+"*"+_param+"*"+Application.loadedLevelName);
+		GameMemory.Set(curGameID, "Deployed_"+myID.ToString(), ItemName+"*"+myID+"*"+string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}*({3}, {4}, {5}, {6})", ppos.x, ppos.y, ppos.z, prot.x, prot.y, prot.z, prot.w)+"*"+_param+"*"+Application.loadedLevelName);
 	}
 	
 	public int ResaveDeploy(string _param){
 		string curGameID = CurrentGame.instance.CURRENT_GAME_ID;
 		Vector3 ppos=transform.position;
 		Quaternion prot = transform.rotation;
-		GameMemory.Set(curGameID, "Deployed_"+myID.ToString(), ItemName+"*"+myID+"*"+ppos.x+","+ppos.y+","+ppos.z+"*"+prot+"*"+_param+"*"+Application.loadedLevelName);
+		GameMemory.Set(curGameID, "Deployed_"+myID.ToString(), ItemName+"*"+myID+"*"+string.Format(CultureInfo.InvariantCulture, "{0},{1},{2}*({3}, {4}, {5}, {6})", ppos.x, ppos.y, ppos.z, prot.x, prot.y, prot.z, prot.w)+"*"+_param+"*"+Application.loadedLevelName);
 		return myID;
 	}
 	
@@ -120,9 +121,9 @@ public class DeploySaving : MonoBehaviour {
 	void Update () {
 
 		if(DoesUpdateResaveOnTimer){
-			// Resaves every 30 seconds after a 30 second start delay.
+			// Resaves every 30 seconds after a 30 second start delay, keeping the record's custom param.
 			if(nextUpdateTime < Time.time){
-				ResaveDeploy("");
+				ResaveDeploy(GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "Deployed_"+myID.ToString()).Split('*')[4]);
 				nextUpdateTime = Time.time+30;
 			}
 		}

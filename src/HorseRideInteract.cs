@@ -73,6 +73,8 @@ public class HorseRideInteract : MonoBehaviour
 
             // A null target presumably returns the camera to its default follow.
             Camera.main.GetComponent<OrbitCamera>().SetTarget(null);
+
+            GameObject.Find("HorseTamingProgress").GetComponent<HorseDisplayBar>().HideDisplay();
             
         }
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 public class HorseSpawnController : MonoBehaviour
@@ -34,9 +35,8 @@ public class HorseSpawnController : MonoBehaviour
                 float ypos = horseObj.transform.localPosition.y;
                 float zpos = horseObj.transform.localPosition.z;
 
-                // Float ToString follows the current culture; a comma decimal separator would add
-                // fields and break the split on load.
-                string horseString = tamingValue.ToString() + "," + xpos.ToString() + "," + ypos.ToString() + "," + zpos.ToString();
+                // Invariant culture keeps the decimal point, so a comma locale adds no fields.
+                string horseString = tamingValue.ToString() + "," + xpos.ToString(CultureInfo.InvariantCulture) + "," + ypos.ToString(CultureInfo.InvariantCulture) + "," + zpos.ToString(CultureInfo.InvariantCulture);
 
                 GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "DeployedHorse_" + i, horseString);
                 horses.Add(horseString);
@@ -48,7 +48,7 @@ public class HorseSpawnController : MonoBehaviour
                 string[] currentStats = currentSavedHorseData.Split(',');
 
                 // Fields are taming, then x, y, z.
-                horseObj.transform.localPosition = new Vector3(float.Parse(currentStats[1]), float.Parse(currentStats[2]), float.Parse(currentStats[3]));
+                horseObj.transform.localPosition = new Vector3(float.Parse(currentStats[1], CultureInfo.InvariantCulture), float.Parse(currentStats[2], CultureInfo.InvariantCulture), float.Parse(currentStats[3], CultureInfo.InvariantCulture));
                 horseObj.GetComponent<HorseStatController>().TamingValue = int.Parse(currentStats[0]);
                 horses.Add(currentSavedHorseData);
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 public class HorseStatController : MonoBehaviour
@@ -46,7 +47,7 @@ public class HorseStatController : MonoBehaviour
             float ypos = myTransform.localPosition.y;
             float zpos = myTransform.localPosition.z;
 
-            string newHorseStatString = TamingValue.ToString() + "," + xpos.ToString() + "," + ypos.ToString() + "," + zpos.ToString();
+            string newHorseStatString = TamingValue.ToString() + "," + xpos.ToString(CultureInfo.InvariantCulture) + "," + ypos.ToString(CultureInfo.InvariantCulture) + "," + zpos.ToString(CultureInfo.InvariantCulture);
 
             // Only refreshes the shared list; HorseSpawnController writes it to memory.
             horseController.horses[myHorseID] = newHorseStatString;

@@ -22,7 +22,9 @@ public class MobHealth : MonoBehaviour
 	public void GetHit(int _dmg){
 		mobHealth -= _dmg;
 		
-		enemyStatBar.GetComponent<EnemyStatBar>().HitEnemy(mobMaxHealth,mobHealth);
+		if (enemyStatBar != null) {
+			enemyStatBar.GetComponent<EnemyStatBar>().HitEnemy(mobMaxHealth,mobHealth);
+		}
 		
 		GetComponent<MobBrain>().GetHit();
 		
@@ -33,7 +35,9 @@ public class MobHealth : MonoBehaviour
 			myBrain.MobDie();
 		}
 		
-		enemyStatBar.GetComponent<EnemyStatBar>().HitEnemy(mobMaxHealth,mobHealth);
+		if (enemyStatBar != null) {
+			enemyStatBar.GetComponent<EnemyStatBar>().HitEnemy(mobMaxHealth,mobHealth);
+		}
 	}
 	
 }

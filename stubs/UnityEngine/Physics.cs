@@ -10,6 +10,10 @@ namespace UnityEngine {
 			return Cast(origin, direction, float.PositiveInfinity, null, out hitInfo);
 		}
 
+		public static bool Raycast (Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) {
+			return Cast(origin, direction, maxDistance, null, out hitInfo);
+		}
+
 		/// <summary>The first collider on the segment from start to end.</summary>
 		public static bool Linecast (Vector3 start, Vector3 end, out RaycastHit hitInfo) {
 			Vector3 d = end - start;

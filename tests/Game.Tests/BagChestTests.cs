@@ -101,4 +101,13 @@ public class BagChestTests : BagTest
 		Assert.Equal("Stone Hatchet 1", ChestSlot(0));
 		Assert.Equal("Stone 1", Slot(0));
 	}
+
+	[Fact]
+	public void AChestResavedOnItsTimerKeepsItsItemsInItsRecord()
+	{
+		OpenChest(Slots(16, Of(new Inventory_Stone(), 4)));
+		GameObject.Find("Deployed_Wooden chest(Clone)").GetComponent<DeploySaving>().DoesUpdateResaveOnTimer = true;
+		EngineHost.Step();
+		Assert.Equal("1~Wooden chest~" + GameMemory.GetString(Id, "ItemInventory 1"), GameMemory.GetString(Id, "Deployed_1").Split('*')[4]);
+	}
 }

@@ -116,4 +116,26 @@ public class HorseTests : WorldTest
 		Assert.Equal(0, Taming(Horse(0)));
 		Assert.True(Horse(0).GetComponent<MobBrain>().DoesRoam);
 	}
+
+	[Fact]
+	public void UnderACommaDecimalLocaleAHorseIsBackWhereItWasSaved()
+	{
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+		try
+		{
+			Random.InitState(9);
+			Play(Strawberries(40));
+			Tame(Horse(1));
+			MobTests.Wait(70f);
+			Vector3 place = Horse(1).transform.localPosition;
+			Restart();
+			Play();
+			Assert.InRange(Vector3.Distance(place, Horse(1).transform.localPosition), 0f, 0.5f);
+		}
+		finally
+		{
+			System.Globalization.CultureInfo.CurrentCulture = culture;
+		}
+	}
 }

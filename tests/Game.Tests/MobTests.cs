@@ -195,4 +195,31 @@ public class MobTests : WorldTest
 		Click(0);
 		Assert.Equal("There is nothing here.", Chat()[Chat().Count - 1]);
 	}
+
+	[Fact]
+	public void AWallFarAheadDoesNotHoldARoamingWolfsTurns()
+	{
+		Random.InitState(3);
+		Play();
+		GameObject wolf = Wolf(new Vector3(40f, 0f, 0f));
+		MobRoam roam = wolf.GetComponent<MobRoam>();
+		roam.StartRoaming(wolf.transform.position, 100f);
+		GameObject wall = new GameObject("Wall");
+		wall.transform.position = wolf.transform.position + wolf.transform.forward * 30f + new Vector3(0f, 1.25f, 0f);
+		wall.AddComponent<Collider>().size = new Vector3(40f, 10f, 1f);
+		roam.TurnLeftOrRight();
+		Quaternion heading = wolf.transform.rotation;
+		EngineHost.Run(3.5f);
+		Assert.NotEqual(heading, wolf.transform.rotation);
+	}
+
+	[Fact]
+	public void AWolfIsHitAndDiesInAWorldWithoutTheEnemyBar()
+	{
+		Play(new Inventory_StoneHatchet());
+		Object.Destroy(GameObject.Find("EnemyStatUI"));
+		GameObject wolf = Wolf(new Vector3(40f, 0f, 0f));
+		Kill(wolf);
+		Assert.True(wolf.GetComponent<MobBrain>().IsDead);
+	}
 }

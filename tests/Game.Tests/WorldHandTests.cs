@@ -175,6 +175,11 @@ public class WorldHandTests : WorldTest
 	public void PlacedPiecesAreSavedAndStandAgainAfterARestartInTheirSceneTheBoatInEvery()
 	{
 		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), new Inventory_WoodenFoundation(), new Inventory_WoodenBoat(), new Inventory_WoodenDoor());
+		EngineHost.SetAxis("Mouse X", 1f);
+		EngineHost.Run(0.5f);
+		EngineHost.SetAxis("Mouse X", 0f);
+		EngineHost.Run(1f);
+		float yaw = Body.transform.eulerAngles.y;
 		Vector3 front = Body.transform.position + Body.transform.forward * 3f;
 		GameObject chest = Deploy(0);
 		Assert.Equal(front, chest.transform.position);
@@ -197,6 +202,7 @@ public class WorldHandTests : WorldTest
 		EngineHost.LoadLevel("MainWorld");
 		EngineHost.Step();
 		Assert.Equal(front, GameObject.Find("Deployed_Wooden chest(Clone)").transform.position);
+		Assert.Equal(yaw, GameObject.Find("Deployed_Wooden chest(Clone)").transform.eulerAngles.y, 1);
 		Assert.Equal(1, GameObject.Find("Deployed_Wooden chest(Clone)").GetComponent<Item_Crate>().CrateID);
 		Assert.NotNull(GameObject.Find("Deployed_Wooden foundation(Clone)"));
 		Assert.NotNull(GameObject.Find("Deployed_Wooden door(Clone)"));
