@@ -113,9 +113,9 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 			int tmpTimeToCraft = (int)selectedItem.CraftTimePer * currentAmountToBrew;
 
 			if (tmpTimeToCraft > 0){
-				// The integer level divided by total time is subtracted, then 1 is added. For
-				// example, 20 - 5/20 + 1 gives 21.
-				tmpTimeToCraft = tmpTimeToCraft - PlayerLevelFunctions.GetPlayerLevel("Brewing") / tmpTimeToCraft + 1;
+				// As at brew start, the per-unit time is lowered by level, at least 1, then
+				// multiplied. For example, 20 - 5/20 + 1 gives 21 per unit.
+				tmpTimeToCraft = Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Brewing") / selectedItem.CraftTimePer) + 1) * currentAmountToBrew;
 				
 				TimeIcon.SetActive (true);
 				GameObject.Find("BrewTimeText").GetComponent<GUIText>().text = tmpTimeToCraft.ToString() + " " + Languages.instance.Translate("seconds");
@@ -187,19 +187,20 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 	}
 	
 	public void StartBrew () {
-		// Overwrites the item's amount with the quantity so the recipe deduction scales by it;
-		// this must come before the deduction.
-		selectedItem.ItemAmount = currentAmountToBrew;
+		// A fresh copy gets the quantity as its amount so the recipe deduction scales by it,
+		// while the selected item keeps the amount that can be brewed.
+		Inventory_Item brewItem = GetBrewableItemFromPlayerPrefsString();
+		brewItem.ItemAmount = currentAmountToBrew;
 		//check that we have enough to brew
-		if (BrewingRecipes.DeductItemRecipeFromInventory(selectedItem) == false){
+		if (BrewingRecipes.DeductItemRecipeFromInventory(brewItem) == false){
 			return;
 		}
 		
 		string brewItemAsString = InventoryItemFunctions.ChangeItemAmountReturnItemString(selectedItem, currentAmountToBrew);
 		int timeToBrewStart = TimeFunctions.GetUnixTimestamp();
-		// The level term is divided per unit here before multiplying, while the display divides
-		// over the total time, so the two times can differ.
-		int _tmpCraftTimePer = (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Brewing") / selectedItem.CraftTimePer) + 1;
+		// The level term is divided per unit before multiplying, as the display does; each unit
+		// takes at least 1 second, and a time of 0 stays 0.
+		int _tmpCraftTimePer = (int)selectedItem.CraftTimePer > 0 ? Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Brewing") / selectedItem.CraftTimePer) + 1) : 0;
 		int totalBrewTime = (int)_tmpCraftTimePer * currentAmountToBrew;
 		int timeToBrewEnd = timeToBrewStart + totalBrewTime;
 		

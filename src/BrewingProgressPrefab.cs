@@ -73,16 +73,16 @@ public class BrewingProgressPrefab : MonoBehaviour
 	public void TakeBrewedItemsToInventory()
 	{
 	
-		// The displayed and stored amount is the number of brews; the final count is brews times
-		// per-brew yield, e.g. 2 brews of 3 gives 6.
-		if (currentBrewingItem.AmountCrafted > 1) {
-			// Several items are made per brew, so multiply the amount by what we craft at one time
-			currentBrewingItem.ItemAmount = currentBrewingItem.AmountCrafted * currentBrewingItem.ItemAmount;
-		}
-
 		// Make sure we have space in inventory for this item, BEFORE taking it
 		if (InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(currentBrewingItem) == true) {
 		
+			// The displayed and stored amount is the number of brews; the final count is brews times
+			// per-brew yield, e.g. 2 brews of 3 gives 6.
+			if (currentBrewingItem.AmountCrafted > 1) {
+				// Several items are made per brew, so multiply the amount by what we craft at one time
+				currentBrewingItem.ItemAmount = currentBrewingItem.AmountCrafted * currentBrewingItem.ItemAmount;
+			}
+
 			// Transfer the new item over into inventory
 			if (InventoryItemFunctions.AddItemToInventory(currentBrewingItem) != null) {	
 				
@@ -150,8 +150,11 @@ public class BrewingProgressPrefab : MonoBehaviour
 	
 	void Update()
 	{
-		// Once finished the finish time is -1, so this difference is negative and the bar scale
-		// goes below zero while the take button shows.
+		// Once finished the finish time is -1, so the time and bar are left alone while the take
+		// button shows.
+		if (finishedBrewing == true) {
+			return;
+		}
 		int secondsLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "BrewingFinishTime") - TimeFunctions.GetUnixTimestamp();		
 		ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(secondsLeft).ToString();
 		

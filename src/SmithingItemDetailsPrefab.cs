@@ -77,7 +77,7 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
         }
 
         // Recipe or postive and negative effects button
-        if (selectedItem.PositiveEffects.Count > 0 && selectedItem.NegativeEffects.Count > 0)
+        if (selectedItem.PositiveEffects.Count > 0 || selectedItem.NegativeEffects.Count > 0)
         {
             SmithDetailsRecipeButton.SetActive(true);
             if (currentlyViewing == "Recipe")
@@ -127,13 +127,13 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
                 }
             }
 
-            // For example, 10 s per craft times 2 gives 20. At Smithing level 30, the integer
-            // division 30/20 is 1, so 20 - 1 + 1 = 20 seconds. A time of 0 hides the time icon and
-            // skips the division.
+            // The per-craft time is shortened by level, at least 1 s, then multiplied, as StartSmith
+            // does. For example, 10 s at Smithing level 20 gives 10 - 2 + 1 = 9, times 2 gives 18
+            // seconds. A time of 0 hides the time icon and skips the division.
             int time = (int)selectedItem.CraftTimePer * currentAmountToSmith;
             if (time > 0)
             {
-                time = time - (PlayerLevelFunctions.GetPlayerLevel("Smithing") / time) + 1;
+                time = Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Smithing") / selectedItem.CraftTimePer) + 1) * currentAmountToSmith;
                 TimeIcon.SetActive(true);
                 GameObject.Find("SmithTimeText").GetComponent<GUIText>().text = time + " " + Languages.instance.Translate("seconds");
             }
@@ -245,10 +245,11 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
 
     public void StartSmith()
     {
-        // ItemAmount is set to the quantity before the recipe is deducted, so the ingredients are
-        // deducted for that many crafts.
-        selectedItem.ItemAmount = currentAmountToSmith;
-        bool isSmeltable = SmithingRecipes.DeductItemRecipeFromInventory(selectedItem);
+        // A fresh copy gets the quantity as its amount before the recipe is deducted, so the
+        // ingredients are deducted for that many crafts and the selected item keeps its cap.
+        Inventory_Item smithItem = GetSmithableItemFromPlayerPrefsString();
+        smithItem.ItemAmount = currentAmountToSmith;
+        bool isSmeltable = SmithingRecipes.DeductItemRecipeFromInventory(smithItem);
 
         // The job does not start if the ingredients could not be deducted.
         if (isSmeltable == false)
@@ -258,9 +259,9 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
 
         string smithingItemString = InventoryItemFunctions.ChangeItemAmountReturnItemString(selectedItem, currentAmountToSmith);
         int currentTimestamp = TimeFunctions.GetUnixTimestamp();
-        // Per-item time shortened by level. For example, 10 s at level 20 gives 10 - 2 + 1 = 9 s.
-        // For 3 items the total is 27 s.
-        int craftTime = (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Smithing") / selectedItem.CraftTimePer) + 1;
+        // Per-item time shortened by level, at least 1 s. For example, 10 s at level 20 gives
+        // 10 - 2 + 1 = 9 s. For 3 items the total is 27 s. A time of 0 stays 0.
+        int craftTime = (int)selectedItem.CraftTimePer > 0 ? Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Smithing") / selectedItem.CraftTimePer) + 1) : 0;
         int totalCraftTime = craftTime * currentAmountToSmith;
         int finishTime = currentTimestamp + totalCraftTime;
 

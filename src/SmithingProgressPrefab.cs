@@ -156,8 +156,12 @@ public class SmithingProgressPrefab : MonoBehaviour
     
     void Update()
     {
-        // This runs every frame, even after the job is finished, so the same shown time and bar
-        // values keep being recalculated each frame.
+        // Once finished the finish time is -1, so the time and bar are left alone while the take
+        // button shows.
+        if (this.finishedSmithing)
+        {
+            return;
+        }
         int currentTimeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "SmithingFinishTime") - TimeFunctions.GetUnixTimestamp();
         this.ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(currentTimeLeft).ToString();
         

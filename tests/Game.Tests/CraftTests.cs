@@ -264,4 +264,44 @@ public class CraftTests : WorldTest
 		Assert.Equal(30, GameMemory.GetInt(Id, "BrewingExp"));
 		Assert.Contains("Successfully Brewed 3 Energy brews.", Chat());
 	}
+
+	[Fact]
+	public void SmithingShowsTheTimeTheJobTakesAndARefusedStartKeepsTheQuantityThatCanBeMade()
+	{
+		UseStation("Anvil", new Inventory_StoneHammer(), Of(new Inventory_IronIngot(), 4));
+		Tap("SmithItem 7");
+		Tap("AddQuantity");
+		Assert.Equal("6 seconds", Line("SmithTimeText").text);
+
+		InventoryItemFunctions.RemovePlayerInventoryItem(Of(new Inventory_IronIngot(), 4));
+		Tap("SmithItemDetailsButton Smith");
+		Assert.Equal("ItemDetails Smith", Manager.LeftPanelString);
+		InventoryItemFunctions.AddItemToInventory(Of(new Inventory_IronIngot(), 4));
+		Tap("AddQuantity");
+		Tap("AddQuantity");
+		Assert.Equal("4", GameObject.Find("QuantityButton").GetComponentInChildren<GUIText>().text);
+		Assert.Equal("4 Iron ingot", Line("RecipeText 0").text);
+		Assert.Equal("12 seconds", Line("SmithTimeText").text);
+		Tap("SmithItemDetailsButton Smith");
+		Assert.Equal(0, Count(new Inventory_IronIngot()));
+		Assert.Equal(12, GameMemory.GetInt(Id, "SmithingTotalTime"));
+	}
+
+	[Fact]
+	public void ARefusedBrewKeepsTheQuantityThatCanBeBrewed()
+	{
+		UseStation("Brewing cauldron", Of(new Inventory_BrewBase(), 3), Of(new Inventory_Sugar(), 9));
+		Tap("BrewItem 1");
+		InventoryItemFunctions.RemovePlayerInventoryItem(Of(new Inventory_BrewBase(), 3));
+		Tap("BrewItemDetailsButton Brew");
+		Assert.Equal("ItemDetails Brew", Manager.LeftPanelString);
+		InventoryItemFunctions.AddItemToInventory(Of(new Inventory_BrewBase(), 3));
+		Tap("AddQuantity");
+		Tap("AddQuantity");
+		Assert.Equal("3", GameObject.Find("QuantityButton").GetComponentInChildren<GUIText>().text);
+		Assert.Equal("3 Brew base", Line("RecipeText 0").text);
+		Tap("BrewItemDetailsButton Brew");
+		Assert.Equal(0, Count(new Inventory_BrewBase()));
+		Assert.Equal(0, Count(new Inventory_Sugar()));
+	}
 }
