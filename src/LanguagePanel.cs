@@ -101,6 +101,7 @@ public class LanguagePanel :  MonoBehaviour
 		{
 			//swap it around by switching us to the new language
 			PlayerPrefs.SetString("CurrentLanguage", languages[_flagNum].ToString());
+			Start();
 		}
 
 		UpdateDisplay();

@@ -33,11 +33,11 @@ public class thirdPersonCamera : MonoBehaviour
             }
             angleY = Mathf.Clamp(angleY, yMinLimit, yMaxLimit);
 
-            // Spherical coordinates, with angleY in radians measured from straight up. With angleX
-            // 0 and angleY π/2, the offset is (3, 0, 0).
-            float Xpos = radius * Mathf.Cos(angleX) * Mathf.Sin(angleY);
-            float ZPos = radius * Mathf.Sin(angleX) * Mathf.Sin(angleY);
-            float YPos = radius * Mathf.Cos(angleY);
+            // Spherical coordinates, with angleY in degrees measured from straight up. With angleX
+            // 0 and angleY 90, the offset is (3, 0, 0).
+            float Xpos = radius * Mathf.Cos(angleX * Mathf.Deg2Rad) * Mathf.Sin(angleY * Mathf.Deg2Rad);
+            float ZPos = radius * Mathf.Sin(angleX * Mathf.Deg2Rad) * Mathf.Sin(angleY * Mathf.Deg2Rad);
+            float YPos = radius * Mathf.Cos(angleY * Mathf.Deg2Rad);
 
             myTrans.position = new Vector3(Xpos + target.position.x, YPos + target.position.y, ZPos + target.position.z);
             myTrans.LookAt(target.transform.position);

@@ -157,4 +157,31 @@ public class WorldMoveTests : WorldTest
 		Assert.Equal(body.position.y + 750f, minimap.position.y, 2);
 		Assert.Equal(body.position.z, minimap.position.z, 2);
 	}
+
+	[Fact]
+	public void TheThirdPersonCameraOrbitsItsFocusInDegreesWithinItsLimits()
+	{
+		Play();
+		thirdPersonCamera orbit = new GameObject("ThirdPersonCamera").AddComponent<thirdPersonCamera>();
+		orbit.mouseXSensitivity = 90f;
+		orbit.mouseYSensitivity = 100f;
+		EngineHost.Step();
+		Transform focus = orbit.target;
+		Vector3 offset = orbit.transform.position - focus.position;
+		Assert.Equal(-2.121f, offset.x, 2);
+		Assert.Equal(2.121f, offset.y, 2);
+		Assert.Equal(0f, offset.z, 2);
+
+		EngineHost.SetAxis("Mouse Y", -1f);
+		EngineHost.Run(2f);
+		EngineHost.SetAxis("Mouse Y", 0f);
+		Assert.Equal(3f * Mathf.Cos(70f * Mathf.Deg2Rad), orbit.transform.position.y - focus.position.y, 2);
+
+		EngineHost.SetAxis("Mouse X", -1f);
+		EngineHost.Run(1f);
+		EngineHost.SetAxis("Mouse X", 0f);
+		offset = orbit.transform.position - focus.position;
+		Assert.Equal(0f, offset.x, 1);
+		Assert.Equal(3f * Mathf.Sin(70f * Mathf.Deg2Rad), offset.z, 1);
+	}
 }
