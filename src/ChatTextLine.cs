@@ -32,7 +32,7 @@ public class ChatTextLine : MonoBehaviour {
 		
 		// Starting at 0.2 and moving 0.04 each time, a line passes 0.4235 on its sixth move,
 		// leaving about five lines visible.
-		if(_transform.position.y > 0.4235426f) {
+		if(_transform.position.y > 0.4235426f && !startDying) {
 			StartDie();
 		}
 	}

@@ -7,11 +7,11 @@ using UnityEngine;
 public class MainMenuSlider : MonoBehaviour {
 	
 	public Vector3 visiblePos;
-	public Vector3 hiddenPos;
+	public Vector3 hiddenPos = new Vector3(1, 0, 0);
 	
 	Transform cachedTransform;
 	
-	public float SlideSpeed = 0.75f;
+	public float SlideSpeed = 1.0f;
 	bool isSliding = false;
 	bool slidingToHidden = false;
 	
@@ -33,19 +33,18 @@ public class MainMenuSlider : MonoBehaviour {
 	void Update () {
 		if(isSliding) {
 			if(slidingToHidden) {
-				// Moves one unit per second and ignores SlideSpeed; it stops past x = 1 and snaps
-				// to (1,0,0).
-				cachedTransform.Translate(Vector3.right * Time.deltaTime * 1.0f);
-				if(cachedTransform.position.x > 1) {
-					cachedTransform.position = new Vector3(1, 0, 0);
+				// Moves SlideSpeed units per second; it stops past hiddenPos.x and snaps to
+				// hiddenPos.
+				cachedTransform.Translate(Vector3.right * Time.deltaTime * SlideSpeed);
+				if(cachedTransform.position.x > hiddenPos.x) {
+					cachedTransform.position = hiddenPos;
 					isSliding = false;
 				}
 			} else {
-				cachedTransform.Translate(Vector3.left * Time.deltaTime * 1.0f);
-				// Opening stops past x = 0 and resets the whole position to the origin, dropping
-				// any y or z offset.
-				if(cachedTransform.position.x < 0) {
-					cachedTransform.position = new Vector3(0, 0, 0);
+				cachedTransform.Translate(Vector3.left * Time.deltaTime * SlideSpeed);
+				// Opening stops past visiblePos.x and snaps to visiblePos.
+				if(cachedTransform.position.x < visiblePos.x) {
+					cachedTransform.position = visiblePos;
 					isSliding = false;
 				}				
 			}

@@ -49,12 +49,11 @@ public class SliderKnob : MonoBehaviour {
 			}
 			
 			float moveX = 0;
-			if(moveDir == -1) moveX = myTrans.position.x - mouseDelta;
-			else if(moveDir == 1) moveX = myTrans.position.x + mouseDelta;
+			if(moveDir == -1) moveX = -mouseDelta;
+			else if(moveDir == 1) moveX = mouseDelta;
 			
-			// The current position plus the pixel delta is divided by screen width, and the result
-			// is passed to Translate, so the step depends on where the knob already is, not only
-			// on the mouse motion.
+			// The pixel delta is divided by screen width, and the result is passed to Translate,
+			// so the knob follows the mouse motion.
 			moveX /= Screen.width;
 			
 			myTrans.Translate(new Vector3(moveX, 0, 0));

@@ -78,9 +78,8 @@ public class SliderKnobDraw : MonoBehaviour {
 				#region Moved
 					
 				float myPos = transform.position.x;
-				// 2.75 is close to 1 / 0.37 (about 2.70), so the round trip drifts slightly; x =
-				// 0.71 gives about 1.02.
-				float dragValueZeroToOne = ( (myPos - 0.34f) * 2.75f ); // translate from button scale to 0-1
+				// Inverse of 0.34 + v * 0.37: x = 0.71 gives 1.
+				float dragValueZeroToOne = ( (myPos - 0.34f) / 0.37f ); // translate from button scale to 0-1
 				
 				currValue = dragValueZeroToOne;
 				
@@ -143,8 +142,8 @@ public class SliderKnobDraw : MonoBehaviour {
 			}
 			
 			float moveX = 0;
-			if(moveDir == -1) moveX = _trans.position.x - mouseDelta;
-			else if(moveDir == 1) moveX = _trans.position.x + mouseDelta;
+			if(moveDir == -1) moveX = -mouseDelta;
+			else if(moveDir == 1) moveX = mouseDelta;
 			
 			moveX /= Screen.width;
 			
