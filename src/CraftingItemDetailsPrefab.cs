@@ -94,8 +94,8 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 			CraftQuantityButton.GetComponentInChildren<GUIText>().text = currentAmountToCraft.ToString();
 		}
 		
-		// if you have positive & negative effects enabled for details, show the toggle
-		if (selectedItem.PositiveEffects.Count > 0 && selectedItem.NegativeEffects.Count > 0){
+		// if you have positive or negative effects enabled for details, show the toggle
+		if (selectedItem.PositiveEffects.Count > 0 || selectedItem.NegativeEffects.Count > 0){
 			CraftDetailsRecipeButton.SetActive(true);
 			
 			if (currentlyViewing == "Recipe"){
@@ -140,10 +140,10 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 				}
 			}
 
-			// calculate crafting time: "* currentAmountToCraft" - multiply given crafting time by the amount that is crafted
-			int _craftingTime = (int)selectedItem.CraftTimePer * currentAmountToCraft;
+			// calculate crafting time: the per-item crafting time
+			int _craftingTime = (int)selectedItem.CraftTimePer;
 			
-			// if the crafting time is greater than 0, the time left to finish will be lowered according to the player's crafting level (but at least 1)
+			// if the crafting time is greater than 0, the time per item will be lowered according to the player's crafting level (but at least 1), then multiplied by the amount that is crafted
 			if (_craftingTime > 0){
 				// Uses integer division. For example, 10 s with crafting level 25 gives 10 - 2 + 1
 				// = 9. Since 1 is added back, low levels can make the time one second longer.
@@ -151,6 +151,7 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 				if (_craftingTime < 1){
 					_craftingTime = 1;
 				}
+				_craftingTime = _craftingTime * currentAmountToCraft;
 				
 				TimeIcon.SetActive(true);
 				GameObject.Find("CraftTimeText").GetComponent<GUIText>().text = _craftingTime.ToString() + " " + Languages.instance.Translate("seconds");	// set the crafting time text
@@ -265,9 +266,10 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 	public void StartCraft()
 	{
 		// check to see if the player has all materials in their inventory for crafting, alter their inventory to subtract the crafted materials 
-		selectedItem.ItemAmount = currentAmountToCraft;	// change the item amount to the item crafting amount
+		Inventory_Item _itemToDeduct = GetCraftableItemFromPlayerPrefsString();	// a fresh copy, so the selected item keeps its craftable maximum and recipe
+		_itemToDeduct.ItemAmount = currentAmountToCraft;	// change the item amount to the item crafting amount
 		
-		bool hasAllMaterials = CraftingRecipes.DeductItemRecipeFromInventory(selectedItem);
+		bool hasAllMaterials = CraftingRecipes.DeductItemRecipeFromInventory(_itemToDeduct);
 		// If materials are missing, nothing is saved and no timer starts.
 		if (!hasAllMaterials){
 			return;
@@ -278,9 +280,16 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 				
 		// get timestamp, get crafting time length (per item crafted * crafting level), get the amount of total time - time wait time
 		int _timeStamp = TimeFunctions.GetUnixTimestamp();
-		int _craftTimePerLowered = (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Crafting") / selectedItem.CraftTimePer) + 1;
-		// The wait is the raw per-item time multiplied by the batch. For example, 5 s × 3 = 15 s.
-		int _craftTimePerToWait = (int)selectedItem.CraftTimePer * currentAmountToCraft;
+		int _craftTimePerLowered = (int)selectedItem.CraftTimePer;
+		if (_craftTimePerLowered > 0){
+			_craftTimePerLowered = _craftTimePerLowered - (PlayerLevelFunctions.GetPlayerLevel("Crafting") / _craftTimePerLowered) + 1;
+			if (_craftTimePerLowered < 1){
+				_craftTimePerLowered = 1;
+			}
+		}
+		// The wait is the lowered per-item time multiplied by the batch, as the panel shows it. For
+		// example, a lowered 5 s × 3 = 15 s.
+		int _craftTimePerToWait = _craftTimePerLowered * currentAmountToCraft;
 		int _finishTimeStamp = _timeStamp + _craftTimePerToWait;
 		
 		// crafting is fast if you're an admin - 1 second

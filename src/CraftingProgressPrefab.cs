@@ -47,6 +47,7 @@ public class CraftingProgressPrefab : MonoBehaviour {
 	
 	public void Restart()
 	{
+		finishedCrafting = false;
 		currentCraftingItem = InventoryItemFunctions.ParseInventoryItemsFromString(GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID,"CurrentCraftingItem"))[0];
 		if(GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingFinishTime") < TimeFunctions.GetUnixTimestamp())
 		{
@@ -56,7 +57,8 @@ public class CraftingProgressPrefab : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs its body only once per craft; the flag is cleared again only after a successful take.
+	/// Runs its body only once per craft; the flag is cleared again after a successful take or when
+	/// a new craft restarts the panel.
 	/// </summary>
 	private void FinishedCrafting()
 	{
@@ -195,6 +197,11 @@ public class CraftingProgressPrefab : MonoBehaviour {
 	}
 	private void Update()
 	{
+		// A finished craft waiting to be taken shows no countdown or bar.
+		if(finishedCrafting == true)
+		{
+			return;
+		}
 		// Recomputed every frame from the stored times so the countdown survives reloads.
 		int timeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingFinishTime") - TimeFunctions.GetUnixTimestamp();
 			

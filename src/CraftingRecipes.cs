@@ -428,10 +428,10 @@ public class CraftingRecipes : MonoBehaviour
 				
 				int quantityTemp;
 				
-				// The pestle and mortar is counted as if the player held 1000, so it never becomes
-				// the limiting ingredient. It is not deducted when crafting, see
-				// DeductItemRecipeFromInventory.
-				if(itemToFind.ItemName == "Pestle and mortar")
+				// A held pestle and mortar is counted as if the player held 1000, so it never
+				// becomes the limiting ingredient; one not held counts 0 below. It is not deducted
+				// when crafting, see DeductItemRecipeFromInventory.
+				if(itemToFind.ItemName == "Pestle and mortar" && InventoryItemFunctions.GetTotalItemAmountInInventory(itemToFind) > 0)
 				{
 				    // Integer division: a need of 3 gives 1000 / 3 = 333. An ItemAmount of 0 here,
 				    // or below, throws DivideByZeroException.

@@ -59,9 +59,10 @@ public class GameCraftingWidget : MonoBehaviour
         
         if(Application.platform != RuntimePlatform.IPhonePlayer && Application.platform != RuntimePlatform.Android)
         {
-            // takeText is set after FinishedCrafting may already have run above, so when restoring
-            // a finished job the "(F)" hint is missing from the first label.
+            // takeText is set after FinishedCrafting may already have run above, so the label is set
+            // again to show the "(F)" hint when restoring a finished job.
             takeText += " (F)";
+            TakeTextObject.GetComponent<GUIText>().text = "Take " + takeText;
         }     
         
 	}

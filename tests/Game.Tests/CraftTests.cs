@@ -94,8 +94,8 @@ public class CraftTests : WorldTest
 		Assert.Null(GameObject.FindWithTag("CraftingPanel"));
 		Assert.Equal("Crushed bone", In("CraftingProgressPanel", "NameText").text);
 		Assert.Equal("2", In("CraftingProgressPanel", "AmountText").text);
-		Assert.InRange(In("CraftingProgressPanel", "TimeLeftText").text, "0:05", "0:06");
-		Assert.InRange(GameObject.Find("GameCrafting/WidgetHolder/TimeLeftText").GetComponent<GUIText>().text, "0:05", "0:06");
+		Assert.InRange(In("CraftingProgressPanel", "TimeLeftText").text, "0:07", "0:08");
+		Assert.InRange(GameObject.Find("GameCrafting/WidgetHolder/TimeLeftText").GetComponent<GUIText>().text, "0:07", "0:08");
 		Assert.False(Shown("TakeButton"));
 
 		Finish("CraftingFinishTime");
@@ -263,5 +263,77 @@ public class CraftTests : WorldTest
 		Assert.Equal(3, Count(new Inventory_EnergyBrew()));
 		Assert.Equal(30, GameMemory.GetInt(Id, "BrewingExp"));
 		Assert.Contains("Successfully Brewed 3 Energy brews.", Chat());
+	}
+
+	[Fact]
+	public void WithACraftingLevelTheCraftWaitsTheLoweredTimeThatThePanelShows()
+	{
+		PlayerPrefs.SetInt("CraftingLevel " + Id, 30);
+		Play(Of(new Inventory_Stone(), 3), Of(new Inventory_WoodLogs(), 2));
+		PressButton("Inventory");
+		EngineHost.Run(0.1f);
+		Tap("CraftItem 0");
+		Assert.Equal("Stone hammer", In("CraftingItemDetailsPanel", "NameText").text);
+		Assert.Equal("8 seconds", Line("CraftTimeText").text);
+
+		Tap("CraftItemDetailsButton Craft");
+		Assert.Equal(8, GameMemory.GetInt(Id, "CraftingFinishTime") - GameMemory.GetInt(Id, "CraftingStartTime"));
+		Assert.Equal(8, GameMemory.GetInt(Id, "CraftingTotalTime"));
+		Assert.InRange(In("CraftingProgressPanel", "TimeLeftText").text, "0:07", "0:08");
+	}
+
+	[Fact]
+	public void CrushedBoneNeedsAPestleAndMortarInTheBagAndARefusedCraftKeepsTheBatchLimit()
+	{
+		Play(Of(new Inventory_BoneShard(), 6));
+		PressButton("Inventory");
+		EngineHost.Run(0.1f);
+		Tap("CraftTab 4");
+		Tap("CraftItem 6");
+		Assert.Equal("Crushed bone", In("CraftingItemDetailsPanel", "NameText").text);
+		Assert.Equal("0", GameObject.Find("QuantityButton").GetComponentInChildren<GUIText>().text);
+		Assert.False(Shown("CraftItemDetailsButton Craft"));
+
+		InventoryItemFunctions.AddItemToInventory(new Inventory_PestleMortar());
+		PressButton("Inventory");
+		PressButton("Inventory");
+		EngineHost.Run(0.1f);
+		Tap("CraftTab 4");
+		Tap("CraftItem 6");
+		Assert.Equal("1", GameObject.Find("QuantityButton").GetComponentInChildren<GUIText>().text);
+		InventoryItemFunctions.RemovePlayerInventoryItem(new Inventory_BoneShard(), 6);
+		Tap("CraftItemDetailsButton Craft");
+		Assert.Equal("ItemDetails Craft", Manager.LeftPanelString);
+		Assert.Equal(string.Empty, GameMemory.GetString(Id, "CurrentCraftingItem"));
+
+		InventoryItemFunctions.AddItemToInventory(Of(new Inventory_BoneShard(), 6));
+		Tap("AddQuantity");
+		Assert.Equal("2", GameObject.Find("QuantityButton").GetComponentInChildren<GUIText>().text);
+		Assert.Equal("6 Bone shard", Line("RecipeText 0").text);
+		Tap("CraftItemDetailsButton Craft");
+		Assert.Equal(0, Count(new Inventory_BoneShard()));
+		Assert.Equal("2", In("CraftingProgressPanel", "AmountText").text);
+	}
+
+	[Fact]
+	public void ACraftTakenWithTheHudButtonWhileThePanelIsOpenLeavesTheNextCraftToRunItsTime()
+	{
+		Play(Of(new Inventory_BoneShard(), 6), new Inventory_PestleMortar());
+		PressButton("Inventory");
+		EngineHost.Run(0.1f);
+		Tap("CraftTab 4");
+		Tap("CraftItem 6");
+		Tap("CraftItemDetailsButton Craft");
+		Finish("CraftingFinishTime");
+		Assert.True(Shown("TakeButton"));
+		Tap("CraftingWidgetTakeButton");
+		Assert.Equal(1, Count(new Inventory_CrushedBone()));
+		Assert.False(Shown("CraftingProgressPanel"));
+
+		Tap("CraftItem 6");
+		Tap("CraftItemDetailsButton Craft");
+		Assert.Equal(0, Count(new Inventory_BoneShard()));
+		Assert.False(Shown("TakeButton"));
+		Assert.InRange(In("CraftingProgressPanel", "TimeLeftText").text, "0:03", "0:04");
 	}
 }
