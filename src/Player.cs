@@ -86,7 +86,7 @@ public class Player : MonoBehaviour {
 		// Setting it later has no effect.
 		if(IsInDryArea){ HungerDeductPerTick *= 2; }
 		
-		isResistantToRadiationTime = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "CurrentRadResistTimeEnd");
+		isResistantToRadiationTime = Time.time + (GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CurrentRadResistTimeEnd") - TimeFunctions.GetUnixTimestamp());
 		
 		// Scene index 4 starts radiated and cold, and index 5 starts hot. These depend on the
 		// build order of the scenes.
@@ -439,12 +439,13 @@ public class Player : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// _time is an absolute Time.time end point, and it is saved so that Start can reload it.
+	/// _time is an absolute Time.time end point. It is saved as a Unix time so that Start can reload
+	/// what is left of it.
 	/// </summary>
 	public void StartRadResistance(float _time){
 		RadiationActiveObject.SetActive(true);
 		isResistantToRadiationTime = _time;
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"CurrentRadResistTimeEnd",isResistantToRadiationTime);
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"CurrentRadResistTimeEnd",TimeFunctions.GetUnixTimestamp() + Mathf.RoundToInt(_time - Time.time));
 		radResistActive = true;
 	}
 }

@@ -28,11 +28,10 @@ public class PlayerLevelFunctions : MonoBehaviour {
 	}
 
 	public static int AddPlayerExperience (string skill, int amount) {
-		float doubleExpTimerEnd = GameMemory.GetFloat (CurrentGame.instance.CURRENT_GAME_ID, "DoubleExpTimeEnd");
+		int doubleExpTimerEnd = GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, "DoubleExpTimeEnd");
 		bool isDoubleExpEvent = false;
-		// A stored end time of 0 means no event. The end is compared with Time.time, which counts
-		// from application start, not from the save.
-		if (doubleExpTimerEnd != 0 && doubleExpTimerEnd > Time.time) {
+		// A stored end time of 0 means no event. The end is a Unix time, so it holds across restarts.
+		if (doubleExpTimerEnd != 0 && doubleExpTimerEnd > TimeFunctions.GetUnixTimestamp ()) {
 			amount *= 2;
 			isDoubleExpEvent = true;
 		}

@@ -18,10 +18,27 @@ public class LevelTests : SurvivalTest
 		Assert.Contains("You have trained Stamina to level 2!", Chat());
 		Assert.Equal("Stamina: 2", Text("PlayerStatTextStaminaLevel"));
 
-		GameMemory.Set(Id, "DoubleExpTimeEnd", Time.time + 60f);
+		GameMemory.Set(Id, "DoubleExpTimeEnd", TimeFunctions.GetUnixTimestamp() + 60);
 		EngineHost.Run(3f);
 		Assert.Equal(95, GameMemory.GetInt(Id, "StaminaExp"));
 		Assert.Equal("+4 x 2", Text("PlayerStatTextStaminaAddedExp"));
+	}
+
+	[Fact]
+	public void ADoubleExperienceEventSavedInAnEarlierRunDoublesUntilItsEndAndNotAfterIt()
+	{
+		PlayerPrefs.SetInt("DoubleExpTimeEnd " + Id, TimeFunctions.GetUnixTimestamp() + 60);
+		Begin();
+		EngineHost.SetAxis("Vertical", 1f);
+		EngineHost.Run(3.2f);
+		Assert.Equal("+4 x 2", Text("PlayerStatTextStaminaAddedExp"));
+
+		Restart();
+		PlayerPrefs.SetInt("DoubleExpTimeEnd " + Id, TimeFunctions.GetUnixTimestamp() - 60);
+		Begin();
+		EngineHost.SetAxis("Vertical", 1f);
+		EngineHost.Run(3.2f);
+		Assert.Equal("+2", Text("PlayerStatTextStaminaAddedExp"));
 	}
 
 	[Fact]

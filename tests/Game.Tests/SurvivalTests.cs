@@ -206,4 +206,18 @@ public class SurvivalTests : SurvivalTest
 		EngineHost.Run(5.1f);
 		Assert.Equal(90, Stat("Health"));
 	}
+
+	[Fact]
+	public void APillTakenLateInARunHasNoMoreThanItsOwnTimeLeftAfterARestart()
+	{
+		Begin(null, new Inventory_RadiationPill());
+		EngineHost.Run(40f);
+		Click(0);
+		EngineHost.Run(31f);
+
+		Restart();
+		Begin();
+		EngineHost.Run(0.1f);
+		Assert.InRange(int.Parse(Text("RadResistText").Split(' ')[0]), 100, 180);
+	}
 }

@@ -40,7 +40,7 @@ public class WorldUseTests : WorldTest
 		EngineHost.Run(30f);
 		Click(0);
 		GameObject countdown = GameObject.Find("RadResistText");
-		Assert.InRange(GameMemory.GetFloat(Id, "CurrentRadResistTimeEnd") - Time.time, 179.9f, 180f);
+		Assert.InRange(GameMemory.GetInt(Id, "CurrentRadResistTimeEnd") - TimeFunctions.GetUnixTimestamp(), 179, 180);
 		EngineHost.Run(10.5f);
 		Assert.Equal("169 seconds", countdown.GetComponent<GUIText>().text);
 		Assert.Equal(1, Slot(0).ItemAmount);
