@@ -29,7 +29,7 @@ public class Player : MonoBehaviour {
 	
 	public string LogScreen = "Game Screen - Main World";
 	
-	private float nextCheckColdTime, nextHealthDeductTick;
+	private float nextCheckColdTime, nextHealthDeductTick, nextRadiationHealthTick;
 	
 	public bool isRestingStill,isRunning,IsInRadatedArea,IsInColdArea,IsInDryArea;
 	
@@ -120,9 +120,9 @@ public class Player : MonoBehaviour {
 			}
 			lookForVehicleToEnter = false;
 		}
-        // The Player tag is looked up lazily because the object may not exist yet in Start.
-        // FindWithTag throws here if no object has that tag.
-        if(playerTransform == null){
+        // The Player tag is looked up lazily because the object may not exist yet in Start;
+        // until it exists, the lookup is tried again each frame.
+        if(playerTransform == null && GameObject.FindWithTag("Player") != null){
 			playerTransform = GameObject.FindWithTag("Player").transform;
 		}
 	}
@@ -334,10 +334,9 @@ public class Player : MonoBehaviour {
 			}
 		}
 		
-		// At zero radiation, an extra 10 health is lost every 45 s. This shares nextRadationTick
-		// with the ticks above.
-		if( Time.time > nextRadationTick && PlayerFunctions.GetPlayerRadiation() < 1 ){
-			nextRadationTick = Time.time + StatSecsPerTick;
+		// At zero radiation, an extra 10 health is lost every 45 s.
+		if( Time.time > nextRadiationHealthTick && PlayerFunctions.GetPlayerRadiation() < 1 ){
+			nextRadiationHealthTick = Time.time + StatSecsPerTick;
 			PlayerFunctions.AddPlayerHealth(StatDeductPerTick);
 		}
 		

@@ -150,7 +150,7 @@ public class PlayerFunctions : MonoBehaviour {
 		
 		// Outside a hot area the range is 0..100; inside it the range is 100..200, so entering a
 		// hot area pulls any value below 100 up to 100 even when amt is negative.
-		if (newAmt < 1) {
+		if (newAmt < 1 && isInHotArea == false) {
 			newAmt = 0;
 		} else if (newAmt > 100 && isInHotArea == false) {
 			newAmt = 100;

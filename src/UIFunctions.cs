@@ -317,12 +317,14 @@ public class UIFunctions : MonoBehaviour {
 		}
 
 
-		// The overheat bar is only resized while overheated. When the temperature drops back to
-		// 100 or below, it keeps its last scale.
+		// The overheat bar shows only the part above 100; at 100 or below it is empty.
 		if(temperatureLevel > MaxtemperatureLevel){
 			float overheatTemperature = ((float)temperatureLevel - 100f)/MaxtemperatureLevel;
 			Transform temperatureOverheatProgressBar = GameObject.Find("ProgressBarPlayerStatOverheat").transform;
 			temperatureOverheatProgressBar.transform.localScale = new Vector3(overheatTemperature*ProgressBarFullLength , 0.03755573f,0.01508291f);
+		}
+		else{
+			GameObject.Find("ProgressBarPlayerStatOverheat").transform.localScale = new Vector3(0f , 0.03755573f,0.01508291f);
 		}
 
 		float healthFloat = (float)healthLevel/(float)MaxhealthLevel;

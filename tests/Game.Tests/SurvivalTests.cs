@@ -204,7 +204,7 @@ public class SurvivalTests : SurvivalTest
 		Assert.EndsWith(" seconds", Text("RadResistText"));
 		GameMemory.Set(Id, "PlayerRadiationAmount", 0);
 		EngineHost.Run(5.1f);
-		Assert.Equal(90, Stat("Health"));
+		Assert.Equal(80, Stat("Health"));
 	}
 
 	[Fact]
