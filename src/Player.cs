@@ -29,7 +29,7 @@ public class Player : MonoBehaviour {
 	
 	public string LogScreen = "Game Screen - Main World";
 	
-	private float nextCheckColdTime, nextHealthDeductTick;
+	private float nextCheckColdTime, nextHealthDeductTick, nextRadiationHealthTick;
 	
 	public bool isRestingStill,isRunning,IsInRadatedArea,IsInColdArea,IsInDryArea;
 	
@@ -86,7 +86,7 @@ public class Player : MonoBehaviour {
 		// Setting it later has no effect.
 		if(IsInDryArea){ HungerDeductPerTick *= 2; }
 		
-		isResistantToRadiationTime = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "CurrentRadResistTimeEnd");
+		isResistantToRadiationTime = Time.time + (GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CurrentRadResistTimeEnd") - TimeFunctions.GetUnixTimestamp());
 		
 		// Scene index 4 starts radiated and cold, and index 5 starts hot. These depend on the
 		// build order of the scenes.
@@ -120,9 +120,9 @@ public class Player : MonoBehaviour {
 			}
 			lookForVehicleToEnter = false;
 		}
-        // The Player tag is looked up lazily because the object may not exist yet in Start.
-        // FindWithTag throws here if no object has that tag.
-        if(playerTransform == null){
+        // The Player tag is looked up lazily because the object may not exist yet in Start;
+        // until it exists, the lookup is tried again each frame.
+        if(playerTransform == null && GameObject.FindWithTag("Player") != null){
 			playerTransform = GameObject.FindWithTag("Player").transform;
 		}
 	}
@@ -334,10 +334,9 @@ public class Player : MonoBehaviour {
 			}
 		}
 		
-		// At zero radiation, an extra 10 health is lost every 45 s. This shares nextRadationTick
-		// with the ticks above.
-		if( Time.time > nextRadationTick && PlayerFunctions.GetPlayerRadiation() < 1 ){
-			nextRadationTick = Time.time + StatSecsPerTick;
+		// At zero radiation, an extra 10 health is lost every 45 s.
+		if( Time.time > nextRadiationHealthTick && PlayerFunctions.GetPlayerRadiation() < 1 ){
+			nextRadiationHealthTick = Time.time + StatSecsPerTick;
 			PlayerFunctions.AddPlayerHealth(StatDeductPerTick);
 		}
 		
@@ -439,12 +438,13 @@ public class Player : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// _time is an absolute Time.time end point, and it is saved so that Start can reload it.
+	/// _time is an absolute Time.time end point. It is saved as a Unix time so that Start can reload
+	/// what is left of it.
 	/// </summary>
 	public void StartRadResistance(float _time){
 		RadiationActiveObject.SetActive(true);
 		isResistantToRadiationTime = _time;
-		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"CurrentRadResistTimeEnd",isResistantToRadiationTime);
+		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"CurrentRadResistTimeEnd",TimeFunctions.GetUnixTimestamp() + Mathf.RoundToInt(_time - Time.time));
 		radResistActive = true;
 	}
 }
