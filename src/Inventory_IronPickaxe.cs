@@ -64,8 +64,8 @@ public class Inventory_IronPickaxe:Inventory_Item{
 		ItemsNeededToCraft.Add(head);
 		ItemsNeededToCraft.Add(logs);
 		
-		// Positive stamina cost, unlike most other tools here, which use negative values.
-		fireStaminaCost = 10;
+		// Negative stamina cost, as the other tools here use negative values.
+		fireStaminaCost = -10;
 		
 	}	
 	public override void setAnimParam ()

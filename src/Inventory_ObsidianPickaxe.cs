@@ -33,8 +33,8 @@ public class Inventory_ObsidianPickaxe:Inventory_Item{
 		ItemWearable = true;
 		ItemWornOn = "";
 		
-		// A positive cost of 5, matching the steel pickaxe's value.
-		fireStaminaCost = 5;
+		// A cost of 5, matching the steel pickaxe's value.
+		fireStaminaCost = -5;
 		
 		//Equippable
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;

@@ -34,8 +34,8 @@ public class Inventory_SteelPickaxe:Inventory_Item{
 		ItemWearable = true;
 		ItemWornOn = "";
 		
-		// A positive cost of 5, matching the obsidian pickaxe.
-		fireStaminaCost = 5;
+		// A cost of 5, matching the obsidian pickaxe.
+		fireStaminaCost = -5;
 		
 		//Equippable
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;

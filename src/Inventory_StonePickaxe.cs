@@ -32,8 +32,8 @@ public class Inventory_StonePickaxe:Inventory_Item{
 		//Wearable
 		ItemWearable = true;
 		ItemWornOn = "";
-		// A positive cost of 15, while the other stone tools use -15.
-		fireStaminaCost = 15;
+		// A cost of 15, as the other stone tools use -15.
+		fireStaminaCost = -15;
 		
 		//Equippable
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;

@@ -158,8 +158,10 @@ public class WorldHandTests : WorldTest
 		Press(KeyCode.Alpha2);
 		Reach(tree, false);
 		Reach(rock);
+		int stamina = PlayerFunctions.GetPlayerStamina();
 		Click(0);
 		Assert.Equal("Stone", Slot(0).ItemName);
+		Assert.Equal(stamina - 15, PlayerFunctions.GetPlayerStamina());
 		Assert.Equal(35, GameMemory.GetInt(Id, "MiningExp"));
 		EngineHost.Run(1f);
 
