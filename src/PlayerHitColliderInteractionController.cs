@@ -79,7 +79,9 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 			return;
 		}
 		// if enemy leaves, stop firing
-		enemyInRange = false;
+		if( other.tag == "enemy" ){
+			enemyInRange = false;
+		}
 		
 		if( currentCollidingObject ){
 			// Objects are matched by name, not by reference, so a different object with the same
@@ -225,8 +227,8 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 				currentMobBrain = null;
 				enemyInRange = false;
 			}
-		}else{
-			// When the conditions do not hold, the cooldown resets to 0, so the next enemy that
+		}else if(!enemyInRange){
+			// When no enemy is in range, the cooldown resets to 0, so the next enemy that
 			// enters can be attacked immediately.
 			nextFireTime = 0;
 		}

@@ -131,6 +131,27 @@ public class MobTests : WorldTest
 	}
 
 	[Fact]
+	public void AutoAttackPressesTheMainActionEveryHalfSecondWhileTheWolfStaysInReachThoughARockLeaves()
+	{
+		// A strawberry is eaten in 0.75 s, so of the presses every half second each second one eats.
+		Play(Of(new Inventory_Strawberry(), 20));
+		GameObject wolf = Wolf(new Vector3(40f, 0f, 0f)), rock = GameObject.Find("Rock");
+		GameMemory.Set("", "AutoAttackSetting", "On");
+		Reach(wolf);
+		Assert.Equal(19, Slot(0).ItemAmount);
+		EngineHost.Run(2.5f);
+		Assert.Equal(17, Slot(0).ItemAmount);
+
+		Reach(rock);
+		Reach(rock, false);
+		EngineHost.Run(1f);
+		Assert.Equal(16, Slot(0).ItemAmount);
+		Reach(wolf, false);
+		EngineHost.Run(2f);
+		Assert.Equal(16, Slot(0).ItemAmount);
+	}
+
+	[Fact]
 	public void ADeadWolfGivesItsSkinThenItsBonesIntoTheBagAndIsThenSpent()
 	{
 		Play(new Inventory_StoneHatchet());
