@@ -84,9 +84,9 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 		}
 		
 		if( currentCollidingObject ){
-			// Objects are matched by name, not by reference, so a different object with the same
-			// name also clears the selection.
-			if(InteractiveItemIsSelected && other.name == currentCollidingObject.name)
+			// Objects are matched by reference, not by name, so a different object with the same
+			// name leaves the selection as it is.
+			if(InteractiveItemIsSelected && other.gameObject == currentCollidingObject)
 			{
 				DeselectInteractiveObject();
 				InteractiveItemIsSelected = false;
@@ -97,7 +97,7 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 				currentCollidingObject = null;
 				UIFunctions.DoActionButtonDisplay(InventoryItemFunctions.GetSelectedConstantInventoryItem());
 			}
-			else if(other.name == currentCollidingObject.name)
+			else if(other.gameObject == currentCollidingObject)
 			{
 				InteractiveItemIsSelected = false;
 				if(currentCollidingObject.GetComponent<InworldItem>() != null){
@@ -151,8 +151,10 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 			return;
 		}
 		InteractiveItemIsSelected = false;
-		// The InworldItem on currentCollidingObject itself is required here. Unlike highlighting,
-		// the root object is not checked.
+		// As for highlighting, if the collider is on a child object the root object is taken.
+		if(currentCollidingObject.GetComponent<InworldItem>() == null){
+			currentCollidingObject = currentCollidingObject.transform.root.gameObject;
+		}
 		Inventory_Item tempItem = InventoryItemList.getItemClass(currentCollidingObject.GetComponent<InworldItem>().ItemName);
 		GameObject currentActiveTakingObject = null;
 		bool validToTake = true;

@@ -69,6 +69,34 @@ public class WorldHandTests : WorldTest
 	}
 
 	[Fact]
+	public void TheObjectInReachStaysSelectedWhenAnotherOfItsNameLeavesAndIsTakenByAPartOfIt()
+	{
+		Play(new Inventory_WoodenChest(), new Inventory_WoodenChest());
+		GameObject chest = Deploy(0), other = null;
+		Deploy(1);
+		foreach (GameObject go in EngineHost.Objects)
+			if (go.name == chest.name && go != chest)
+				other = go;
+		Reach(other);
+		Reach(chest);
+		Reach(other, false);
+		Assert.NotEqual(Color.white, chest.GetComponent<Renderer>().material.color);
+		Assert.Equal("Take", Label("SecondaryActionButton"));
+
+		GameObject lid = new GameObject("Lid");
+		lid.tag = "Interactive";
+		lid.AddComponent<Collider>();
+		lid.transform.parent = chest.transform;
+		Reach(chest, false);
+		Reach(lid);
+		Click(1);
+		Assert.True(chest == null);
+		Assert.Equal("Wooden chest", Slot(0).ItemName);
+		Assert.Equal("", GameMemory.GetString(Id, "Deployed_1"));
+		Assert.Equal("Punch", Label("MainActionButton"));
+	}
+
+	[Fact]
 	public void TheSecondaryActionTakesOrDestroysAPlacedObjectUnlessItIsInUseOrTheBagIsFull()
 	{
 		Play(new Inventory_WoodenChest(), new Inventory_Firepit(), new Inventory_Forge(), new Inventory_WoodenBoat(), Of(new Inventory_RawBeef(), 2), Of(new Inventory_IronOre(), 1));
