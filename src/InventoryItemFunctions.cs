@@ -448,11 +448,11 @@ public class InventoryItemFunctions : MonoBehaviour
 			}
 		}
 		
+		Inventory_Item _usedItem = _items[_cellNum];
 		_items[_cellNum] = _item;
 		
-		// Tests the empty replacement, so whether the broken message shows depends on what the
-		// empty item reports for ItemDegradable.
-		if(_item.ItemName == "empty" && _item.ItemDegradable)
+		// A degradable item worn out to an empty slot shows the broken message.
+		if(_item.ItemName == "empty" && _usedItem.ItemDegradable)
 			ChatFunctions.AddChatMessage("game",Languages.instance.Translate("Your item has broke") + ".");
 		
 		SetInventoryItems(_items);

@@ -246,6 +246,8 @@ public class UIFunctions : MonoBehaviour {
 			SecondaryButton.transform.GetChild(0).name = "SecondaryActionButtonImage_";
 			MainButton.GetComponentInChildren<GUITexture>().texture = GunButtonTexture;
 			SecondaryButton.GetComponentInChildren<GUITexture>().texture = TransparentButtonTexture;
+			MainButton.GetComponentInChildren<GUIText>().text = Languages.instance.Translate("Use");
+			SecondaryButton.GetComponentInChildren<GUIText>().text = string.Empty;
 		}
 		else if(_item.InventoryItemTypeObject == Inventory_Item.InventoryItemType.ConsumableFood){
 			MainButton.transform.GetChild(0).name = "ActionButtonImage_";
