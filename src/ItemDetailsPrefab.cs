@@ -149,9 +149,9 @@ public class ItemDetailsPrefab : MonoBehaviour
 		//Player inventory on the left, item inventory on the right
 		if(currentPanel == "InventoryPanel")
 		{
-			// The first two buttons are labelled only when button 1 is inactive, so labels already
-			// set for this panel are kept.
-			if(!UsageButtons[1].activeInHierarchy)
+			// The first two buttons are labelled only when button 1 is inactive or still shows a
+			// container item's Take, so labels already set for this panel are kept.
+			if(!UsageButtons[1].activeInHierarchy || UsageButtons[1].GetComponentInChildren<GUIText>().text == "Take")
 			{
 				
 				// A tagged item inventory panel being present means a container is open, which
