@@ -19,7 +19,7 @@ public class Inventory_BrewingSpoon : Inventory_Item {
 		ItemDegradable = true;
 		// Max and current health are kept equal so a new spoon starts undamaged.
 		ItemMaxHealth = 600;
-		CurrentHealth = 600;
+		CurrentHealth = ItemMaxHealth;
 		ItemWearable = false;
 		ItemCraftable = true;
 		CraftTimePer = 5;

@@ -17,7 +17,7 @@ public class Inventory_FoundationSteps : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // The icon path is fixed and does not come from ItemName.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/"+ "foundationSteps", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/foundationSteps", typeof(Texture2D));
 
 		ItemIsStackable	= true;
 		ItemAmount = 1;
