@@ -39,9 +39,9 @@ public class Inventory_BrewingCauldron : Inventory_Item {
 		
 		// It is crafted from a whole cauldron and a whole firepit, so those items have to exist as
 		// templates first.
-		Inventory_Cauldron Cause = new Inventory_Cauldron();
-		Cause.ItemAmount = 1;
-		ItemsNeededToCraft.Add(Cause);
+		Inventory_Cauldron Cauldron = new Inventory_Cauldron();
+		Cauldron.ItemAmount = 1;
+		ItemsNeededToCraft.Add(Cauldron);
 		
 		// The firepit used here is a full deployable item, not a raw material.
 		Inventory_Firepit FPit = new Inventory_Firepit();

@@ -26,8 +26,8 @@ public class Inventory_BrewingSpoon : Inventory_Item {
 		CraftingTabType = "Steel";
 		// Ingredient entries are separate item instances whose ItemAmount is the quantity
 		// required.
-		Inventory_SteelIngot ironA = new Inventory_SteelIngot ();
-		ironA.ItemAmount = 2;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_SteelIngot steelIngot = new Inventory_SteelIngot ();
+		steelIngot.ItemAmount = 2;
+		ItemsNeededToCraft.Add (steelIngot);
 	}
 }

@@ -24,8 +24,8 @@ public class Inventory_Cauldron : Inventory_Item {
 		// A crafting time of 10 is double that of most iron parts.
 		CraftTimePer = 10;
 		CraftingTabType = "Iron";
-		Inventory_IronIngot ironA = new Inventory_IronIngot ();
-		ironA.ItemAmount = 5;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
+		ironIngot.ItemAmount = 5;
+		ItemsNeededToCraft.Add (ironIngot);
 	}
 }

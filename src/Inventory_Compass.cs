@@ -44,8 +44,8 @@ public class Inventory_Compass : Inventory_Item
         CraftTimePer = 5.0f;
         CraftingTabType = "Miscellaneous";
 
-        Inventory_IronIngot item1 = new Inventory_IronIngot();
-        item1.ItemAmount = 1;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_IronIngot ironIngot = new Inventory_IronIngot();
+        ironIngot.ItemAmount = 1;
+        ItemsNeededToCraft.Add(ironIngot);
     }
 }

@@ -41,12 +41,12 @@ public class Inventory_EmptyWaterskin : Inventory_Item
         ExperienceGainAmount = 15;
 
         // Needs three animal hides and three strings.
-        Inventory_AnimalHide item1 = new Inventory_AnimalHide();
-        item1.ItemAmount = 3;
-        ItemsNeededToCraft.Add(item1);
-        Inventory_String item2 = new Inventory_String();
-        item2.ItemAmount = 3;
-        ItemsNeededToCraft.Add(item2);
+        Inventory_AnimalHide hide = new Inventory_AnimalHide();
+        hide.ItemAmount = 3;
+        ItemsNeededToCraft.Add(hide);
+        Inventory_String str = new Inventory_String();
+        str.ItemAmount = 3;
+        ItemsNeededToCraft.Add(str);
 
         WeaponAnimationState = string.Empty;
         WeaponSecondaryAnimationState = string.Empty;

@@ -45,12 +45,12 @@ public class Inventory_GlassVial : Inventory_Item
 
         // Both ingredients are listed with an amount of one, and the pipe is listed among the
         // items needed.
-        Inventory_MoltenGlass item1 = new Inventory_MoltenGlass();
-        item1.ItemAmount = 1;
-        Inventory_GlassblowingPipe item2 = new Inventory_GlassblowingPipe();
-        item2.ItemAmount = 1;
-        ItemsNeededToCraft.Add(item1);
-        ItemsNeededToCraft.Add(item2);
+        Inventory_MoltenGlass moltenGlass = new Inventory_MoltenGlass();
+        moltenGlass.ItemAmount = 1;
+        Inventory_GlassblowingPipe pipe = new Inventory_GlassblowingPipe();
+        pipe.ItemAmount = 1;
+        ItemsNeededToCraft.Add(moltenGlass);
+        ItemsNeededToCraft.Add(pipe);
     }
 
     /// <summary>

@@ -24,9 +24,9 @@ public class Inventory_GlassblowingPipe : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 2;
 		CraftingTabType = "Iron";		
-		Inventory_IronIngot ironA = new Inventory_IronIngot ();
-		ironA.ItemAmount = 2;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
+		ironIngot.ItemAmount = 2;
+		ItemsNeededToCraft.Add (ironIngot);
 		AmountCrafted = 1;
 		// The flag is turned off for this tool, as it is for the pestle and mortar.
 		DoesDeductWhenCrafted = false;		

@@ -26,9 +26,9 @@ public class Inventory_IronArrowTip : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 2;
 		CraftingTabType = "Iron";
-		Inventory_IronIngot ironA = new Inventory_IronIngot ();
-		ironA.ItemAmount = 1;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
+		ironIngot.ItemAmount = 1;
+		ItemsNeededToCraft.Add (ironIngot);
 		// A yield of five makes each tip cost a fifth of an ingot.
 		AmountCrafted = 5;
 	}

@@ -52,12 +52,12 @@ public class Inventory_IronHammer : Inventory_Item
         CraftingTabType = "Tools";
 
         // Needs one iron hammer head and two logs.
-        Inventory_IronHammerHead item1 = new Inventory_IronHammerHead();
-        item1.ItemAmount = 1;
-        Inventory_WoodLogs item2 = new Inventory_WoodLogs();
-        item2.ItemAmount = 2;
-        ItemsNeededToCraft.Add(item1);
-        ItemsNeededToCraft.Add(item2);
+        Inventory_IronHammerHead head = new Inventory_IronHammerHead();
+        head.ItemAmount = 1;
+        Inventory_WoodLogs logs = new Inventory_WoodLogs();
+        logs.ItemAmount = 2;
+        ItemsNeededToCraft.Add(head);
+        ItemsNeededToCraft.Add(logs);
     }
 
     /// <summary>

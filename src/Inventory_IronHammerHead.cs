@@ -24,8 +24,8 @@ public class Inventory_IronHammerHead : Inventory_Item {
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
 		// One ingot per head; the hatchet head uses two and the pickaxe head uses three.
-		Inventory_IronIngot ironA = new Inventory_IronIngot ();
-		ironA.ItemAmount = 1;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
+		ironIngot.ItemAmount = 1;
+		ItemsNeededToCraft.Add (ironIngot);
 	}
 }

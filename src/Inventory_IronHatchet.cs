@@ -38,12 +38,12 @@ public class Inventory_IronHatchet : Inventory_Item
         CraftingTabType = "Tools";
 
         // Needs one iron hatchet head and two logs.
-        Inventory_IronHatchetHead item1 = new Inventory_IronHatchetHead();
-        item1.ItemAmount = 1;
-        Inventory_WoodLogs item2 = new Inventory_WoodLogs();
-        item2.ItemAmount = 2;
-        ItemsNeededToCraft.Add(item1);
-        ItemsNeededToCraft.Add(item2);
+        Inventory_IronHatchetHead head = new Inventory_IronHatchetHead();
+        head.ItemAmount = 1;
+        Inventory_WoodLogs logs = new Inventory_WoodLogs();
+        logs.ItemAmount = 2;
+        ItemsNeededToCraft.Add(head);
+        ItemsNeededToCraft.Add(logs);
 
         // weapon attributes
         WeaponAnimationState = "AttackingSword";

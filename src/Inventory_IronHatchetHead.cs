@@ -24,8 +24,8 @@ public class Inventory_IronHatchetHead : Inventory_Item {
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
 		// Two ingots per head, giving 40 experience, the same as the other iron heads.
-		Inventory_IronIngot ironA = new Inventory_IronIngot ();
-		ironA.ItemAmount = 2;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
+		ironIngot.ItemAmount = 2;
+		ItemsNeededToCraft.Add (ironIngot);
 	}
 }

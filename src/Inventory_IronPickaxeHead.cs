@@ -24,8 +24,8 @@ public class Inventory_IronPickaxeHead : Inventory_Item {
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
 		// Three ingots per head, more than the hammer head and fewer than the shovel head.
-		Inventory_IronIngot ironA = new Inventory_IronIngot ();
-		ironA.ItemAmount = 3;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
+		ironIngot.ItemAmount = 3;
+		ItemsNeededToCraft.Add (ironIngot);
 	}
 }

@@ -24,8 +24,8 @@ public class Inventory_IronShovelHead : Inventory_Item {
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
 		// Five ingots per head, for 40 experience per craft.
-		Inventory_IronIngot ironA = new Inventory_IronIngot ();
-		ironA.ItemAmount = 5;
-		ItemsNeededToCraft.Add (ironA);
+		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
+		ironIngot.ItemAmount = 5;
+		ItemsNeededToCraft.Add (ironIngot);
 	}
 }
