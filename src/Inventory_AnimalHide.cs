@@ -1,14 +1,7 @@
 using UnityEngine;
 
-/// <summary>
-/// Stackable crafting material with no durability; the constructor only sets fixed item data and
-/// builds no recipe.
-/// </summary>
 public class Inventory_AnimalHide : Inventory_Item {
 
-	/// <summary>
-	/// A fresh instance always starts as a stack of one.
-	/// </summary>
 	public Inventory_AnimalHide(){
 		ItemID = 44;
 		ItemName = "Animal hide";

@@ -5,9 +5,6 @@ using UnityEngine;
 //	Building Item! Anvil
 //====================================================
 public class Inventory_Anvil : Inventory_Item {
-	/// <summary>
-	/// Template for the anvil, item 26, a deployable that does not stack and is not consumed.
-	/// </summary>
 	public Inventory_Anvil() {
 
         ItemID = 26;
@@ -16,7 +13,6 @@ public class Inventory_Anvil : Inventory_Item {
 		ItemDescription = "Used for metal smithing.";
         ItemMainUsageButton = string.Empty;
 		
-        // The icon path comes from the lowercased name: "Images/Deployables/anvil".
         ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + ItemName.ToLower(), typeof(Texture2D));
 		
 		
@@ -24,8 +20,6 @@ public class Inventory_Anvil : Inventory_Item {
 		ItemAmount = 1;
 		ExperienceGainAmount = 80;
 		
-		// It is marked not consumable, but as a deployable it can still be picked back up through
-		// isTakeable.
 		ItemConsumable = false;
 		ItemDegradable = false;
 		ItemMaxHealth = 0;
@@ -40,8 +34,6 @@ public class Inventory_Anvil : Inventory_Item {
 		CraftingTabType = "Miscellaneous";
 		
 		
-		// The recipe is 2 iron ingots and 1 wood log. The list order is the order the ingredients
-		// are listed in.
 		Inventory_IronIngot IronIngot = new Inventory_IronIngot();
 		IronIngot.ItemAmount = 2;
 		ItemsNeededToCraft.Add(IronIngot);

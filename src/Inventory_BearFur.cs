@@ -1,13 +1,7 @@
 using UnityEngine;
 
-/// <summary>
-/// Plain stackable material; the singular and plural names are the same.
-/// </summary>
 public class Inventory_BearFur : Inventory_Item {
 
-	/// <summary>
-	/// Zero max and current health mark the item as having no durability.
-	/// </summary>
 	public Inventory_BearFur(){
 		ItemID = 18;
 		ItemName = "Bear fur";

@@ -7,9 +7,6 @@ using UnityEngine;
 
 public class Inventory_BrewingCauldron : Inventory_Item {
 	
-	/// <summary>
-	/// Template for the brewing cauldron, item 110. Its plural name is the same as its singular.
-	/// </summary>
 	public Inventory_BrewingCauldron() {
 
         ItemID = 110;
@@ -37,13 +34,10 @@ public class Inventory_BrewingCauldron : Inventory_Item {
 		CraftTimePer = 10f;
 		CraftingTabType = "Miscellaneous";
 		
-		// It is crafted from a whole cauldron and a whole firepit, so those items have to exist as
-		// templates first.
 		Inventory_Cauldron Cauldron = new Inventory_Cauldron();
 		Cauldron.ItemAmount = 1;
 		ItemsNeededToCraft.Add(Cauldron);
 		
-		// The firepit used here is a full deployable item, not a raw material.
 		Inventory_Firepit FPit = new Inventory_Firepit();
 		FPit.ItemAmount = 1;
 		ItemsNeededToCraft.Add (FPit);

@@ -17,15 +17,12 @@ public class Inventory_BrewingSpoon : Inventory_Item {
 		ItemAmount = 1;
 		ItemConsumable=false;
 		ItemDegradable = true;
-		// Max and current health are kept equal so a new spoon starts undamaged.
 		ItemMaxHealth = 600;
 		CurrentHealth = ItemMaxHealth;
 		ItemWearable = false;
 		ItemCraftable = true;
 		CraftTimePer = 5;
 		CraftingTabType = "Steel";
-		// Ingredient entries are separate item instances whose ItemAmount is the quantity
-		// required.
 		Inventory_SteelIngot steelIngot = new Inventory_SteelIngot ();
 		steelIngot.ItemAmount = 2;
 		ItemsNeededToCraft.Add (steelIngot);

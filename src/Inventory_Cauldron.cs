@@ -21,7 +21,6 @@ public class Inventory_Cauldron : Inventory_Item {
 		CurrentHealth = 0;
 		ItemWearable = false;
 		ItemCraftable = true;
-		// A crafting time of 10 is double that of most iron parts.
 		CraftTimePer = 10;
 		CraftingTabType = "Iron";
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();

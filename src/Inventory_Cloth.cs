@@ -20,14 +20,11 @@ public class Inventory_Cloth : Inventory_Item {
 		CurrentHealth = 0;
 		ItemWearable = false;
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.None;
-		// Crafting is enabled here because the recipe below needs the craftable flag.
 		ItemCraftable = true;
 		CraftTimePer = 10;
 		CraftingTabType = "Materials";	
 		ExperienceGainAmount = 30;
 		
-		// Each ingredient is a new instance whose ItemAmount sets the quantity used, for example
-		// two fiber for each craft.
 		Inventory_Fiber fiber = new Inventory_Fiber ();
 		fiber.ItemAmount = 2;
 		ItemsNeededToCraft.Add (fiber);

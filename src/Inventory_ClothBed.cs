@@ -7,9 +7,6 @@ using UnityEngine;
 
 public class Inventory_ClothBed : Inventory_Item {
 	
-	/// <summary>
-	/// Template for the cloth bed, item 166, a bed that does not stack.
-	/// </summary>
 	public Inventory_ClothBed() {
 
         ItemID = 166;
@@ -37,10 +34,8 @@ public class Inventory_ClothBed : Inventory_Item {
 		CraftTimePer = 5f;
 		CraftingTabType = "Miscellaneous";
 		
-		// The bed can be picked back up after it is placed.
 		isTakeable = true;
 		
-		// A bed costs 3 cloth.
 		Inventory_Cloth Cloth = new Inventory_Cloth();
 		Cloth.ItemAmount = 3;
 		ItemsNeededToCraft.Add (Cloth);

@@ -23,32 +23,25 @@ public class Inventory_Club : Inventory_Item
         ItemDegradable = false;
         ItemMaxHealth = 0;
         CurrentHealth = 0;
-        // A damage multiplier of 1.1, the lowest among the equipped tools here.
         DamageMultiplier = 1.1f;
         ItemWearable = true;
 
         // wearable attributes
         ItemWornOn = string.Empty;
         InventoryItemTypeObject = InventoryItemType.Tool;
-        // Reuses the pickaxe attack animation.
         WeaponAnimationState = "AttackingPickaxe";
         WeaponSecondaryAnimationState = string.Empty;
 
         fireTime = 1.0f;
         secondaryFireTime = 1.0f;
-        // Each swing costs 25 stamina, more than the iron tools' 10.
         fireStaminaCost = -25;
         animParam = 1.0f;
 
-        // The club works on enemies, trees and rocks.
         TagsUsableWith.Add("enemy");
         TagsUsableWith.Add("tree");
         TagsUsableWith.Add("rock");
     }
 
-    /// <summary>
-    /// Resets the animation parameter to its fixed value of 1.
-    /// </summary>
     public override void setAnimParam()
     {
         animParam = 1.0f;

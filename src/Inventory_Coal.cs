@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Raw material with no recipe and no smelting result set.
-/// </summary>
 public class Inventory_Coal : Inventory_Item {
 
 	public Inventory_Coal(){

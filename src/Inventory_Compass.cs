@@ -23,9 +23,7 @@ public class Inventory_Compass : Inventory_Item
 
         ItemDegradable = true;
         ItemMaxHealth = 750;
-        // Starts at full health of 750.
         CurrentHealth = ItemMaxHealth;
-        // Loses one health point every three seconds, so a new compass lasts about 2250 seconds.
         ItemDegradableSecsPerDamage = 3;
 
         ItemWearable = false;
@@ -34,7 +32,6 @@ public class Inventory_Compass : Inventory_Item
 
         // consumable attributes
         ConsumableEffectTime = 0.0f;
-        // Consuming has no effect type and restores no hunger.
         InventoryItemConsumableEffectType = ConsumableEffectType.None;
 
         ItemConsumable = true;

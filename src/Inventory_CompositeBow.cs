@@ -61,9 +61,6 @@ public class Inventory_CompositeBow : Inventory_Item
 		TagsUsableWith.Add("enemy");
 	}
 
-	/// <summary>
-	/// Resets the animation parameter to its fixed value of 1.
-	/// </summary>
 	public override void setAnimParam()
 	{
 		animParam = 1.0f;

@@ -24,14 +24,11 @@ public class Inventory_CrushedBone : Inventory_Item {
 		CraftingTabType = "Materials";	
 		Inventory_BoneShard boneShard = new Inventory_BoneShard ();
 		boneShard.ItemAmount = 3;
-		// The pestle has DoesDeductWhenCrafted off in its own class; that flag concerns crafting a
-		// pestle, not using one here.
 		Inventory_PestleMortar pestle = new Inventory_PestleMortar ();
 		pestle.ItemAmount = 1;
 		ExperienceGainAmount = 5;
 		ItemsNeededToCraft.Add (boneShard);
 		ItemsNeededToCraft.Add (pestle);
-		// One crushed bone per craft, so three bone shards yield one crushed bone.
 		AmountCrafted = 1;
 	}
 }

@@ -24,13 +24,11 @@ public class Inventory_CrushedHoundHorn : Inventory_Item {
 		CraftingTabType = "Materials";	
 		Inventory_HoundHorn houndHorn = new Inventory_HoundHorn ();
 		houndHorn.ItemAmount = 1;
-		// The pestle entry has an amount of one and is listed beside the horn.
 		Inventory_PestleMortar pestle = new Inventory_PestleMortar ();
 		pestle.ItemAmount = 1;
 		ExperienceGainAmount = 35;
 		ItemsNeededToCraft.Add (houndHorn);
 		ItemsNeededToCraft.Add (pestle);
-		// One horn in, one crushed horn out, for 35 experience per craft.
 		AmountCrafted = 1;
 	}
 }

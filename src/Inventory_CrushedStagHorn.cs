@@ -22,7 +22,6 @@ public class Inventory_CrushedStagHorn : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 3;		
 		CraftingTabType = "Materials";
-		// The recipe is one horn and one pestle, taking three time units.
 		Inventory_StagHorn stagHorn = new Inventory_StagHorn ();
 		stagHorn.ItemAmount = 1;
 		Inventory_PestleMortar pestle = new Inventory_PestleMortar ();
@@ -30,7 +29,6 @@ public class Inventory_CrushedStagHorn : Inventory_Item {
 		ExperienceGainAmount = 35;
 		ItemsNeededToCraft.Add (stagHorn);
 		ItemsNeededToCraft.Add (pestle);
-		// A yield of one means each craft turns one horn into one crushed horn.
 		AmountCrafted = 1;
 	}
 }

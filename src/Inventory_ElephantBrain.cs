@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Brew ingredient that is explicitly not craftable and has no recipe.
-/// </summary>
 public class Inventory_ElephantBrain : Inventory_Item {
 
 	public Inventory_ElephantBrain () {
@@ -19,7 +16,6 @@ public class Inventory_ElephantBrain : Inventory_Item {
 		ItemMaxHealth = 0;
 		CurrentHealth = 0;
 		ItemWearable = false;
-		// With this flag false, no crafting tab, time or ingredients are set.
 		ItemCraftable = false;
 	}
 }

@@ -20,13 +20,11 @@ public class Inventory_EmptyWaterskin : Inventory_Item
         ItemAmount = 1;
 
         CurrentHealth = 0;
-        // The reusable flag is set to null here, not to true or false.
         isReusable = null;
 
         ItemConsumable = false;
         HungerHealAmount = 0;
         ItemDegradable = false;
-        // Has a max health of 5 but does not degrade, and its current health starts at 0.
         ItemMaxHealth = 5;
         ItemDegradableSecsPerDamage = 0;
         DamageMultiplier = 0.0f;
@@ -35,12 +33,9 @@ public class Inventory_EmptyWaterskin : Inventory_Item
 
         ItemCraftable = true;
         CraftTimePer = 5.0f;
-        // Uses the "Misc" tab name; the compass uses "Miscellaneous", so the two may be grouped
-        // apart.
         CraftingTabType = "Misc";
         ExperienceGainAmount = 15;
 
-        // Needs three animal hides and three strings.
         Inventory_AnimalHide hide = new Inventory_AnimalHide();
         hide.ItemAmount = 3;
         ItemsNeededToCraft.Add(hide);
@@ -55,9 +50,6 @@ public class Inventory_EmptyWaterskin : Inventory_Item
         animParam = 1.0f;
     }
 
-    /// <summary>
-    /// Resets the animation parameter to its fixed value of 1.
-    /// </summary>
     public override void setAnimParam()
     {
         animParam = 1.0f;

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Plain stackable crafting material with the item type set to None.
-/// </summary>
 public class Inventory_Feather : Inventory_Item {
 
 	public Inventory_Feather(){
@@ -19,7 +16,6 @@ public class Inventory_Feather : Inventory_Item {
 		ItemMaxHealth = 0;
 		CurrentHealth = 0;
 		ItemWearable = false;
-		// The item type is set explicitly, although the feather has no recipe.
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.None;
 	}
 }

@@ -23,7 +23,6 @@ public class Inventory_Fiber : Inventory_Item {
 		CraftTimePer = 5;
 		CraftingTabType = "Materials";	
 		ExperienceGainAmount = 3;
-		// Three sugar per craft; cloth in turn uses two fiber, so one cloth costs six sugar.
 		Inventory_Sugar sugar = new Inventory_Sugar ();
 		sugar.ItemAmount = 3;
 		ItemsNeededToCraft.Add (sugar);

@@ -5,9 +5,6 @@ using UnityEngine;
 //	Building Item! Fire pit!
 //====================================================
 public class Inventory_Firepit : Inventory_Item {
-	/// <summary>
-	/// Template for the firepit, item 17.
-	/// </summary>
 	public Inventory_Firepit() {
 
         ItemID = 17;
@@ -16,7 +13,6 @@ public class Inventory_Firepit : Inventory_Item {
 		ItemDescription = "A temporary stone pit for fire.";
         ItemMainUsageButton = string.Empty;
 		
-        // The icon path comes from the lowercased name, giving "firepit".
         ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + ItemName.ToLower(), typeof(Texture2D));
 		
 		
@@ -33,8 +29,6 @@ public class Inventory_Firepit : Inventory_Item {
 		ItemWearable = false;
 		ItemWornOn = string.Empty;
 		
-		// Interacting with a placed firepit destroys it rather than returning it to the inventory,
-		// so isTakeable is false.
 		IsDestroyableInsteadOfTaking = true;
 		isTakeable = false;
         InventoryItemTypeObject = InventoryItemType.Deployable;
@@ -44,7 +38,6 @@ public class Inventory_Firepit : Inventory_Item {
 		CraftingTabType = "Miscellaneous";
 		
 		
-		// The recipe is 8 stone and 2 wood logs.
 		Inventory_Stone Stone = new Inventory_Stone();
 		Stone.ItemAmount = 8;
 		ItemsNeededToCraft.Add(Stone);

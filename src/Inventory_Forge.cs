@@ -6,9 +6,6 @@ using UnityEngine;
 //====================================================
 public class Inventory_Forge : Inventory_Item {
 	
-	/// <summary>
-	/// Template for the forge, item 25, a deployable that does not stack and can be taken back.
-	/// </summary>
 	public Inventory_Forge() {
 
         ItemID = 25;
@@ -17,7 +14,6 @@ public class Inventory_Forge : Inventory_Item {
 		ItemDescription = "Used for smelting metals.";
         ItemMainUsageButton = string.Empty;
 		
-        // The icon path comes from the lowercased name, giving "forge".
         ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + ItemName.ToLower(), typeof(Texture2D));
 		
 		
@@ -39,8 +35,6 @@ public class Inventory_Forge : Inventory_Item {
 		CraftingTabType = "Miscellaneous";
 		
 		
-		// The recipe is 3 coal and 5 stone. Because coal is required, a forge can only be made
-		// once coal can be obtained.
 		Inventory_Coal Coal = new Inventory_Coal();
 		Coal.ItemAmount = 3;
 		ItemsNeededToCraft.Add(Coal);

@@ -6,9 +6,6 @@ using UnityEngine;
 //	to upper levels.
 //====================================================
 public class Inventory_FoundationSteps : Inventory_Item {
-	/// <summary>
-	/// Template for foundation steps, item 83, a stackable building deployable.
-	/// </summary>
 	public Inventory_FoundationSteps() {
         ItemID = 83;
         ItemName = "Foundation steps";
@@ -16,14 +13,12 @@ public class Inventory_FoundationSteps : Inventory_Item {
 		ItemDescription = "A set of steps for foundations";
         ItemMainUsageButton = string.Empty;
 		
-        // The icon path is fixed and does not come from ItemName.
         ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/foundationSteps", typeof(Texture2D));
 
 		ItemIsStackable	= true;
 		ItemAmount = 1;
 		ExperienceGainAmount = 30;
 		
-		// Placing a deployable uses up one from the stack.
 		ItemConsumable = true;
 		
 		ItemDegradable = false;
@@ -39,8 +34,6 @@ public class Inventory_FoundationSteps : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// Each set of steps costs 10 wood logs. That is twice the cost of a wall and less than the
-		// 15 logs stairs cost.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 10;
 		ItemsNeededToCraft.Add(WLog);

@@ -31,7 +31,6 @@ public class Inventory_GlassVial : Inventory_Item
         ItemWearable = false;
         ItemWornOn = string.Empty;
         InventoryItemTypeObject = InventoryItemType.None;
-        // Holds empty animation settings although it cannot be equipped.
         WeaponAnimationState = string.Empty;
         WeaponSecondaryAnimationState = string.Empty;
         fireTime = 1.0f;
@@ -40,11 +39,8 @@ public class Inventory_GlassVial : Inventory_Item
 
         ItemCraftable = true;
         CraftTimePer = 5.0f;
-        // Uses the "Misc" tab, the same as the waterskin.
         CraftingTabType = "Misc";
 
-        // Both ingredients are listed with an amount of one, and the pipe is listed among the
-        // items needed.
         Inventory_MoltenGlass moltenGlass = new Inventory_MoltenGlass();
         moltenGlass.ItemAmount = 1;
         Inventory_GlassblowingPipe pipe = new Inventory_GlassblowingPipe();
@@ -53,9 +49,6 @@ public class Inventory_GlassVial : Inventory_Item
         ItemsNeededToCraft.Add(pipe);
     }
 
-    /// <summary>
-    /// Resets the animation parameter to its fixed value of 1.
-    /// </summary>
     public override void setAnimParam()
     {
         animParam = 1.0f;

@@ -12,7 +12,6 @@ public class Inventory_GlassblowingPipe : Inventory_Item {
 		ItemDescription = "Can be used for blowing glass.";
 		ItemMainUsageButton = "";
 		ItemTexture = (Texture2D)Resources.Load("Images/Materials/glassblowPipe",typeof(Texture2D));
-		// Not stackable because each pipe tracks its own durability.
 		ItemIsStackable=false;
 		ItemAmount = 1;
 		ExperienceGainAmount=30;
@@ -28,7 +27,6 @@ public class Inventory_GlassblowingPipe : Inventory_Item {
 		ironIngot.ItemAmount = 2;
 		ItemsNeededToCraft.Add (ironIngot);
 		AmountCrafted = 1;
-		// The flag is turned off for this tool, as it is for the pestle and mortar.
 		DoesDeductWhenCrafted = false;		
 	}
 }

@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Plain stackable material with no recipe or smelting result.
-/// </summary>
 public class Inventory_Iodine : Inventory_Item {
 
 	public Inventory_Iodine(){

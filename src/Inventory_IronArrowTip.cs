@@ -15,8 +15,6 @@ public class Inventory_IronArrowTip : Inventory_Item {
 		ExperienceGainAmount=80;
 		ItemIsStackable=true;
 		ItemAmount = 1;
-		// This later assignment replaces the earlier one, so 12 is the experience value that
-		// applies.
 		ExperienceGainAmount = 12;
 		ItemConsumable=false;
 		ItemDegradable = false;
@@ -29,7 +27,6 @@ public class Inventory_IronArrowTip : Inventory_Item {
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
 		ironIngot.ItemAmount = 1;
 		ItemsNeededToCraft.Add (ironIngot);
-		// A yield of five makes each tip cost a fifth of an ingot.
 		AmountCrafted = 5;
 	}
 }

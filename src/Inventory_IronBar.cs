@@ -1,8 +1,5 @@
 using UnityEngine;
 
-/// <summary>
-/// Stackable material that gives experience but has no recipe or smelting result set.
-/// </summary>
 public class Inventory_IronBar : Inventory_Item {
 
 	public Inventory_IronBar (){
@@ -12,7 +9,6 @@ public class Inventory_IronBar : Inventory_Item {
 		ItemDescription = "Material used for crafting";
 		ItemMainUsageButton = "";
 		ItemTexture = (Texture2D)Resources.Load("Images/Materials/ironbar",typeof(Texture2D));
-		// Experience is set even though no recipe is defined here.
 		ExperienceGainAmount = 45;
 		ItemIsStackable = true;
 		ItemAmount = 1;

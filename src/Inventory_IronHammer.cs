@@ -25,10 +25,8 @@ public class Inventory_IronHammer : Inventory_Item
         fireStaminaCost = -10;
 
         ItemDegradable = true;
-        // Starts at its maximum health of 8000.
         ItemMaxHealth = 8000;
         CurrentHealth = ItemMaxHealth;
-        // A damage multiplier of 2.75, below the iron hatchet's 3.25.
         DamageMultiplier = 2.75f;
 
         ItemWearable = true;
@@ -36,7 +34,6 @@ public class Inventory_IronHammer : Inventory_Item
         // wearable attributes
         ItemWornOn = string.Empty;
         InventoryItemTypeObject = InventoryItemType.Tool;
-        // Reuses the pickaxe attack animation.
         WeaponAnimationState = "AttackingPickaxe";
         WeaponSecondaryAnimationState = string.Empty;
 
@@ -44,14 +41,12 @@ public class Inventory_IronHammer : Inventory_Item
         secondaryFireTime = 1.0f;
         animParam = 1.0f;
 
-        // Only the "enemy" tag is listed, so it cannot be used on trees or rocks.
         TagsUsableWith.Add("enemy");
 
         ItemCraftable = true;
         CraftTimePer = 10.0f;
         CraftingTabType = "Tools";
 
-        // Needs one iron hammer head and two logs.
         Inventory_IronHammerHead head = new Inventory_IronHammerHead();
         head.ItemAmount = 1;
         Inventory_WoodLogs logs = new Inventory_WoodLogs();
@@ -60,9 +55,6 @@ public class Inventory_IronHammer : Inventory_Item
         ItemsNeededToCraft.Add(logs);
     }
 
-    /// <summary>
-    /// Resets the animation parameter to its fixed value of 1.
-    /// </summary>
     public override void setAnimParam()
     {
         animParam = 1.0f;

@@ -23,7 +23,6 @@ public class Inventory_IronHammerHead : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
-		// One ingot per head; the hatchet head uses two and the pickaxe head uses three.
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
 		ironIngot.ItemAmount = 1;
 		ItemsNeededToCraft.Add (ironIngot);

@@ -24,7 +24,6 @@ public class Inventory_IronHatchet : Inventory_Item
         ItemConsumable = false;
         ItemDegradable = true;
         ItemMaxHealth = 8000;
-        // Starts at its maximum health of 8000, the same as the iron hammer.
         CurrentHealth = ItemMaxHealth;
 
         ItemWearable = true;
@@ -37,7 +36,6 @@ public class Inventory_IronHatchet : Inventory_Item
         CraftTimePer = 10.0f;
         CraftingTabType = "Tools";
 
-        // Needs one iron hatchet head and two logs.
         Inventory_IronHatchetHead head = new Inventory_IronHatchetHead();
         head.ItemAmount = 1;
         Inventory_WoodLogs logs = new Inventory_WoodLogs();
@@ -47,7 +45,6 @@ public class Inventory_IronHatchet : Inventory_Item
 
         // weapon attributes
         WeaponAnimationState = "AttackingSword";
-        // The secondary action plays the kick animation.
         WeaponSecondaryAnimationState = "Kicking";
 
         fireTime = 1.0f;
@@ -58,20 +55,14 @@ public class Inventory_IronHatchet : Inventory_Item
         DamageMultiplier = 3.25f;
         animParam = 1.0f;
 
-        // Can be used on enemies, trees, cactus, building foundations, wooden buildings and
-        // interactive objects.
         TagsUsableWith.Add("enemy");
         TagsUsableWith.Add("tree");
         TagsUsableWith.Add("cactus");
-        // These tags must match the scene's object tags exactly, including their case.
         TagsUsableWith.Add("BuildingFoundation");
         TagsUsableWith.Add("BuildingWood");
         TagsUsableWith.Add("Interactive");
     }
 
-    /// <summary>
-    /// Resets the animation parameter to its fixed value of 1.
-    /// </summary>
     public override void setAnimParam()
     {
         animParam = 1.0f;

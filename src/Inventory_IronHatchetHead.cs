@@ -23,7 +23,6 @@ public class Inventory_IronHatchetHead : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
-		// Two ingots per head, giving 40 experience, the same as the other iron heads.
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
 		ironIngot.ItemAmount = 2;
 		ItemsNeededToCraft.Add (ironIngot);

@@ -14,7 +14,6 @@ public class Inventory_IronIngot : Inventory_Item {
 		ItemTexture = (Texture2D)Resources.Load("Images/Materials/ironIngot",typeof(Texture2D));
 		ItemIsStackable=true;
 		ItemAmount = 1;
-		// Experience is set even though this class defines no recipe.
 		ExperienceGainAmount=40;
 		ItemConsumable=false;
 		ItemDegradable = false;

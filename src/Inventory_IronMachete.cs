@@ -27,8 +27,6 @@ public class Inventory_IronMachete:Inventory_Item{
 		ItemMaxHealth = 8000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 4.0, above the iron pickaxe's 3.5, since this item is usable only on
-		// enemies.
 		DamageMultiplier = 4.0f;
 		//Wearable
 		ItemWearable = true;
@@ -56,8 +54,6 @@ public class Inventory_IronMachete:Inventory_Item{
 		CraftTimePer = 10.0f;
 		
 		CraftingTabType = "Weaponry";
-		// Each ingredient is a fresh item instance whose ItemAmount holds the quantity needed per
-		// craft.
 		Inventory_IronMacheteBlade blade = new Inventory_IronMacheteBlade();
 		blade.ItemAmount = 1;
 		Inventory_AnimalHide hide = new Inventory_AnimalHide();

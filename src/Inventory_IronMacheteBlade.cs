@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Crafted from five iron ingots, matching the shovel head and the cauldron.
+/// Crafted from five iron ingots.
 /// </summary>
 public class Inventory_IronMacheteBlade : Inventory_Item {
 
@@ -23,7 +23,6 @@ public class Inventory_IronMacheteBlade : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
-		// Five ingots per blade make it one of the costliest iron parts.
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
 		ironIngot.ItemAmount = 5;
 		ItemsNeededToCraft.Add (ironIngot);

@@ -26,7 +26,6 @@ public class Inventory_IronNail : Inventory_Item {
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
 		ironIngot.ItemAmount = 1;
 		ItemsNeededToCraft.Add (ironIngot);
-		// A yield of five means each nail costs a fifth of an ingot.
 		AmountCrafted = 5;
 	}
 }

@@ -20,10 +20,8 @@ public class Inventory_IronOre : Inventory_Item {
 		CurrentHealth = 0;
 		ItemWearable = false;
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Smeltable;	
-		// The "forge" tag names where this ore can be used.
 		TagsUsableWith.Add ("forge");
 		TimeToCook = 10;
-		// The cooked result is a new ingot instance with an amount of one.
 		ItemAfterCooked = new Inventory_IronIngot ();
 		ItemAfterCooked.ItemAmount = 1;
 	}

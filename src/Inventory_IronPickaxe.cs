@@ -27,7 +27,6 @@ public class Inventory_IronPickaxe:Inventory_Item{
 		ItemMaxHealth = 8000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 3.5 against the 8000-point durability shared by every iron item shown.
 		DamageMultiplier = 3.5f;
 		//Wearable
 		ItemWearable = true;
@@ -46,7 +45,6 @@ public class Inventory_IronPickaxe:Inventory_Item{
 		
 		//Strings
 		TagsUsableWith.Add ("enemy");
-		// Tags listed here decide which tagged targets this tool can be used on.
 		TagsUsableWith.Add ("rock");
 		TagsUsableWith.Add ("BuildingFoundation");
 		TagsUsableWith.Add ("BuildingWood");
@@ -56,7 +54,6 @@ public class Inventory_IronPickaxe:Inventory_Item{
 		ItemCraftable = true;
 		CraftTimePer = 10.0f;
 		CraftingTabType = "Tools";
-		// The recipe takes one iron pickaxe head plus two wood logs.
 		Inventory_IronPickaxeHead head = new Inventory_IronPickaxeHead();
 		head.ItemAmount = 1;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();
@@ -64,7 +61,6 @@ public class Inventory_IronPickaxe:Inventory_Item{
 		ItemsNeededToCraft.Add(head);
 		ItemsNeededToCraft.Add(logs);
 		
-		// Negative stamina cost, as the other tools here use negative values.
 		fireStaminaCost = -10;
 		
 	}	

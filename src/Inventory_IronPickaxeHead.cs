@@ -23,7 +23,6 @@ public class Inventory_IronPickaxeHead : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
-		// Three ingots per head, more than the hammer head and fewer than the shovel head.
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
 		ironIngot.ItemAmount = 3;
 		ItemsNeededToCraft.Add (ironIngot);

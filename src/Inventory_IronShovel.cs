@@ -29,7 +29,6 @@ public class Inventory_IronShovel:Inventory_Item{
 		ItemWearable = true;
 		ItemWornOn = "";
 		
-		// The Shovel loot tool type is what sets shovels apart from the other tools here.
 		InventoryItemLootToolType = Inventory_Item.InventoryLootToolType.Shovel;
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;
 		
@@ -38,8 +37,6 @@ public class Inventory_IronShovel:Inventory_Item{
 		
 		//Craftable
 		CraftingTabType = "Tools";
-		// The recipe takes one iron shovel head and three logs, one more than pickaxes and hammers
-		// need.
 		Inventory_IronShovelHead head = new Inventory_IronShovelHead();
 		head.ItemAmount = 1;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();
@@ -55,7 +52,6 @@ public class Inventory_IronShovel:Inventory_Item{
 		//Animation
 		animParam = 1.0f;
 		
-		// Negative stamina cost, the same as the iron machete.
 		fireStaminaCost = -10;
 		
 	}

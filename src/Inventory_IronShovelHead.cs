@@ -23,7 +23,6 @@ public class Inventory_IronShovelHead : Inventory_Item {
 		ItemCraftable = true;
 		CraftTimePer = 5;
 		CraftingTabType = "Iron";		
-		// Five ingots per head, for 40 experience per craft.
 		Inventory_IronIngot ironIngot = new Inventory_IronIngot ();
 		ironIngot.ItemAmount = 5;
 		ItemsNeededToCraft.Add (ironIngot);

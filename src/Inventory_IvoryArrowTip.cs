@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// One ivory tusk crafts five tips on the Materials tab, not the Iron tab.
+/// One ivory tusk crafts five tips on the Materials tab.
 /// </summary>
 public class Inventory_IvoryArrowTip : Inventory_Item {
 
@@ -26,7 +26,6 @@ public class Inventory_IvoryArrowTip : Inventory_Item {
 		Inventory_IvoryTusk ivoryTusk = new Inventory_IvoryTusk ();
 		ivoryTusk.ItemAmount = 1;
 		ItemsNeededToCraft.Add (ivoryTusk);
-		// A yield of five, the same as iron arrow tips.
 		AmountCrafted = 5;
 	}
 }

@@ -18,7 +18,6 @@ public class Inventory_IvoryTusk : Inventory_Item {
 		ItemDegradable = false;
 		ItemMaxHealth = 0;
 		CurrentHealth = 0;
-		// Experience is set even though no recipe is defined here.
 		ExperienceGainAmount = 50;
 		ItemWearable = false;
 	}

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Smelting result of lead ore; it is named "Lead" even though the class is a bar.
+/// Smelting result of lead ore.
 /// </summary>
 public class Inventory_LeadBar : Inventory_Item {
 
@@ -14,7 +14,6 @@ public class Inventory_LeadBar : Inventory_Item {
 		ItemTexture = (Texture2D)Resources.Load("Images/Materials/leadBar",typeof(Texture2D));
 		ItemIsStackable=true;
 		ItemAmount = 1;
-		// Experience is set even though no recipe is defined here.
 		ExperienceGainAmount=40;
 		ItemConsumable=false;
 		ItemDegradable = false;

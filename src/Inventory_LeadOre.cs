@@ -21,9 +21,7 @@ public class Inventory_LeadOre : Inventory_Item {
 		ItemWearable = false;
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Smeltable;	
 		TagsUsableWith.Add ("forge");
-		// Cooks in 5 time units, half the 10 used for iron ore.
 		TimeToCook = 5;
-		// The result is a new instance set to an amount of one.
 		ItemAfterCooked = new Inventory_LeadBar ();
 		ItemAfterCooked.ItemAmount = 1;
 	}
