@@ -51,7 +51,6 @@ public class Inventory_IronHatchet : Inventory_Item
         secondaryFireTime = 1.0f;
         fireStaminaCost = -10;
 
-        // A damage multiplier of 3.25, the highest among the tools here.
         DamageMultiplier = 3.25f;
         animParam = 1.0f;
 

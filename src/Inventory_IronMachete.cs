@@ -39,7 +39,6 @@ public class Inventory_IronMachete:Inventory_Item{
 		fireTime = 1.0f;
 		secondaryFireTime = 1.0f;
 		
-		// The stamina cost is negative here, while iron and steel pickaxes use a positive value.
 		fireStaminaCost = -10;
 		
 		//Animation
