@@ -19,7 +19,7 @@ public class Inventory_PestleMortar : Inventory_Item {
 		ItemConsumable=false;
 		ItemDegradable=true;		
 		ItemMaxHealth=3000;
-		CurrentHealth=3000;
+		CurrentHealth = ItemMaxHealth;
 		ItemWearable=false;
 		ItemCraftable = true;
 		CraftTimePer = 10;

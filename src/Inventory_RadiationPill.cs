@@ -18,7 +18,7 @@ public class Inventory_RadiationPill : Inventory_Item {
         
         // The texture path is built from a fixed lowercase name, so the icon does not follow
         // changes to ItemName.
-        ItemTexture = (Texture2D)Resources.Load("Images/Materials/" +"radiationPill", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Materials/radiationPill", typeof(Texture2D));
 
         ItemIsStackable = true;
         ItemAmount = 1;

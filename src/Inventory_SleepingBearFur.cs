@@ -17,7 +17,7 @@ public class Inventory_SleepingBearFur : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // The icon resource name "sleepingFur" does not match the item name.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + "sleepingFur", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/sleepingFur", typeof(Texture2D));
 		
 		
 		ItemIsStackable	= false;

@@ -17,7 +17,7 @@ public class Inventory_SleepingWolfSkin : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // The icon resource is "sleepingWolfFur".
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + "sleepingWolfFur", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/sleepingWolfFur", typeof(Texture2D));
 		
 		
 		ItemIsStackable	= false;

@@ -16,7 +16,7 @@ public class Inventory_TikiTorch : Inventory_Item {
 		ItemDescription = "A deployable torch.";
         ItemMainUsageButton = string.Empty;
 		
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + "tikiTorch", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/tikiTorch", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;

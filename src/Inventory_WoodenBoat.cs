@@ -16,7 +16,7 @@ public class Inventory_WoodenBoat : Inventory_Item {
 		ItemDescription = "Travel the waters.";
         ItemMainUsageButton = string.Empty;
 		
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + "woodenBoat", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/woodenBoat", typeof(Texture2D));
 		ExperienceGainAmount = 60;
 		
 		ItemIsStackable	= false;

@@ -16,7 +16,7 @@ public class Inventory_WoodenChest : Inventory_Item {
 		ItemDescription = "Storage for your items.";
         ItemMainUsageButton = string.Empty;
 		
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + "woodenChest", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/woodenChest", typeof(Texture2D));
 		
 		
 		ItemIsStackable	= false;

@@ -13,7 +13,7 @@ public class Inventory_WoodenDoor : Inventory_Item {
 		ItemDescription = "A wooden door.";
         ItemMainUsageButton = string.Empty;
 		
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenDoor", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenDoor", typeof(Texture2D));
 		// This value is assigned again below. Only the last assignment holds once the constructor
 		// finishes.
 		ExperienceGainAmount = 25;

@@ -15,7 +15,7 @@ public class Inventory_WoodenDoorWall : Inventory_Item {
 		
         // It shares the "woodenWall" icon with the other wall variants, so changing that image
         // changes all of them.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenWall", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenWall", typeof(Texture2D));
 
 		ItemIsStackable	= true;
 		ItemAmount = 1;

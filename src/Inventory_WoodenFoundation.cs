@@ -17,7 +17,7 @@ public class Inventory_WoodenFoundation : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // The icon resource is shared with the wooden panel.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "buildingFoundation", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/buildingFoundation", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;

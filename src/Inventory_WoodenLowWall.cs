@@ -14,7 +14,7 @@ public class Inventory_WoodenLowWall : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // It uses the shared "woodenWall" icon.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenWall", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenWall", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;

@@ -19,7 +19,7 @@ public class Inventory_WoodenPaddle : Inventory_Item {
 		ItemDescription = "Needed to paddle boats.";
         ItemMainUsageButton = string.Empty;
 		
-        ItemTexture = (Texture2D)Resources.Load("Images/Equippables/Tools/" + "woodPaddle", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Equippables/Tools/woodPaddle", typeof(Texture2D));
 		ExperienceGainAmount = 35;
 		
 		//equipment
@@ -34,7 +34,7 @@ public class Inventory_WoodenPaddle : Inventory_Item {
 		// Durability starts full at 5000 out of 5000.
 		ItemDegradable = true;
 		ItemMaxHealth = 5000;
-		CurrentHealth = 5000;
+		CurrentHealth = ItemMaxHealth;
 		// The paddle deals 1.05 times base damage.
 		DamageMultiplier = 1.05f;
 		

@@ -19,7 +19,7 @@ public class Inventory_WoodenPanel : Inventory_Item {
 		
         // It reuses the "buildingFoundation" icon, so the panel and the foundation look the same
         // in menus.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "buildingFoundation", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/buildingFoundation", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;

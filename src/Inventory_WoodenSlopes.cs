@@ -17,7 +17,7 @@ public class Inventory_WoodenSlopes : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // The icon resource "buildingSlopes" is shared with the wooden stairs.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "buildingSlopes", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/buildingSlopes", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;

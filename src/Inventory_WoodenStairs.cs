@@ -17,7 +17,7 @@ public class Inventory_WoodenStairs : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // It shows the same icon as the slopes, so the two items cannot be told apart by image.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "buildingSlopes", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/buildingSlopes", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;

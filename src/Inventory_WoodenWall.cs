@@ -17,7 +17,7 @@ public class Inventory_WoodenWall : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // It uses the "woodenWall" icon shared by every wall variant.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenWall", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenWall", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
