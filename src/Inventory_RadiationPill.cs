@@ -46,13 +46,13 @@ public class Inventory_RadiationPill : Inventory_Item {
 
         // Each craft uses 2 potassium and 2 iodine. Each ingredient is a fresh template instance,
         // and its ItemAmount holds the count required.
-        Inventory_Potassium RI = new Inventory_Potassium();
-        RI.ItemAmount = 2;
-        ItemsNeededToCraft.Add(RI);
+        Inventory_Potassium Potassium = new Inventory_Potassium();
+        Potassium.ItemAmount = 2;
+        ItemsNeededToCraft.Add(Potassium);
 
-        Inventory_Iodine RII = new Inventory_Iodine();
-        RII.ItemAmount = 2;
-        ItemsNeededToCraft.Add(RII);
+        Inventory_Iodine Iodine = new Inventory_Iodine();
+        Iodine.ItemAmount = 2;
+        ItemsNeededToCraft.Add(Iodine);
 
         // One craft gives 3 pills. Making 9 pills takes 3 crafts, which use 6 potassium and 6
         // iodine.

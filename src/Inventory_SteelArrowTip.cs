@@ -31,9 +31,9 @@ public class Inventory_SteelArrowTip : Inventory_Item
         // The tab name must match the tab string the crafting menu groups by.
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
-        item1.ItemAmount = 1;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
+        steelIngot.ItemAmount = 1;
+        ItemsNeededToCraft.Add(steelIngot);
 
         // One steel ingot yields five tips per craft.
         AmountCrafted = 5;

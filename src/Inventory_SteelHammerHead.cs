@@ -32,8 +32,8 @@ public class Inventory_SteelHammerHead : Inventory_Item
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
-        item1.ItemAmount = 1;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
+        steelIngot.ItemAmount = 1;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

@@ -31,9 +31,9 @@ public class Inventory_SteelHatchetHead : Inventory_Item
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
         // Two ingots per head, against one for the hammer head.
-        item1.ItemAmount = 2;
-        ItemsNeededToCraft.Add(item1);
+        steelIngot.ItemAmount = 2;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

@@ -31,8 +31,8 @@ public class Inventory_SteelMacheteBlade : Inventory_Item
         CraftTimePer = 5.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
-        item1.ItemAmount = 5;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
+        steelIngot.ItemAmount = 5;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

@@ -41,11 +41,11 @@ public class Inventory_SteelOre : Inventory_Item
         CraftingTabType = "Materials";
 
         // Each craft takes three iron ore and two coal.
-        Inventory_IronOre item1 = new Inventory_IronOre();
-        item1.ItemAmount = 3;
-        Inventory_Coal item2 = new Inventory_Coal();
-        item2.ItemAmount = 2;
-        ItemsNeededToCraft.Add(item1);
-        ItemsNeededToCraft.Add(item2);
+        Inventory_IronOre ironOre = new Inventory_IronOre();
+        ironOre.ItemAmount = 3;
+        Inventory_Coal coal = new Inventory_Coal();
+        coal.ItemAmount = 2;
+        ItemsNeededToCraft.Add(ironOre);
+        ItemsNeededToCraft.Add(coal);
     }
 }

@@ -31,9 +31,9 @@ public class Inventory_SteelShovelHead : Inventory_Item
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
         // Five ingots per head, the same as the machete blade.
-        item1.ItemAmount = 5;
-        ItemsNeededToCraft.Add(item1);
+        steelIngot.ItemAmount = 5;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

@@ -35,8 +35,8 @@ public class Inventory_String : Inventory_Item
         // Crafted on the "Materials" tab in three seconds.
         CraftingTabType = "Materials";
 
-        Inventory_AnimalHide item1 = new Inventory_AnimalHide();
-        item1.ItemAmount = 1;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_AnimalHide hide = new Inventory_AnimalHide();
+        hide.ItemAmount = 1;
+        ItemsNeededToCraft.Add(hide);
     }
 }

@@ -32,9 +32,9 @@ public class Inventory_WoodenStick : Inventory_Item
         CraftTimePer = 3.0f;
         CraftingTabType = "Materials";
 
-        Inventory_WoodLogs item1 = new Inventory_WoodLogs();
-        item1.ItemAmount = 1;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_WoodLogs logs = new Inventory_WoodLogs();
+        logs.ItemAmount = 1;
+        ItemsNeededToCraft.Add(logs);
 
         // One log yields five sticks per craft.
         AmountCrafted = 5;
