@@ -18,7 +18,6 @@ public class Inventory_MoltenGlass : Inventory_Item {
 		ItemDegradable = false;
 		ItemMaxHealth = 0;
 		CurrentHealth = 0;
-		// The experience value is kept even though this class sets no craftable flag.
 		ExperienceGainAmount = 50;
 		ItemWearable = false;
 	}

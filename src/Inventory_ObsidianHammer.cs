@@ -16,7 +16,6 @@ public class Inventory_ObsidianHammer:Inventory_Item{
 		ItemTexture = (Texture2D)Resources.Load("Images/Equippables/Tools/obsidianHammer", typeof(Texture2D));
 		ItemIsStackable = false;
 		ItemAmount = 1;
-		// Obsidian items give 120 experience, against 80 for steel, 60 for iron and 35 for stone.
 		ExperienceGainAmount = 120;
 		
 		//Consumable
@@ -25,7 +24,6 @@ public class Inventory_ObsidianHammer:Inventory_Item{
 		
 		//Degradable
 		ItemDegradable = true;
-		// Obsidian tools have 30000 durability, while the obsidian machete has 35000.
 		ItemMaxHealth = 30000;
 		CurrentHealth = ItemMaxHealth;
 		
@@ -54,7 +52,6 @@ public class Inventory_ObsidianHammer:Inventory_Item{
 		
 		
 		CraftingTabType = "Tools";
-		// Built straight from ten raw obsidian and two logs, with no separate head part.
 		Inventory_Obsidian obsidian = new Inventory_Obsidian();
 		obsidian.ItemAmount = 10;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();

@@ -25,7 +25,6 @@ public class Inventory_ObsidianHatchet:Inventory_Item{
 		ItemDegradable = true;
 		ItemMaxHealth = 30000;
 		CurrentHealth = ItemMaxHealth;
-		// A stamina cost of -5, the same as the steel hatchet.
 		fireStaminaCost = -5;
 		
 		//Wearable
@@ -39,7 +38,6 @@ public class Inventory_ObsidianHatchet:Inventory_Item{
 		//Craftable
 		CraftingTabType = "Tools";
 		Inventory_Obsidian obsidian = new Inventory_Obsidian();
-		// Takes fifteen obsidian, more than the hammer's ten but fewer than the pickaxe's twenty.
 		obsidian.ItemAmount = 15;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();
 		logs.ItemAmount = 2;
@@ -48,12 +46,10 @@ public class Inventory_ObsidianHatchet:Inventory_Item{
 		
 		//Equippable
 		WeaponAnimationState = "AttackingSword";
-		// The secondary action plays the kick animation, like the other hatchets.
 		WeaponSecondaryAnimationState = "Kicking";
 		fireTime = 1.0f;
 		secondaryFireTime = 1.0f;
 		
-		// Damage multiplier 3.75, the same value the steel hatchet uses.
 		DamageMultiplier = 3.75f;
 		//Animation
 		animParam = 1.0f;

@@ -23,11 +23,9 @@ public class Inventory_ObsidianMachete:Inventory_Item{
 		
 		//Degradable
 		ItemDegradable = true;
-		// 35000 durability, higher than any other obsidian item.
 		ItemMaxHealth = 35000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 7.2, the highest of all the items defined here.
 		DamageMultiplier = 7.2f;
 		//Wearable
 		ItemWearable = true;
@@ -54,7 +52,6 @@ public class Inventory_ObsidianMachete:Inventory_Item{
 		
 		CraftingTabType = "Weaponry";
 		Inventory_Obsidian obsidian = new Inventory_Obsidian();
-		// Needs twenty-five obsidian plus one animal hide.
 		obsidian.ItemAmount = 25;
 		Inventory_AnimalHide hide = new Inventory_AnimalHide();
 		hide.ItemAmount = 1;

@@ -27,13 +27,11 @@ public class Inventory_ObsidianPickaxe:Inventory_Item{
 		ItemMaxHealth = 30000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 6.5, well above steel's 4.25 and iron's 3.5.
 		DamageMultiplier = 6.5f;
 		//Wearable
 		ItemWearable = true;
 		ItemWornOn = "";
 		
-		// A cost of 5, matching the steel pickaxe's value.
 		fireStaminaCost = -5;
 		
 		//Equippable
@@ -49,7 +47,6 @@ public class Inventory_ObsidianPickaxe:Inventory_Item{
 		
 		//Strings
 		TagsUsableWith.Add ("enemy");
-		// Rock is the tag that lets pickaxes mine; the other tags match the iron pickaxe.
 		TagsUsableWith.Add ("rock");
 		TagsUsableWith.Add ("BuildingFoundation");
 		TagsUsableWith.Add ("BuildingWood");
@@ -61,7 +58,6 @@ public class Inventory_ObsidianPickaxe:Inventory_Item{
 		
 		CraftingTabType = "Tools";
 		Inventory_Obsidian obsidian = new Inventory_Obsidian();
-		// Needs twenty obsidian and two logs, with no head component.
 		obsidian.ItemAmount = 20;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();
 		logs.ItemAmount = 2;

@@ -26,7 +26,6 @@ public class Inventory_ObsidianShovel:Inventory_Item{
 		ItemMaxHealth = 30000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// A stamina cost of -5, the same as the steel shovel.
 		fireStaminaCost = -5;
 		
 		//Wearable
@@ -34,7 +33,6 @@ public class Inventory_ObsidianShovel:Inventory_Item{
 		ItemWornOn = "";
 		
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;
-		// The Shovel loot tool type is what sets this apart from the other obsidian tools.
 		InventoryItemLootToolType = Inventory_Item.InventoryLootToolType.Shovel;
 		
 		ItemCraftable = true;
@@ -43,7 +41,6 @@ public class Inventory_ObsidianShovel:Inventory_Item{
 		//Craftable
 		CraftingTabType = "Tools";
 		Inventory_Obsidian obsidian = new Inventory_Obsidian();
-		// Needs twenty-five obsidian and three logs, the same log count as the other shovels.
 		obsidian.ItemAmount = 25;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();
 		logs.ItemAmount = 3;

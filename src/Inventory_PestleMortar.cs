@@ -28,7 +28,6 @@ public class Inventory_PestleMortar : Inventory_Item {
 		stone.ItemAmount = 5;
 		ItemsNeededToCraft.Add (stone);
 		AmountCrafted = 1;
-		// The flag is turned off here, as it is for the glassblowing pipe.
 		DoesDeductWhenCrafted = false;		
 	}
 }

@@ -10,7 +10,6 @@ public class Inventory_Potassium : Inventory_Item {
 		PluralName = "Potassium";
 		ItemDescription = "Can be used for crafting.";
 		ItemMainUsageButton = "";
-		// The icon is loaded from the "salts" image path.
 		ItemTexture = (Texture2D) Resources.Load("Images/Materials/salts",typeof(Texture2D));
 		ItemIsStackable = true;
 		ItemAmount = 1;

@@ -16,8 +16,6 @@ public class Inventory_RadiationPill : Inventory_Item {
         ItemDescription = "Helps resist radiation.";
         ItemMainUsageButton = string.Empty;
         
-        // The texture path is built from a fixed lowercase name, so the icon does not follow
-        // changes to ItemName.
         ItemTexture = (Texture2D)Resources.Load("Images/Materials/radiationPill", typeof(Texture2D));
 
         ItemIsStackable = true;
@@ -32,8 +30,6 @@ public class Inventory_RadiationPill : Inventory_Item {
         ItemConsumable = true;
 
         InventoryItemTypeObject = InventoryItemType.ConsumableEffect;
-        // The effect lasts 180 seconds, measured in the same units the effect system uses for this
-        // field.
         ConsumableEffectTime = 180f;
         InventoryItemConsumableEffectType = ConsumableEffectType.Radiation;
 
@@ -44,8 +40,6 @@ public class Inventory_RadiationPill : Inventory_Item {
         CraftTimePer = 3f;
         CraftingTabType = "Materials";
 
-        // Each craft uses 2 potassium and 2 iodine. Each ingredient is a fresh template instance,
-        // and its ItemAmount holds the count required.
         Inventory_Potassium Potassium = new Inventory_Potassium();
         Potassium.ItemAmount = 2;
         ItemsNeededToCraft.Add(Potassium);
@@ -54,8 +48,6 @@ public class Inventory_RadiationPill : Inventory_Item {
         Iodine.ItemAmount = 2;
         ItemsNeededToCraft.Add(Iodine);
 
-        // One craft gives 3 pills. Making 9 pills takes 3 crafts, which use 6 potassium and 6
-        // iodine.
         AmountCrafted = 3;
     }
 

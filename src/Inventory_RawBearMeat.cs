@@ -25,8 +25,6 @@ public class Inventory_RawBearMeat : Inventory_Item
         CurrentHealth = 0;
         ItemWearable = false;
 
-		// Cooking needs both the cookable flag and the "fire" tag; the result is one cooked item
-		// per raw item.
 		isCookable = true;
 		TagsUsableWith.Add("fire");
 		TimeToCook = 10.0f;

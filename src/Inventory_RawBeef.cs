@@ -20,8 +20,6 @@ public class Inventory_RawBeef : Inventory_Item
 
         ItemAmount = 1;
 
-     	// Experience granted for this item, set here only for beef among the fire-cooked meats
-     	// besides rhino.
      	ExperienceGainAmount = 50;
 
         ItemConsumable = false;

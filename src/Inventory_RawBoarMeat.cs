@@ -28,7 +28,6 @@ public class Inventory_RawBoarMeat : Inventory_Item
 
 		isCookable = true;
 		TagsUsableWith.Add("fire");
-		// Cooks in six seconds, the same time as raw beef and faster than bear meat.
 		TimeToCook = 6.0f;
 		ItemAfterCooked = new Inventory_CookedBoarMeat();
 		ItemAfterCooked.ItemAmount = 1;

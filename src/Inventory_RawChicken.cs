@@ -9,7 +9,6 @@ public class Inventory_RawChicken : Inventory_Item
     {
         ItemID = 55;
         ItemName = "Raw chicken";
-        // The plural differs from the singular here, unlike the other raw meats.
         PluralName = "Raw chickens";
         ItemDescription = "Tasty when cooked.";
         ItemMainUsageButton = string.Empty;
@@ -28,7 +27,6 @@ public class Inventory_RawChicken : Inventory_Item
 
 		isCookable = true;
 		TagsUsableWith.Add("fire");
-		// Four seconds to cook, shorter than every meat here except rabbit.
 		TimeToCook = 4.0f;
 		ItemAfterCooked = new Inventory_CookedChicken();
 		ItemAfterCooked.ItemAmount = 1;

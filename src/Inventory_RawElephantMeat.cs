@@ -29,7 +29,6 @@ public class Inventory_RawElephantMeat : Inventory_Item
 		isCookable = true;
 		TagsUsableWith.Add("fire");
 		TimeToCook = 10.0f;
-		// Cooks into cooked beef, not into a product of its own.
 		ItemAfterCooked = new Inventory_CookedBeef();
 		ItemAfterCooked.ItemAmount = 1;
     }

@@ -28,7 +28,6 @@ public class Inventory_RawRabbitMeat : Inventory_Item
 
 		isCookable = true;
 		TagsUsableWith.Add("fire");
-		// Three seconds to cook, the shortest time among the raw meats.
 		TimeToCook = 3.0f;
 		ItemAfterCooked = new Inventory_CookedRabbitMeat();
 		ItemAfterCooked.ItemAmount = 1;

@@ -18,7 +18,6 @@ public class Inventory_RawRhinoMeat : Inventory_Item
         ItemIsStackable = true;
         ItemAmount = 1;
 
-        // Experience is higher here than for raw beef, 65 against 50.
         ExperienceGainAmount = 65;
 
         ItemConsumable = false;
@@ -30,7 +29,6 @@ public class Inventory_RawRhinoMeat : Inventory_Item
         isCookable = true;
         TagsUsableWith.Add("fire");
         TimeToCook = 10.0f;
-        // Like elephant meat, it cooks into cooked beef.
         ItemAfterCooked = new Inventory_CookedBeef();
         ItemAfterCooked.ItemAmount = 1;
     }

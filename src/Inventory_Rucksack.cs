@@ -29,7 +29,6 @@ public class Inventory_Rucksack : Inventory_Item {
 		ItemMaxHealth = 0;
 		CurrentHealth = 0;
 		
-		// It is not wearable and has no crafting recipe.
 		ItemWearable = false;
 		
 		

@@ -26,10 +26,8 @@ public class Inventory_Sand : Inventory_Item
 
         ItemWearable = false;
 
-        // Marked smeltable by item type instead of by the cookable flag the meats use.
         InventoryItemTypeObject = InventoryItemType.Smeltable;
 
-		// The "forge" tag, not "fire", decides where this item can be processed.
 		TagsUsableWith.Add("forge");
         TimeToCook = 10.0f;
         ItemAfterCooked = new Inventory_MoltenGlass();

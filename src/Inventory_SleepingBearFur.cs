@@ -16,7 +16,6 @@ public class Inventory_SleepingBearFur : Inventory_Item {
 		ItemDescription = "Warm and comfortable.";
         ItemMainUsageButton = string.Empty;
 		
-        // The icon resource name "sleepingFur" does not match the item name.
         ItemTexture = (Texture2D)Resources.Load("Images/Deployables/sleepingFur", typeof(Texture2D));
 		
 		
@@ -39,7 +38,6 @@ public class Inventory_SleepingBearFur : Inventory_Item {
 		
 		isTakeable = true;
 		
-		// One bear fur makes one bed.
 		Inventory_BearFur Fur = new Inventory_BearFur();
 		Fur.ItemAmount = 1;
 		ItemsNeededToCraft.Add(Fur);

@@ -16,7 +16,6 @@ public class Inventory_SleepingWolfSkin : Inventory_Item {
 		ItemDescription = "Comfortable but not so warm.";
         ItemMainUsageButton = string.Empty;
 		
-        // The icon resource is "sleepingWolfFur".
         ItemTexture = (Texture2D)Resources.Load("Images/Deployables/sleepingWolfFur", typeof(Texture2D));
 		
 		
@@ -39,7 +38,6 @@ public class Inventory_SleepingWolfSkin : Inventory_Item {
 		
 		isTakeable = true;
 		
-		// One wolf skin makes one bed.
 		Inventory_WolfSkin Skin = new Inventory_WolfSkin();
 		Skin.ItemAmount = 1;
 		ItemsNeededToCraft.Add(Skin);

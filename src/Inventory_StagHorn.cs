@@ -26,7 +26,6 @@ public class Inventory_StagHorn : Inventory_Item
 
         ItemWearable = false;
 
-        // No special item type, so it has no cook, smelt or equip behaviour.
         InventoryItemTypeObject = InventoryItemType.None;
     }
 }

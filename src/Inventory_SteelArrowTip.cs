@@ -28,14 +28,12 @@ public class Inventory_SteelArrowTip : Inventory_Item
 
         ItemCraftable = true;
         CraftTimePer = 2.0f;
-        // The tab name must match the tab string the crafting menu groups by.
         CraftingTabType = "Steel";
 
         Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
         steelIngot.ItemAmount = 1;
         ItemsNeededToCraft.Add(steelIngot);
 
-        // One steel ingot yields five tips per craft.
         AmountCrafted = 5;
     }
 }

@@ -22,7 +22,6 @@ public class Inventory_SteelBowl:Inventory_Item{
 		
 		//Degradable
 		ItemDegradable = false;
-		// Health values are zero because ItemDegradable is false, so durability is not used.
 		ItemMaxHealth = 0;
 		CurrentHealth = 0;
 		
@@ -47,7 +46,6 @@ public class Inventory_SteelBowl:Inventory_Item{
 		ItemCraftable = true;
 		CraftTimePer = 5.0f;
 		CraftingTabType = "Steel";
-		// Made from two steel ingots in the Steel crafting tab.
 		Inventory_SteelIngot ingot = new Inventory_SteelIngot();
 		ingot.ItemAmount = 2;
 		ItemsNeededToCraft.Add(ingot);

@@ -21,12 +21,10 @@ public class Inventory_SteelBowlWater:Inventory_Item{
 		isReusable = new Inventory_SteelBowl();
 		//Consumable
 		ItemConsumable = true;
-		// The water restores 20 through HungerHealAmount.
 		HungerHealAmount = 20;
 		
 		//Degradable
 		ItemDegradable = false;
-		// ItemMaxHealth is 5 while CurrentHealth is 1, even though the item does not degrade.
 		ItemMaxHealth = 5;
 		
 		ItemDegradableSecsPerDamage = 0;
@@ -65,8 +63,6 @@ public class Inventory_SteelBowlWater:Inventory_Item{
 			ItemAfterCooked = new Inventory_Iodine();
 		}
 		
-		// Every branch above assigns ItemAfterCooked, so setting its amount here cannot hit a
-		// null.
 		ItemAfterCooked.ItemAmount = 1;
 	}
 	public override void setAnimParam ()

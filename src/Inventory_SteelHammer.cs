@@ -20,16 +20,13 @@ public class Inventory_SteelHammer:Inventory_Item{
 		
 		//Consumable
 		ItemConsumable = false;
-		// A stamina cost of -5, matching the other steel tools apart from the pickaxe.
 		fireStaminaCost = -5;
 		
 		//Degradable
 		ItemDegradable = true;
-		// Steel items have 13000 durability, between iron's 8000 and obsidian's 30000.
 		ItemMaxHealth = 13000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 3.0, which is lower than the iron machete's.
 		DamageMultiplier = 3.0f;
 		//Wearable
 		ItemWearable = true;
@@ -53,7 +50,6 @@ public class Inventory_SteelHammer:Inventory_Item{
 		ItemCraftable = true;
 		CraftTimePer = 10.0f;
 		CraftingTabType = "Tools";
-		// Needs one steel hammer head and two logs.
 		Inventory_SteelHammerHead head = new Inventory_SteelHammerHead();
 		head.ItemAmount = 1;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();

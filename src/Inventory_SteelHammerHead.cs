@@ -18,7 +18,6 @@ public class Inventory_SteelHammerHead : Inventory_Item
         ItemIsStackable = true;
         ItemAmount = 1;
 
-        // Experience is 80, the same as the other steel tool heads.
         ExperienceGainAmount = 80;
 
         ItemConsumable = false;
@@ -28,7 +27,6 @@ public class Inventory_SteelHammerHead : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Ten seconds per craft with one ingot, and no crafted amount set here.
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 

@@ -27,7 +27,6 @@ public class Inventory_SteelHatchet:Inventory_Item{
 		ItemDegradable = true;
 		ItemMaxHealth = 13000;
 		CurrentHealth = ItemMaxHealth;
-		// A stamina cost of -5, the same as the obsidian hatchet.
 		fireStaminaCost = -5;
 		
 		//Wearable
@@ -40,7 +39,6 @@ public class Inventory_SteelHatchet:Inventory_Item{
 		
 		//Craftable
 		CraftingTabType = "Tools";
-		// Needs one steel hatchet head and two logs.
 		Inventory_SteelHatchetHead head = new Inventory_SteelHatchetHead();
 		head.ItemAmount = 1;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();
@@ -50,12 +48,10 @@ public class Inventory_SteelHatchet:Inventory_Item{
 		
 		//Equippable
 		WeaponAnimationState = "AttackingSword";
-		// The secondary action plays the kick animation, like the other hatchets.
 		WeaponSecondaryAnimationState = "Kicking";
 		fireTime = 1.0f;
 		secondaryFireTime = 1.0f;
 		
-		// Damage multiplier 3.75, shared with the obsidian hatchet.
 		DamageMultiplier = 3.75f;
 		//Animation
 		animParam = 1.0f;

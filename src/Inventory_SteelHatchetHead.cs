@@ -27,12 +27,10 @@ public class Inventory_SteelHatchetHead : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Ten seconds per craft, like the hammer and pickaxe heads.
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
         Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
-        // Two ingots per head, against one for the hammer head.
         steelIngot.ItemAmount = 2;
         ItemsNeededToCraft.Add(steelIngot);
     }

@@ -18,14 +18,12 @@ public class Inventory_SteelIngot : Inventory_Item
         ItemIsStackable = true;
         ItemAmount = 1;
 
-        // Gives 110 experience, the highest value among the materials here.
         ExperienceGainAmount = 110;
 
         ItemConsumable = false;
         ItemDegradable = false;
         ItemMaxHealth = 0;
         CurrentHealth = 0;
-        // Neither craftable nor smeltable here; it comes from smelting steel ore.
         ItemWearable = false;
     }
 }

@@ -26,9 +26,7 @@ public class Inventory_SteelMachete:Inventory_Item{
 		ItemMaxHealth = 13000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 4.75, above the iron machete's 4.0 and below obsidian's 7.2.
 		DamageMultiplier = 4.75f;
-		// A stamina cost of -5, while the iron machete costs -10.
 		fireStaminaCost = -5;
 		
 		//Wearable
@@ -54,7 +52,6 @@ public class Inventory_SteelMachete:Inventory_Item{
 		CraftTimePer = 10.0f;
 		
 		CraftingTabType = "Weaponry";
-		// Needs one steel machete blade and one animal hide.
 		Inventory_SteelMacheteBlade blade = new Inventory_SteelMacheteBlade();
 		blade.ItemAmount = 1;
 		Inventory_AnimalHide hide = new Inventory_AnimalHide();

@@ -27,7 +27,6 @@ public class Inventory_SteelMacheteBlade : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Takes five seconds despite needing five ingots, half the time of the tool heads.
         CraftTimePer = 5.0f;
         CraftingTabType = "Steel";
 

@@ -31,16 +31,13 @@ public class Inventory_SteelOre : Inventory_Item
 
         TagsUsableWith.Add("forge");
         TimeToCook = 10.0f;
-        // Smelting one ore at a forge gives one steel ingot.
         ItemAfterCooked = new Inventory_SteelIngot();
         ItemAfterCooked.ItemAmount = 1;
 
         ItemCraftable = true;
         CraftTimePer = 3.0f;
-        // Crafted on the "Materials" tab, not on the "Steel" tab.
         CraftingTabType = "Materials";
 
-        // Each craft takes three iron ore and two coal.
         Inventory_IronOre ironOre = new Inventory_IronOre();
         ironOre.ItemAmount = 3;
         Inventory_Coal coal = new Inventory_Coal();

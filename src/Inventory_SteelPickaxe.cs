@@ -28,13 +28,11 @@ public class Inventory_SteelPickaxe:Inventory_Item{
 		ItemMaxHealth = 13000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 4.25, against 13000 durability.
 		DamageMultiplier = 4.25f;
 		//Wearable
 		ItemWearable = true;
 		ItemWornOn = "";
 		
-		// A cost of 5, matching the obsidian pickaxe.
 		fireStaminaCost = -5;
 		
 		//Equippable
@@ -59,7 +57,6 @@ public class Inventory_SteelPickaxe:Inventory_Item{
 		ItemCraftable = true;
 		CraftTimePer = 10.0f;
 		CraftingTabType = "Tools";
-		// Needs one steel pickaxe head and two logs.
 		Inventory_SteelPickaxeHead head = new Inventory_SteelPickaxeHead();
 		head.ItemAmount = 1;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();

@@ -10,7 +10,6 @@ public class Inventory_SteelPickaxeHead : Inventory_Item
         ItemID = 62;
         ItemName = "Steel pickaxe head";
         PluralName = "Steel pickaxe heads";
-        // This description has no closing full stop, unlike the others.
         ItemDescription = "Used for making pickaxes";
         ItemMainUsageButton = string.Empty;
         ItemTexture = (Texture2D)Resources.Load("Images/Materials/steelPickaxeHead", typeof(Texture2D));
@@ -28,7 +27,6 @@ public class Inventory_SteelPickaxeHead : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Ten seconds per craft.
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 

@@ -25,14 +25,12 @@ public class Inventory_SteelShovel:Inventory_Item{
 		ItemDegradable = true;
 		ItemMaxHealth = 13000;
 		CurrentHealth = ItemMaxHealth;
-		// A stamina cost of -5, the same as the obsidian shovel.
 		fireStaminaCost = -5;
 		
 		//Wearable
 		ItemWearable = true;
 		ItemWornOn = "";
 		
-		// The Shovel loot tool type is what sets shovels apart from the other steel tools.
 		InventoryItemLootToolType = Inventory_Item.InventoryLootToolType.Shovel;
 		InventoryItemTypeObject = Inventory_Item.InventoryItemType.Tool;
 		
@@ -41,7 +39,6 @@ public class Inventory_SteelShovel:Inventory_Item{
 		
 		//Craftable
 		CraftingTabType = "Tools";
-		// Needs one steel shovel head and three logs.
 		Inventory_SteelShovelHead head = new Inventory_SteelShovelHead();
 		head.ItemAmount = 1;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();

@@ -27,12 +27,10 @@ public class Inventory_SteelShovelHead : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Ten seconds per craft.
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
         Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
-        // Five ingots per head, the same as the machete blade.
         steelIngot.ItemAmount = 5;
         ItemsNeededToCraft.Add(steelIngot);
     }

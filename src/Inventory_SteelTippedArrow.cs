@@ -48,7 +48,6 @@ public class Inventory_SteelTippedArrow : Inventory_Item
 		feather.ItemAmount = 1;
 		ItemsNeededToCraft.Add(feather);
 
-		// One stick and one feather make two shafts.
 		AmountCrafted = 2;
 	}
 }

@@ -22,7 +22,6 @@ public class Inventory_Stone : Inventory_Item
         ItemDegradable = false;
         ItemMaxHealth = 0;
         CurrentHealth = 0;
-        // No cook, craft or equip settings, so it is only used as an ingredient.
         ItemWearable = false;
     }
 }

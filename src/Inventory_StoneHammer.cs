@@ -17,7 +17,6 @@ public class Inventory_StoneHammer:Inventory_Item{
 		ExperienceGainAmount = 35;
 		ItemIsStackable = false;
 		ItemAmount = 1;
-		// Stone tools cost -15 stamina, the largest negative cost of all the items here.
 		fireStaminaCost = -15;
 		
 		//Consumable
@@ -25,11 +24,9 @@ public class Inventory_StoneHammer:Inventory_Item{
 		
 		//Degradable
 		ItemDegradable = true;
-		// Stone items have 3000 durability, the lowest tier.
 		ItemMaxHealth = 3000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 1.1, the lowest among the weapons here.
 		DamageMultiplier = 1.1f;
 		//Wearable
 		ItemWearable = true;
@@ -53,7 +50,6 @@ public class Inventory_StoneHammer:Inventory_Item{
 		ItemCraftable = true;
 		CraftTimePer = 10.0f;
 		CraftingTabType = "Tools";
-		// Needs three stone and two logs, the same recipe as the stone pickaxe and hatchet.
 		Inventory_Stone stone = new Inventory_Stone();
 		stone.ItemAmount = 3;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();

@@ -26,7 +26,6 @@ public class Inventory_StoneHatchet:Inventory_Item{
 		ItemDegradable = true;
 		ItemMaxHealth = 3000;
 		CurrentHealth = ItemMaxHealth;
-		// A stamina cost of -15, matching the stone hammer.
 		fireStaminaCost = -15;
 		
 		//Wearable
@@ -39,7 +38,6 @@ public class Inventory_StoneHatchet:Inventory_Item{
 		
 		//Craftable
 		CraftingTabType = "Tools";
-		// Needs three stone and two logs, the same as the other stone tools.
 		Inventory_Stone stone = new Inventory_Stone();
 		stone.ItemAmount = 3;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();
@@ -49,12 +47,10 @@ public class Inventory_StoneHatchet:Inventory_Item{
 		
 		//Equippable
 		WeaponAnimationState = "AttackingSword";
-		// The secondary action plays the kick animation, like the other hatchets.
 		WeaponSecondaryAnimationState = "Kicking";
 		fireTime = 1.0f;
 		secondaryFireTime = 1.0f;
 		
-		// Damage multiplier 1.2, just above the stone hammer's.
 		DamageMultiplier = 1.2f;
 		//Animation
 		animParam = 1.0f;

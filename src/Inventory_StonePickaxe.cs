@@ -27,12 +27,10 @@ public class Inventory_StonePickaxe:Inventory_Item{
 		ItemMaxHealth = 3000;
 		CurrentHealth = ItemMaxHealth;
 		
-		// Damage multiplier 1.5, the highest among the stone tools.
 		DamageMultiplier = 1.5f;
 		//Wearable
 		ItemWearable = true;
 		ItemWornOn = "";
-		// A cost of 15, as the other stone tools use -15.
 		fireStaminaCost = -15;
 		
 		//Equippable
@@ -58,7 +56,6 @@ public class Inventory_StonePickaxe:Inventory_Item{
 		ItemCraftable = true;
 		CraftTimePer = 10.0f;
 		CraftingTabType = "Tools";
-		// Needs three stone and two logs.
 		Inventory_Stone stone = new Inventory_Stone();
 		stone.ItemAmount = 3;
 		Inventory_WoodLogs logs = new Inventory_WoodLogs();

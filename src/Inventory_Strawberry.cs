@@ -34,11 +34,9 @@ public class Inventory_Strawberry : Inventory_Item {
 		
 		fireTime = 0.75f;
 
-        // Animals can be fed with this item.
         IsFeedableToAnimals = true;
 		
         ItemCraftable = false;
-        // The type is set last. Food handling looks at the type together with HungerHealAmount.
         InventoryItemTypeObject = InventoryItemType.ConsumableFood;
 	}
 	

@@ -27,12 +27,10 @@ public class Inventory_String : Inventory_Item
         CurrentHealth = 0;
         ItemWearable = false;
 
-        // No special item type, so it cannot be equipped or smelted.
         InventoryItemTypeObject = InventoryItemType.None;
 
         ItemCraftable = true;
         CraftTimePer = 3.0f;
-        // Crafted on the "Materials" tab in three seconds.
         CraftingTabType = "Materials";
 
         Inventory_AnimalHide hide = new Inventory_AnimalHide();

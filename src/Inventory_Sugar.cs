@@ -15,7 +15,6 @@ public class Inventory_Sugar : Inventory_Item {
 		ItemDescription = "Useful crafting resource.";
         ItemMainUsageButton = string.Empty;
 		
-        // This is a fixed resource path, so it does not depend on ItemName.
         ItemTexture = (Texture2D)Resources.Load("Images/Materials/sugarcane", typeof(Texture2D));
 		
 		ItemIsStackable = true;
@@ -32,7 +31,6 @@ public class Inventory_Sugar : Inventory_Item {
 		
 		fireTime = 0.75f;
 		
-		// No InventoryItemTypeObject is set here, so the base class default applies.
 		ItemCraftable = false;
 		
 	}		

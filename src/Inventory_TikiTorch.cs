@@ -30,7 +30,6 @@ public class Inventory_TikiTorch : Inventory_Item {
 		ItemWearable = false;
 		ItemWornOn = string.Empty;
 		
-        // These two flags are set again further down, and the later values are the ones that hold.
         IsDestroyableInsteadOfTaking = true;
 		isTakeable = false;
         InventoryItemTypeObject = InventoryItemType.Deployable;
@@ -40,7 +39,6 @@ public class Inventory_TikiTorch : Inventory_Item {
 		CraftingTabType = "Miscellaneous";
 		
 		
-		// The recipe is 5 coal and 3 wood logs.
 		Inventory_Coal Coal = new Inventory_Coal();
 		Coal.ItemAmount = 5;
 		ItemsNeededToCraft.Add(Coal);
@@ -50,8 +48,6 @@ public class Inventory_TikiTorch : Inventory_Item {
 		ItemsNeededToCraft.Add(WLog);
 		
 		
-        // These are the values in effect once the constructor finishes: the torch can be taken
-        // back and is not destroyed.
         IsDestroyableInsteadOfTaking = false;
 		isTakeable = true;
 		

@@ -60,9 +60,6 @@ public class Inventory_Torch : Inventory_Item
 		TagsUsableWith.Add("enemy");
 	}
 
-	/// <summary>
-	/// Resets the animation parameter to its fixed value of 1.
-	/// </summary>
 	public override void setAnimParam()
 	{
 		animParam = 1.0f;

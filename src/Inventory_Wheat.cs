@@ -23,7 +23,6 @@ public class Inventory_Wheat : Inventory_Item
         ItemDegradable = false;
         ItemMaxHealth = 0;
         CurrentHealth = 0;
-        // No cooking or crafting is set here; its uses are defined by other items.
         ItemWearable = false;
     }
 }

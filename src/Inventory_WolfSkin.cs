@@ -23,7 +23,6 @@ public class Inventory_WolfSkin : Inventory_Item
         ItemDegradable = false;
         ItemMaxHealth = 0;
         CurrentHealth = 0;
-        // No cook, craft or equip settings.
         ItemWearable = false;
     }
 }

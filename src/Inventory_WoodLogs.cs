@@ -28,7 +28,6 @@ public class Inventory_WoodLogs : Inventory_Item
         isCookable = true;
         TagsUsableWith.Add("fire");
         TimeToCook = 3.0f;
-        // Burning one log for three seconds gives one coal.
         ItemAfterCooked = new Inventory_Coal();
         ItemAfterCooked.ItemAmount = 1;
     }

@@ -45,7 +45,6 @@ public class Inventory_WoodenArrow : Inventory_Item
 		feather.ItemAmount = 1;
 		ItemsNeededToCraft.Add(feather);
 
-		// One stick and one feather make two shafts.
 		AmountCrafted = 2;
 	}
 }

@@ -36,7 +36,6 @@ public class Inventory_WoodenBoat : Inventory_Item {
 		CraftingTabType = "Miscellaneous";
 		
 		
-		// The recipe is 20 wood logs and 28 iron nails, the largest recipe shown here.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 20;
 		ItemsNeededToCraft.Add(WLog);

@@ -23,7 +23,6 @@ public class Inventory_WoodenChest : Inventory_Item {
 		ItemAmount = 1;
 		ExperienceGainAmount = 20;
 		
-		// It is not consumed, and it can be taken back through isTakeable.
 		ItemConsumable = false;
 		ItemDegradable = false;
 		ItemMaxHealth = 0;
@@ -32,7 +31,6 @@ public class Inventory_WoodenChest : Inventory_Item {
 		ItemWearable = false;
 		ItemWornOn = string.Empty;
 		
-		// The placed chest acts as a container.
 		CanStoreItems = true;
         InventoryItemTypeObject = InventoryItemType.Deployable;
 		
@@ -42,7 +40,6 @@ public class Inventory_WoodenChest : Inventory_Item {
 		
 		
 		
-		// A chest costs 5 wood logs and takes 15 seconds to craft.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 5;
 		ItemsNeededToCraft.Add(WLog);

@@ -14,15 +14,12 @@ public class Inventory_WoodenDoor : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenDoor", typeof(Texture2D));
-		// This value is assigned again below. Only the last assignment holds once the constructor
-		// finishes.
 		ExperienceGainAmount = 25;
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
 		
 		ItemConsumable = true;
-		// This is the experience value that stays: 80.
 		ExperienceGainAmount = 80;
 		
 		ItemDegradable = false;
@@ -38,7 +35,6 @@ public class Inventory_WoodenDoor : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// A door costs 3 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 3;
 		ItemsNeededToCraft.Add(WLog);

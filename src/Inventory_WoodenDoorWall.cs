@@ -36,8 +36,6 @@ public class Inventory_WoodenDoorWall : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// Each door wall costs 4 wood logs. That is one log fewer than a full wall and one more
-		// than a window wall.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 4;
 		ItemsNeededToCraft.Add(WLog);

@@ -38,12 +38,10 @@ public class Inventory_WoodenFoundation : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// The recipe counts 20 stones.
 		Inventory_Stone Stone = new Inventory_Stone();
 		Stone.ItemAmount = 20;
 		ItemsNeededToCraft.Add (Stone);
 		
-		// The recipe counts 5 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 5;
 		ItemsNeededToCraft.Add (WLog);

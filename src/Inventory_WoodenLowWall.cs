@@ -30,12 +30,10 @@ public class Inventory_WoodenLowWall : Inventory_Item {
         InventoryItemTypeObject = InventoryItemType.Deployable;
 		
 		ItemCraftable = true;
-		// It crafts in 8 seconds, while the other walls take 10.
 		CraftTimePer = 8f;
 		CraftingTabType = "Building";
 		
 		
-		// A low wall costs only 2 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 2;
 		ItemsNeededToCraft.Add(WLog);

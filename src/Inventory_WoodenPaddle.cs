@@ -25,23 +25,18 @@ public class Inventory_WoodenPaddle : Inventory_Item {
 		//equipment
 		ItemIsStackable	= false;
 		ItemAmount = 1;
-		// The stamina cost is negative, so each use changes stamina by -15 through whatever sign
-		// convention the caller applies.
 		fireStaminaCost = -15;
 		
 		ItemConsumable = false;
 		
-		// Durability starts full at 5000 out of 5000.
 		ItemDegradable = true;
 		ItemMaxHealth = 5000;
 		CurrentHealth = ItemMaxHealth;
-		// The paddle deals 1.05 times base damage.
 		DamageMultiplier = 1.05f;
 		
 		ItemWearable = true;
 		ItemWornOn = string.Empty;
         InventoryItemTypeObject = InventoryItemType.Tool;
-		// It reuses the pickaxe attack animation and has no secondary animation.
 		WeaponAnimationState = "AttackingPickaxe";
 		WeaponSecondaryAnimationState = string.Empty;
 		
@@ -49,14 +44,12 @@ public class Inventory_WoodenPaddle : Inventory_Item {
 		secondaryFireTime = 1f;
 		animParam = 1f;
 		
-		// The paddle can only be used on objects tagged "enemy".
 		TagsUsableWith.Add("enemy");
 		
 		ItemCraftable = true;
 		CraftTimePer = 10f;
 		CraftingTabType = "Tools";
 		
-		// The recipe is 15 wood logs and 5 string.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 15;
 		ItemsNeededToCraft.Add(WLog);
@@ -67,9 +60,6 @@ public class Inventory_WoodenPaddle : Inventory_Item {
 		
 	}
 	
-	/// <summary>
-	/// Resets animParam to 1, the same value the constructor sets.
-	/// </summary>
 	public override void setAnimParam(){
 		
 		animParam = 1f;

@@ -39,7 +39,6 @@ public class Inventory_WoodenPanel : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// A panel costs 5 wood logs, the same as a full wall or a set of slopes.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 5;
 		ItemsNeededToCraft.Add(WLog);

@@ -50,9 +50,6 @@ public class Inventory_WoodenShovel : Inventory_Item
 		TagsUsableWith.Add("Interactive");
 	}
 
-	/// <summary>
-	/// Resets the animation parameter to its fixed value of 1.
-	/// </summary>
 	public override void setAnimParam()
 	{
 		animParam = 1.0f;

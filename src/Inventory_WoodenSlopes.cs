@@ -37,7 +37,6 @@ public class Inventory_WoodenSlopes : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// Slopes cost 5 wood logs, a third of what stairs cost.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 5;
 		ItemsNeededToCraft.Add(WLog);

@@ -37,7 +37,6 @@ public class Inventory_WoodenStairs : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// Stairs cost 15 wood logs, the most expensive wooden building piece apart from the boat.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 15;
 		ItemsNeededToCraft.Add(WLog);

@@ -25,7 +25,6 @@ public class Inventory_WoodenStick : Inventory_Item
         ItemMaxHealth = 0;
         CurrentHealth = 0;
         ItemWearable = false;
-        // No special item type, so it cannot be equipped.
         InventoryItemTypeObject = InventoryItemType.None;
 
         ItemCraftable = true;
@@ -36,7 +35,6 @@ public class Inventory_WoodenStick : Inventory_Item
         logs.ItemAmount = 1;
         ItemsNeededToCraft.Add(logs);
 
-        // One log yields five sticks per craft.
         AmountCrafted = 5;
     }
 }

@@ -21,7 +21,6 @@ public class Inventory_WoodenWall : Inventory_Item {
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
-		// It gives 38 experience, the most of any wall piece.
 		ExperienceGainAmount = 38;
 		
 		ItemConsumable = true;
@@ -38,7 +37,6 @@ public class Inventory_WoodenWall : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// A wall costs 5 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 5;
 		ItemsNeededToCraft.Add (WLog);

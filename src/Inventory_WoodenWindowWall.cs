@@ -34,7 +34,6 @@ public class Inventory_WoodenWindowWall : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// A window wall costs 3 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 3;
 		ItemsNeededToCraft.Add(WLog);
