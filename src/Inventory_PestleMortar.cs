@@ -19,7 +19,7 @@ public class Inventory_PestleMortar : Inventory_Item {
 		ItemConsumable=false;
 		ItemDegradable=true;		
 		ItemMaxHealth=3000;
-		CurrentHealth=3000;
+		CurrentHealth = ItemMaxHealth;
 		ItemWearable=false;
 		ItemCraftable = true;
 		CraftTimePer = 10;
@@ -28,7 +28,6 @@ public class Inventory_PestleMortar : Inventory_Item {
 		stone.ItemAmount = 5;
 		ItemsNeededToCraft.Add (stone);
 		AmountCrafted = 1;
-		// The flag is turned off here, as it is for the glassblowing pipe.
 		DoesDeductWhenCrafted = false;		
 	}
 }

@@ -27,13 +27,11 @@ public class Inventory_SteelHatchetHead : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Ten seconds per craft, like the hammer and pickaxe heads.
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
-        // Two ingots per head, against one for the hammer head.
-        item1.ItemAmount = 2;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
+        steelIngot.ItemAmount = 2;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

@@ -27,12 +27,11 @@ public class Inventory_SteelMacheteBlade : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Takes five seconds despite needing five ingots, half the time of the tool heads.
         CraftTimePer = 5.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
-        item1.ItemAmount = 5;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
+        steelIngot.ItemAmount = 5;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

@@ -31,21 +31,18 @@ public class Inventory_SteelOre : Inventory_Item
 
         TagsUsableWith.Add("forge");
         TimeToCook = 10.0f;
-        // Smelting one ore at a forge gives one steel ingot.
         ItemAfterCooked = new Inventory_SteelIngot();
         ItemAfterCooked.ItemAmount = 1;
 
         ItemCraftable = true;
         CraftTimePer = 3.0f;
-        // Crafted on the "Materials" tab, not on the "Steel" tab.
         CraftingTabType = "Materials";
 
-        // Each craft takes three iron ore and two coal.
-        Inventory_IronOre item1 = new Inventory_IronOre();
-        item1.ItemAmount = 3;
-        Inventory_Coal item2 = new Inventory_Coal();
-        item2.ItemAmount = 2;
-        ItemsNeededToCraft.Add(item1);
-        ItemsNeededToCraft.Add(item2);
+        Inventory_IronOre ironOre = new Inventory_IronOre();
+        ironOre.ItemAmount = 3;
+        Inventory_Coal coal = new Inventory_Coal();
+        coal.ItemAmount = 2;
+        ItemsNeededToCraft.Add(ironOre);
+        ItemsNeededToCraft.Add(coal);
     }
 }

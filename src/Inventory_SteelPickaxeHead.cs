@@ -10,7 +10,6 @@ public class Inventory_SteelPickaxeHead : Inventory_Item
         ItemID = 62;
         ItemName = "Steel pickaxe head";
         PluralName = "Steel pickaxe heads";
-        // This description has no closing full stop, unlike the others.
         ItemDescription = "Used for making pickaxes";
         ItemMainUsageButton = string.Empty;
         ItemTexture = (Texture2D)Resources.Load("Images/Materials/steelPickaxeHead", typeof(Texture2D));
@@ -28,12 +27,11 @@ public class Inventory_SteelPickaxeHead : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Ten seconds per craft.
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
-        item1.ItemAmount = 3;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
+        steelIngot.ItemAmount = 3;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

@@ -27,13 +27,11 @@ public class Inventory_SteelShovelHead : Inventory_Item
         ItemWearable = false;
 
         ItemCraftable = true;
-        // Ten seconds per craft.
         CraftTimePer = 10.0f;
         CraftingTabType = "Steel";
 
-        Inventory_SteelIngot item1 = new Inventory_SteelIngot();
-        // Five ingots per head, the same as the machete blade.
-        item1.ItemAmount = 5;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_SteelIngot steelIngot = new Inventory_SteelIngot();
+        steelIngot.ItemAmount = 5;
+        ItemsNeededToCraft.Add(steelIngot);
     }
 }

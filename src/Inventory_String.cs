@@ -27,16 +27,14 @@ public class Inventory_String : Inventory_Item
         CurrentHealth = 0;
         ItemWearable = false;
 
-        // No special item type, so it cannot be equipped or smelted.
         InventoryItemTypeObject = InventoryItemType.None;
 
         ItemCraftable = true;
         CraftTimePer = 3.0f;
-        // Crafted on the "Materials" tab in three seconds.
         CraftingTabType = "Materials";
 
-        Inventory_AnimalHide item1 = new Inventory_AnimalHide();
-        item1.ItemAmount = 1;
-        ItemsNeededToCraft.Add(item1);
+        Inventory_AnimalHide hide = new Inventory_AnimalHide();
+        hide.ItemAmount = 1;
+        ItemsNeededToCraft.Add(hide);
     }
 }

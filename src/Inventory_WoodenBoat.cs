@@ -16,7 +16,7 @@ public class Inventory_WoodenBoat : Inventory_Item {
 		ItemDescription = "Travel the waters.";
         ItemMainUsageButton = string.Empty;
 		
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/" + "woodenBoat", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/woodenBoat", typeof(Texture2D));
 		ExperienceGainAmount = 60;
 		
 		ItemIsStackable	= false;
@@ -36,7 +36,6 @@ public class Inventory_WoodenBoat : Inventory_Item {
 		CraftingTabType = "Miscellaneous";
 		
 		
-		// The recipe is 20 wood logs and 28 iron nails, the largest recipe shown here.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 20;
 		ItemsNeededToCraft.Add(WLog);

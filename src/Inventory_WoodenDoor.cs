@@ -13,16 +13,13 @@ public class Inventory_WoodenDoor : Inventory_Item {
 		ItemDescription = "A wooden door.";
         ItemMainUsageButton = string.Empty;
 		
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenDoor", typeof(Texture2D));
-		// This value is assigned again below. Only the last assignment holds once the constructor
-		// finishes.
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenDoor", typeof(Texture2D));
 		ExperienceGainAmount = 25;
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
 		
 		ItemConsumable = true;
-		// This is the experience value that stays: 80.
 		ExperienceGainAmount = 80;
 		
 		ItemDegradable = false;
@@ -38,7 +35,6 @@ public class Inventory_WoodenDoor : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// A door costs 3 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 3;
 		ItemsNeededToCraft.Add(WLog);

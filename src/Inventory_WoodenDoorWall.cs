@@ -15,7 +15,7 @@ public class Inventory_WoodenDoorWall : Inventory_Item {
 		
         // It shares the "woodenWall" icon with the other wall variants, so changing that image
         // changes all of them.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenWall", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenWall", typeof(Texture2D));
 
 		ItemIsStackable	= true;
 		ItemAmount = 1;
@@ -36,8 +36,6 @@ public class Inventory_WoodenDoorWall : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// Each door wall costs 4 wood logs. That is one log fewer than a full wall and one more
-		// than a window wall.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 4;
 		ItemsNeededToCraft.Add(WLog);

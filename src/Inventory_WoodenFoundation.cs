@@ -17,7 +17,7 @@ public class Inventory_WoodenFoundation : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // The icon resource is shared with the wooden panel.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "buildingFoundation", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/buildingFoundation", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
@@ -38,12 +38,10 @@ public class Inventory_WoodenFoundation : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// The recipe counts 20 stones.
 		Inventory_Stone Stone = new Inventory_Stone();
 		Stone.ItemAmount = 20;
 		ItemsNeededToCraft.Add (Stone);
 		
-		// The recipe counts 5 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 5;
 		ItemsNeededToCraft.Add (WLog);

@@ -17,7 +17,7 @@ public class Inventory_WoodenStairs : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // It shows the same icon as the slopes, so the two items cannot be told apart by image.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "buildingSlopes", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/buildingSlopes", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
@@ -37,7 +37,6 @@ public class Inventory_WoodenStairs : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// Stairs cost 15 wood logs, the most expensive wooden building piece apart from the boat.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 15;
 		ItemsNeededToCraft.Add(WLog);

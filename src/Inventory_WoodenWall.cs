@@ -17,11 +17,10 @@ public class Inventory_WoodenWall : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // It uses the "woodenWall" icon shared by every wall variant.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenWall", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenWall", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
-		// It gives 38 experience, the most of any wall piece.
 		ExperienceGainAmount = 38;
 		
 		ItemConsumable = true;
@@ -38,7 +37,6 @@ public class Inventory_WoodenWall : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// A wall costs 5 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 5;
 		ItemsNeededToCraft.Add (WLog);

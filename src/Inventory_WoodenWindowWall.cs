@@ -14,7 +14,7 @@ public class Inventory_WoodenWindowWall : Inventory_Item {
         ItemMainUsageButton = string.Empty;
 		
         // It uses the shared "woodenWall" icon.
-        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/" + "woodenWall", typeof(Texture2D));
+        ItemTexture = (Texture2D)Resources.Load("Images/Deployables/Building/woodenWall", typeof(Texture2D));
 		
 		ItemIsStackable	= true;
 		ItemAmount = 1;
@@ -34,7 +34,6 @@ public class Inventory_WoodenWindowWall : Inventory_Item {
 		CraftingTabType = "Building";
 		
 		
-		// A window wall costs 3 wood logs.
 		Inventory_WoodLogs WLog = new Inventory_WoodLogs();
 		WLog.ItemAmount = 3;
 		ItemsNeededToCraft.Add(WLog);
