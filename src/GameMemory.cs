@@ -107,20 +107,20 @@ public class GameMemory : MonoBehaviour {
         if (currentGameID != string.Empty)
             _variableName = _variableName + " " + currentGameID;
 
-        int returnString;
+        int returnInt;
 
-        if (intVariables.TryGetValue(_variableName, out returnString))
+        if (intVariables.TryGetValue(_variableName, out returnInt))
         {
 
-            return returnString;
+            return returnInt;
 
         }
         else
         {
             // Missing ints read as 0, which callers treat as unset.
-            returnString = PlayerPrefs.GetInt(_variableName);
-            intVariables.Add(_variableName, returnString);
-            return returnString;
+            returnInt = PlayerPrefs.GetInt(_variableName);
+            intVariables.Add(_variableName, returnInt);
+            return returnInt;
 
         }
 
@@ -132,19 +132,19 @@ public class GameMemory : MonoBehaviour {
         if (currentGameID != string.Empty)
             _variableName = _variableName + " " + currentGameID;
 
-        float returnString;
+        float returnFloat;
 
-        if (floatVariables.TryGetValue(_variableName, out returnString))
+        if (floatVariables.TryGetValue(_variableName, out returnFloat))
         {
 
-            return returnString;
+            return returnFloat;
 
         }
         else
         {
-            returnString = PlayerPrefs.GetFloat(_variableName);
-            floatVariables.Add(_variableName, returnString);
-            return returnString;
+            returnFloat = PlayerPrefs.GetFloat(_variableName);
+            floatVariables.Add(_variableName, returnFloat);
+            return returnFloat;
 
         }
 
