@@ -5,10 +5,10 @@ public class GameMemory : MonoBehaviour {
 
 	// Store key/value pairs in a dictionary for performance reasons
 
-	public static Dictionary <string, string> stringVariables = new Dictionary<string, string>();
 	/// <summary>
 	/// Keys are the variable name plus a space and the game ID, e.g. "PlayerLevel 7" for game "7".
 	/// </summary>
+	public static Dictionary <string, string> stringVariables = new Dictionary<string, string>();
 	public static Dictionary <string, int> intVariables = new Dictionary<string, int>();
 	public static Dictionary <string, float> floatVariables = new Dictionary<string, float>();
 
