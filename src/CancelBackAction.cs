@@ -11,7 +11,7 @@ public class CancelBackAction : MonoBehaviour
 
     public void Action()
     {
-        // "Back" as the panel argument returns the manager to the previous window.
+        // "Back" as the window argument returns the manager to the previous window.
         GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty, string.Empty, "Back", string.Empty);
     }
 }

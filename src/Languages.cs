@@ -141,9 +141,9 @@ public class Languages : MonoBehaviour {
         };
 
     /// <summary>
-    /// The French list has 91 entries against 96 in English, so the last five English phrases (from
+    /// The French list has 92 entries against 98 in English, so the last six English phrases (from
     /// "Cannot destroy this whilst cooking" on) come back in English. The same shortfall applies to
-    /// every list below, since each also ends after 91 entries.
+    /// every list below, since each also ends after 92 entries.
     /// </summary>
     private static string[] French =
         {
@@ -1402,8 +1402,8 @@ public class Languages : MonoBehaviour {
             return _str;
         }
 
-        // Guards against lists shorter than English. For example, French has 91 entries (indexes 0
-        // to 90), so the English phrase at index 91 returns the English text instead of throwing
+        // Guards against lists shorter than English. For example, French has 92 entries (indexes 0
+        // to 91), so the English phrase at index 92 returns the English text instead of throwing
         // IndexOutOfRangeException.
         if(foundIndex > currentLanguage.Length - 1)
         {

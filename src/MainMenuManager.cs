@@ -261,8 +261,7 @@ public class MainMenuManager : MonoBehaviour {
 							Destroy(LeftPanelObject);
 							LeftPanelObject = null;
 						}
-						// The first-open left position differs slightly from the swap position at
-						// line 247.
+						// The first-open left position differs slightly from the swap position below.
 						LeftPanelObject = ((GameObject)Instantiate(tempLeftPanel, new Vector3 (0.244f, 0.421f, 60.884f), Quaternion.identity));
 					}
 				} else if (LeftPanelString != string.Empty && LeftPanelString != _leftPanelString){
@@ -384,7 +383,7 @@ public class MainMenuManager : MonoBehaviour {
 				Screen.lockCursor = false;
 			}
 			
-			// This branch already excludes Death, so the test at 353 always shows the top bar.
+			// This branch already excludes Death, so the test below always shows the top bar.
 			if(WindowString != "Death"){
 				// While anything is open, the config button becomes a Back button. The closed
 				// branch turns it back into Config.

@@ -25,7 +25,6 @@ public class SettingsPanelPrefab : MonoBehaviour
 
     void ActivateTabContent(int _tabNum)
     {
-        // Exactly one content object stays active. All the others are switched off on every call.
         for (int i = 0; i < TabContents.Length; i++)
         {
             if (_tabNum == i)
