@@ -16,7 +16,7 @@ public class ChatPanelPrefab : MonoBehaviour {
 		_newChat.GetComponent<GUIText>().color = GetChatColor(_msgType);
 		// New lines always appear at viewport y 0.2; each later message moves them up 0.04.
 		_newChat.transform.position = new Vector3(0.01f, 0.2f, -1800f);
-		_newChat.transform.parent = this.transform; // NestUnder
+		_newChat.transform.parent = this.transform;
 	}
 	
 	/// <summary>

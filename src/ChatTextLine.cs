@@ -45,8 +45,6 @@ public class ChatTextLine : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if(startDying) {
-			// Alpha falls by a fraction each frame; below 0.1 the line is destroyed, about a
-			// second at steady frame rate.
 			alpha = Mathf.Lerp(alpha, 0, 3 * Time.deltaTime);
 			GetComponentInChildren(typeof(GUIText)).GetComponent<GUIText>().color = new Color(GetComponentInChildren(typeof(GUIText)).GetComponent<GUIText>().color.r, GetComponentInChildren(typeof(GUIText)).GetComponent<GUIText>().color.g, GetComponentInChildren(typeof(GUIText)).GetComponent<GUIText>().color.b, alpha);
 			if(alpha < 0.1) {

@@ -24,8 +24,6 @@ public class FadeTextLine : MonoBehaviour {
 	
 	private void Update () {
 		if (startDying){
-			// Eases alpha toward zero by a per-frame fraction, so the fade slows as it goes and
-			// needs the 0.25 cutoff below to finish.
 			alpha = Mathf.Lerp(alpha, 0, 0.5f  * Time.deltaTime);
 			GetComponentInChildren<GUIText>().GetComponent<GUIText>().color = new Color (GetComponentInChildren<GUIText>().GetComponent<GUIText>().color.r, GetComponentInChildren<GUIText>().GetComponent<GUIText>().color.g, GetComponentInChildren<GUIText>().GetComponent<GUIText>().color.b, alpha);
 			// Below 0.25 the text is forced fully transparent and marked dead; the lerp alone

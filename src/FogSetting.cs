@@ -31,7 +31,6 @@ public class FogSetting : MonoBehaviour
 		
 		isDueSettingChange = false;
 		
-		// Anything but "On", including an empty setting, turns fog off.
 		if(currentSetting == "On")
 		{
 			RenderSettings.fog = true;

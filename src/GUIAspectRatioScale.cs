@@ -21,7 +21,6 @@ public class GUIAspectRatioScale : MonoBehaviour {
 	
 	void SetScale () {
 		widthHeightRatio = (float)Screen.width / (float)Screen.height;
-		// At 1920x1080 the ratio is about 1.78, so y scale is 0.1 * 1.78 = 0.178 with the default.
 		myTrans.localScale = new Vector3( scaleOnRatio1.x, widthHeightRatio * scaleOnRatio1.y, 1.0f);
 	}
 }

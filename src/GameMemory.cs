@@ -18,7 +18,6 @@ public class GameMemory : MonoBehaviour {
 
     void Start()
     {
-        // First sync after ten seconds, then every sixty.
         nextSyncTime = Time.time + 10;
     }
 

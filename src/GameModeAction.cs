@@ -11,8 +11,6 @@ public class GameModeAction : MonoBehaviour
 
     private void Action()
     {
-        // Toggles between the two modes. Any value other than "survival", including an empty one,
-        // becomes "survival".
         if (currentMode == "survival")
         {
             currentMode = "creative";

@@ -46,7 +46,6 @@ public class LanguagePanel :  MonoBehaviour
 		// this reduced list and not with allLanguages.
 		languages.Remove(currLang);
 
-		// Calls UpdateDisplay once for each language; once would give the same result.
 		foreach(var i in languages)
 		{
 			UpdateDisplay();
@@ -89,7 +88,6 @@ public class LanguagePanel :  MonoBehaviour
 			return KoreanFlag;
 		else if(currLang == "Romanian")
 			return RomanianFlag;
-		// An unknown name gives a null texture.
 		return null;
 
 	}

@@ -108,7 +108,6 @@ public class MainMenuManager : MonoBehaviour {
 			IS_FREE_GAME = false;
 		}
 		
-		// A stored 0 means single player; any other value means multiplayer.
 		if(GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"PlayingMultiplayer")==0){
 			IS_MULTIPLAYER_GAME = false;
 		} else {
@@ -533,8 +532,7 @@ public class MainMenuManager : MonoBehaviour {
 		} else if (_name == "ConfirmWindowExit"){
 			return ConfirmGameExitPrefab;
 		} else if (_name == "GameMainMenu"){
-			// The non-free flag picks the prefab named Free. The mapping is kept exactly as
-			// written.
+			// The non-free flag picks the prefab named Free.
 			if (IS_FREE_GAME == false){
 				return InGameMainMenuFreePrefab;
 			} else {

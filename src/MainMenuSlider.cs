@@ -21,8 +21,6 @@ public class MainMenuSlider : MonoBehaviour {
 	GUITexture logoTexture;
 	
 	void Awake(){
-		// Needs an object named "Logo" with a GUITexture in the scene, or GetComponent runs on
-		// null here.
 		logoTexture = GameObject.Find("Logo").GetComponent<GUITexture>();
 	}
 	
@@ -33,8 +31,6 @@ public class MainMenuSlider : MonoBehaviour {
 	void Update () {
 		if(isSliding) {
 			if(slidingToHidden) {
-				// Moves SlideSpeed units per second; it stops past hiddenPos.x and snaps to
-				// hiddenPos.
 				cachedTransform.Translate(Vector3.right * Time.deltaTime * SlideSpeed);
 				if(cachedTransform.position.x > hiddenPos.x) {
 					cachedTransform.position = hiddenPos;
@@ -42,7 +38,6 @@ public class MainMenuSlider : MonoBehaviour {
 				}
 			} else {
 				cachedTransform.Translate(Vector3.left * Time.deltaTime * SlideSpeed);
-				// Opening stops past visiblePos.x and snaps to visiblePos.
 				if(cachedTransform.position.x < visiblePos.x) {
 					cachedTransform.position = visiblePos;
 					isSliding = false;

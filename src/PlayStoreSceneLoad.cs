@@ -8,8 +8,6 @@ public class PlayStoreSceneLoad : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// Loads the title screen about two seconds after start; isLoading makes sure the load is
-		// asked for only once.
 		timeToLoad = Time.time  + 2.0f;
 	}
 	

@@ -32,8 +32,6 @@ public class SettingsManager : MonoBehaviour {
 		SetSFXVolume (GameMemory.GetFloat (string.Empty, "SFXVolume"), false);
 		SetFogSetting (GameMemory.GetString (string.Empty, "FogSetting"), false);
 		SetWaterSetting (GameMemory.GetString (string.Empty, "WaterSetting"), false);
-		// The water setting is applied twice; the second call repeats the first with the same
-		// value.
 		SetWaterSetting (GameMemory.GetString (string.Empty, "WaterSetting"), false);
 		// Particles are read from "ParticleSetting" directly with no apply step, and secondary
 		// ambience is not loaded here at all.
@@ -82,7 +80,7 @@ public class SettingsManager : MonoBehaviour {
 		
 		//Update draw distance
 		if (Camera.main.GetComponent<OrbitCamera> () != null) {
-			// DrawDistance is a 0..1 slider mapped to 50..2050, e.g. 0.5 gives 1050.
+			// DrawDistance is a 0..1 slider mapped to 50..2050.
 			Camera.main.GetComponent<OrbitCamera> ().SetDrawDistance ((DrawDistance * 2000f) + 50f);
 		}
 	}

@@ -44,7 +44,6 @@ public class SettingsPanelPrefab : MonoBehaviour
         {
             if (i == _activeTab)
             {
-                // Each tab object needs a GUITexture component, or this lookup fails.
                 TabObjects[i].GetComponent<GUITexture>().texture = ActiveTabButtonImage;
             }
             else

@@ -52,8 +52,6 @@ public class SliderKnob : MonoBehaviour {
 			if(moveDir == -1) moveX = -mouseDelta;
 			else if(moveDir == 1) moveX = mouseDelta;
 			
-			// The pixel delta is divided by screen width, and the result is passed to Translate,
-			// so the knob follows the mouse motion.
 			moveX /= Screen.width;
 			
 			myTrans.Translate(new Vector3(moveX, 0, 0));
@@ -80,7 +78,7 @@ public class SliderKnob : MonoBehaviour {
 	
 	void Moved() {
 		float myPos = transform.position.x;
-		// Inverse of 0.25 + v * 0.5: x = 0.5 gives (0.5 - 0.25) * 2 = 0.5.
+		// Inverse of 0.25 + v * 0.5.
 		float dragValueZeroToOne = ( (myPos - 0.25f) * 2 );
 		
 		currValue = dragValueZeroToOne;

@@ -78,7 +78,7 @@ public class SliderKnobDraw : MonoBehaviour {
 				#region Moved
 					
 				float myPos = transform.position.x;
-				// Inverse of 0.34 + v * 0.37: x = 0.71 gives 1.
+				// Inverse of 0.34 + v * 0.37.
 				float dragValueZeroToOne = ( (myPos - 0.34f) / 0.37f ); // translate from button scale to 0-1
 				
 				currValue = dragValueZeroToOne;

@@ -140,7 +140,6 @@ public class StartSinglePlayerWindowPrefab : MonoBehaviour
 
                 string gameID = PlayerPrefs.GetString("SavedGame" + i);
                 Texture2D cellTexture;
-                // Any stored gender other than "male" shows the female icon.
                 if (PlayerPrefs.GetString("CurrentGender " + gameID) == "male")
                 {
                     cellTexture = MaleTexture;

@@ -36,9 +36,6 @@ public class ToggleGenderButton : MonoBehaviour {
 		ToggleGender(currentGender);
 	}
 	
-	/// <summary>
-	/// Any value other than "male", including an empty one, toggles to "male".
-	/// </summary>
 	void ToggleGender(string _currGender)
 	{
 		// toggle the gender if this button is clicked
@@ -51,10 +48,6 @@ public class ToggleGenderButton : MonoBehaviour {
 		ShowGender(currentGender);
 	}
 	
-	/// <summary>
-	/// Anything other than "male" counts as female. The choice is saved to PlayerPrefs on every
-	/// call, not only when it changes.
-	/// </summary>
 	void ShowGender(string _gender)
 	{
 		// do textures etc and change what is displayed, accoridng to the current gender (previously toggled before the player hits "confirm button")

@@ -36,7 +36,6 @@ public class WaterSetting : MonoBehaviour
         // If the scene has no object tagged Water, the setting is only stored and ticked.
         if (GameObject.FindWithTag("Water") != null)
         {
-            // Every value other than "Low" selects refractive water, including an empty value.
             if (currentSetting == "Low")
             {
                 GameObject.FindWithTag("Water").GetComponent<UnityStandardAssets.Water.Water>().waterMode = UnityStandardAssets.Water.Water.WaterMode.Simple;

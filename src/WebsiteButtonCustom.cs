@@ -6,9 +6,6 @@ public class WebsiteButtonCustom : MonoBehaviour {
 
 	public string url;
 
-	/// <summary>
-	/// ButtonAction is private, so it can only be reached by name, for example through SendMessage.
-	/// </summary>
 	void ButtonAction()
 	{
 		Action();
@@ -16,7 +13,6 @@ public class WebsiteButtonCustom : MonoBehaviour {
 	
 	void Action()
 	{
-		// The url comes from the inspector and is passed on unchecked.
 		Application.OpenURL (url);
 	}
 }

@@ -27,12 +27,8 @@ public class WindowSlider : MonoBehaviour {
 	void Update () {
 		if(isSliding) {
 			if(isClosing) {
-				// Scale starts from whatever it is; closing from one at speed 2 takes about 0.25
-				// seconds to pass 0.5.
 				transform.localScale -= Vector3.one * Time.deltaTime * shrinkSpeed;
 				if(transform.localScale.x < startScale) {
-					// Reset to one just before Destroy, so a pooled or inspected copy would not
-					// keep the shrunken size.
 					transform.localScale = Vector3.one;
 					isSliding = false;
 					isClosing = false;
