@@ -5,10 +5,10 @@ public class GameMemory : MonoBehaviour {
 
 	// Store key/value pairs in a dictionary for performance reasons
 
-	public static Dictionary <string, string> stringVariables = new Dictionary<string, string>();
 	/// <summary>
 	/// Keys are the variable name plus a space and the game ID, e.g. "PlayerLevel 7" for game "7".
 	/// </summary>
+	public static Dictionary <string, string> stringVariables = new Dictionary<string, string>();
 	public static Dictionary <string, int> intVariables = new Dictionary<string, int>();
 	public static Dictionary <string, float> floatVariables = new Dictionary<string, float>();
 
@@ -18,7 +18,6 @@ public class GameMemory : MonoBehaviour {
 
     void Start()
     {
-        // First sync after ten seconds, then every sixty.
         nextSyncTime = Time.time + 10;
     }
 
@@ -107,20 +106,20 @@ public class GameMemory : MonoBehaviour {
         if (currentGameID != string.Empty)
             _variableName = _variableName + " " + currentGameID;
 
-        int returnString;
+        int returnInt;
 
-        if (intVariables.TryGetValue(_variableName, out returnString))
+        if (intVariables.TryGetValue(_variableName, out returnInt))
         {
 
-            return returnString;
+            return returnInt;
 
         }
         else
         {
             // Missing ints read as 0, which callers treat as unset.
-            returnString = PlayerPrefs.GetInt(_variableName);
-            intVariables.Add(_variableName, returnString);
-            return returnString;
+            returnInt = PlayerPrefs.GetInt(_variableName);
+            intVariables.Add(_variableName, returnInt);
+            return returnInt;
 
         }
 
@@ -132,19 +131,19 @@ public class GameMemory : MonoBehaviour {
         if (currentGameID != string.Empty)
             _variableName = _variableName + " " + currentGameID;
 
-        float returnString;
+        float returnFloat;
 
-        if (floatVariables.TryGetValue(_variableName, out returnString))
+        if (floatVariables.TryGetValue(_variableName, out returnFloat))
         {
 
-            return returnString;
+            return returnFloat;
 
         }
         else
         {
-            returnString = PlayerPrefs.GetFloat(_variableName);
-            floatVariables.Add(_variableName, returnString);
-            return returnString;
+            returnFloat = PlayerPrefs.GetFloat(_variableName);
+            floatVariables.Add(_variableName, returnFloat);
+            return returnFloat;
 
         }
 

@@ -108,7 +108,6 @@ public class MainMenuManager : MonoBehaviour {
 			IS_FREE_GAME = false;
 		}
 		
-		// A stored 0 means single player; any other value means multiplayer.
 		if(GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"PlayingMultiplayer")==0){
 			IS_MULTIPLAYER_GAME = false;
 		} else {
@@ -261,8 +260,7 @@ public class MainMenuManager : MonoBehaviour {
 							Destroy(LeftPanelObject);
 							LeftPanelObject = null;
 						}
-						// The first-open left position differs slightly from the swap position at
-						// line 247.
+						// The first-open left position differs slightly from the swap position below.
 						LeftPanelObject = ((GameObject)Instantiate(tempLeftPanel, new Vector3 (0.244f, 0.421f, 60.884f), Quaternion.identity));
 					}
 				} else if (LeftPanelString != string.Empty && LeftPanelString != _leftPanelString){
@@ -384,7 +382,7 @@ public class MainMenuManager : MonoBehaviour {
 				Screen.lockCursor = false;
 			}
 			
-			// This branch already excludes Death, so the test at 353 always shows the top bar.
+			// This branch already excludes Death, so the test below always shows the top bar.
 			if(WindowString != "Death"){
 				// While anything is open, the config button becomes a Back button. The closed
 				// branch turns it back into Config.
@@ -534,8 +532,7 @@ public class MainMenuManager : MonoBehaviour {
 		} else if (_name == "ConfirmWindowExit"){
 			return ConfirmGameExitPrefab;
 		} else if (_name == "GameMainMenu"){
-			// The non-free flag picks the prefab named Free. The mapping is kept exactly as
-			// written.
+			// The non-free flag picks the prefab named Free.
 			if (IS_FREE_GAME == false){
 				return InGameMainMenuFreePrefab;
 			} else {
