@@ -12,39 +12,39 @@ public class BrewingRecipes : MonoBehaviour
 		List<Inventory_Item> returnItems = new List<Inventory_Item>();
 		
 		if (_category == "brews") {
-			Inventory_BrewBase thisBrew = new Inventory_BrewBase();
+			Inventory_BrewBase brewBase = new Inventory_BrewBase();
 			// A separate fresh instance is used for the count, so the ingredient list read there
 			// is separate from the one on the listed item.
-			thisBrew.ItemAmount = GetQuantityCanBrew(new Inventory_BrewBase());
-			returnItems.Add(thisBrew);
+			brewBase.ItemAmount = GetQuantityCanBrew(new Inventory_BrewBase());
+			returnItems.Add(brewBase);
 			
-			Inventory_EnergyBrew thisBrewB = new Inventory_EnergyBrew();
-			thisBrewB.ItemAmount = GetQuantityCanBrew(new Inventory_EnergyBrew());
-			returnItems.Add(thisBrewB);
+			Inventory_EnergyBrew energyBrew = new Inventory_EnergyBrew();
+			energyBrew.ItemAmount = GetQuantityCanBrew(new Inventory_EnergyBrew());
+			returnItems.Add(energyBrew);
 			
-			Inventory_TemperatureResistBrew thisBrewC = new Inventory_TemperatureResistBrew();
-			thisBrewC.ItemAmount = GetQuantityCanBrew(new Inventory_TemperatureResistBrew());
-			returnItems.Add(thisBrewC);
+			Inventory_TemperatureResistBrew temperatureResistBrew = new Inventory_TemperatureResistBrew();
+			temperatureResistBrew.ItemAmount = GetQuantityCanBrew(new Inventory_TemperatureResistBrew());
+			returnItems.Add(temperatureResistBrew);
 			
-			Inventory_MemoryBrew thisBrewD = new Inventory_MemoryBrew();
-			thisBrewD.ItemAmount = GetQuantityCanBrew(new Inventory_MemoryBrew());
-			returnItems.Add(thisBrewD);
+			Inventory_MemoryBrew memoryBrew = new Inventory_MemoryBrew();
+			memoryBrew.ItemAmount = GetQuantityCanBrew(new Inventory_MemoryBrew());
+			returnItems.Add(memoryBrew);
 			
-			Inventory_SpeedBrew thisBrewE = new Inventory_SpeedBrew();
-			thisBrewE.ItemAmount = GetQuantityCanBrew(new Inventory_SpeedBrew());
-			returnItems.Add(thisBrewE);
+			Inventory_SpeedBrew speedBrew = new Inventory_SpeedBrew();
+			speedBrew.ItemAmount = GetQuantityCanBrew(new Inventory_SpeedBrew());
+			returnItems.Add(speedBrew);
 			
-			Inventory_StrengthBrew thisBrewF = new Inventory_StrengthBrew();
-			thisBrewF.ItemAmount = GetQuantityCanBrew(new Inventory_StrengthBrew());
-			returnItems.Add(thisBrewF);
+			Inventory_StrengthBrew strengthBrew = new Inventory_StrengthBrew();
+			strengthBrew.ItemAmount = GetQuantityCanBrew(new Inventory_StrengthBrew());
+			returnItems.Add(strengthBrew);
 			
-			Inventory_DefenseBrew thisBrewG = new Inventory_DefenseBrew();
-			thisBrewG.ItemAmount = GetQuantityCanBrew(new Inventory_DefenseBrew());
-			returnItems.Add(thisBrewG);
+			Inventory_DefenseBrew defenseBrew = new Inventory_DefenseBrew();
+			defenseBrew.ItemAmount = GetQuantityCanBrew(new Inventory_DefenseBrew());
+			returnItems.Add(defenseBrew);
 			
-			Inventory_RadiationBrew thisBrewH = new Inventory_RadiationBrew();
-			thisBrewH.ItemAmount = GetQuantityCanBrew(new Inventory_RadiationBrew());
-			returnItems.Add(thisBrewH);
+			Inventory_RadiationBrew radiationBrew = new Inventory_RadiationBrew();
+			radiationBrew.ItemAmount = GetQuantityCanBrew(new Inventory_RadiationBrew());
+			returnItems.Add(radiationBrew);
 		}
 		
 		return returnItems;

@@ -20,76 +20,76 @@ public class SmithingRecipes : MonoBehaviour
 
         if (_category == "iron")
         {
-            Inventory_IronMacheteBlade item0 = new Inventory_IronMacheteBlade();
+            Inventory_IronMacheteBlade ironMacheteBlade = new Inventory_IronMacheteBlade();
             // A separate instance is counted, so the listed item keeps its own recipe untouched.
-            item0.ItemAmount = GetQuantityCanSmith(new Inventory_IronMacheteBlade());
-            availableItems.Add(item0);
+            ironMacheteBlade.ItemAmount = GetQuantityCanSmith(new Inventory_IronMacheteBlade());
+            availableItems.Add(ironMacheteBlade);
 
-            Inventory_IronHammerHead item1 = new Inventory_IronHammerHead();
-            item1.ItemAmount = GetQuantityCanSmith(new Inventory_IronHammerHead());
-            availableItems.Add(item1);
+            Inventory_IronHammerHead ironHammerHead = new Inventory_IronHammerHead();
+            ironHammerHead.ItemAmount = GetQuantityCanSmith(new Inventory_IronHammerHead());
+            availableItems.Add(ironHammerHead);
 
-            Inventory_IronHatchetHead item2 = new Inventory_IronHatchetHead();
-            item2.ItemAmount = GetQuantityCanSmith(new Inventory_IronHatchetHead());
-            availableItems.Add(item2);
+            Inventory_IronHatchetHead ironHatchetHead = new Inventory_IronHatchetHead();
+            ironHatchetHead.ItemAmount = GetQuantityCanSmith(new Inventory_IronHatchetHead());
+            availableItems.Add(ironHatchetHead);
 
-            Inventory_IronPickaxeHead item3 = new Inventory_IronPickaxeHead();
-            item3.ItemAmount = GetQuantityCanSmith(new Inventory_IronPickaxeHead());
-            availableItems.Add(item3);
+            Inventory_IronPickaxeHead ironPickaxeHead = new Inventory_IronPickaxeHead();
+            ironPickaxeHead.ItemAmount = GetQuantityCanSmith(new Inventory_IronPickaxeHead());
+            availableItems.Add(ironPickaxeHead);
 
-            Inventory_IronShovelHead item4 = new Inventory_IronShovelHead();
-            item4.ItemAmount = GetQuantityCanSmith(new Inventory_IronShovelHead());
-            availableItems.Add(item4);
+            Inventory_IronShovelHead ironShovelHead = new Inventory_IronShovelHead();
+            ironShovelHead.ItemAmount = GetQuantityCanSmith(new Inventory_IronShovelHead());
+            availableItems.Add(ironShovelHead);
 
-            Inventory_IronArrowTip item5 = new Inventory_IronArrowTip();
-            item5.ItemAmount = GetQuantityCanSmith(new Inventory_IronArrowTip());
-            availableItems.Add(item5);
+            Inventory_IronArrowTip ironArrowTip = new Inventory_IronArrowTip();
+            ironArrowTip.ItemAmount = GetQuantityCanSmith(new Inventory_IronArrowTip());
+            availableItems.Add(ironArrowTip);
 
-            Inventory_Cauldron item6 = new Inventory_Cauldron();
-            item6.ItemAmount = GetQuantityCanSmith(new Inventory_Cauldron());
-            availableItems.Add(item6);
+            Inventory_Cauldron cauldron = new Inventory_Cauldron();
+            cauldron.ItemAmount = GetQuantityCanSmith(new Inventory_Cauldron());
+            availableItems.Add(cauldron);
 
-            Inventory_IronNail item7 = new Inventory_IronNail();
-            item7.ItemAmount = GetQuantityCanSmith(new Inventory_IronNail());
-            availableItems.Add(item7);
+            Inventory_IronNail ironNail = new Inventory_IronNail();
+            ironNail.ItemAmount = GetQuantityCanSmith(new Inventory_IronNail());
+            availableItems.Add(ironNail);
 
-            Inventory_GlassblowingPipe item8 = new Inventory_GlassblowingPipe();
-            item8.ItemAmount = GetQuantityCanSmith(new Inventory_GlassblowingPipe());
-            availableItems.Add(item8);
+            Inventory_GlassblowingPipe glassblowingPipe = new Inventory_GlassblowingPipe();
+            glassblowingPipe.ItemAmount = GetQuantityCanSmith(new Inventory_GlassblowingPipe());
+            availableItems.Add(glassblowingPipe);
         }
         else if (_category == "steel")
         {
-            Inventory_SteelMacheteBlade item0 = new Inventory_SteelMacheteBlade();
-            item0.ItemAmount = GetQuantityCanSmith(new Inventory_SteelMacheteBlade());
-            availableItems.Add(item0);
+            Inventory_SteelMacheteBlade steelMacheteBlade = new Inventory_SteelMacheteBlade();
+            steelMacheteBlade.ItemAmount = GetQuantityCanSmith(new Inventory_SteelMacheteBlade());
+            availableItems.Add(steelMacheteBlade);
 
-            Inventory_SteelHammerHead item1 = new Inventory_SteelHammerHead();
-            item1.ItemAmount = GetQuantityCanSmith(new Inventory_SteelHammerHead());
-            availableItems.Add(item1);
+            Inventory_SteelHammerHead steelHammerHead = new Inventory_SteelHammerHead();
+            steelHammerHead.ItemAmount = GetQuantityCanSmith(new Inventory_SteelHammerHead());
+            availableItems.Add(steelHammerHead);
 
-            Inventory_SteelHatchetHead item2 = new Inventory_SteelHatchetHead();
-            item2.ItemAmount = GetQuantityCanSmith(new Inventory_SteelHatchetHead());
-            availableItems.Add(item2);
+            Inventory_SteelHatchetHead steelHatchetHead = new Inventory_SteelHatchetHead();
+            steelHatchetHead.ItemAmount = GetQuantityCanSmith(new Inventory_SteelHatchetHead());
+            availableItems.Add(steelHatchetHead);
 
-            Inventory_SteelPickaxeHead item3 = new Inventory_SteelPickaxeHead();
-            item3.ItemAmount = GetQuantityCanSmith(new Inventory_SteelPickaxeHead());
-            availableItems.Add(item3);
+            Inventory_SteelPickaxeHead steelPickaxeHead = new Inventory_SteelPickaxeHead();
+            steelPickaxeHead.ItemAmount = GetQuantityCanSmith(new Inventory_SteelPickaxeHead());
+            availableItems.Add(steelPickaxeHead);
 
-            Inventory_SteelShovelHead item4 = new Inventory_SteelShovelHead();
-            item4.ItemAmount = GetQuantityCanSmith(new Inventory_SteelShovelHead());
-            availableItems.Add(item4);
+            Inventory_SteelShovelHead steelShovelHead = new Inventory_SteelShovelHead();
+            steelShovelHead.ItemAmount = GetQuantityCanSmith(new Inventory_SteelShovelHead());
+            availableItems.Add(steelShovelHead);
 
-			Inventory_BrewingSpoon item5 = new Inventory_BrewingSpoon();
-			item5.ItemAmount = GetQuantityCanSmith(new Inventory_BrewingSpoon());
-			availableItems.Add(item5);
+			Inventory_BrewingSpoon brewingSpoon = new Inventory_BrewingSpoon();
+			brewingSpoon.ItemAmount = GetQuantityCanSmith(new Inventory_BrewingSpoon());
+			availableItems.Add(brewingSpoon);
 
-			Inventory_SteelBowl item6 = new Inventory_SteelBowl();
-			item6.ItemAmount = GetQuantityCanSmith(new Inventory_SteelBowl());
-			availableItems.Add(item6);
+			Inventory_SteelBowl steelBowl = new Inventory_SteelBowl();
+			steelBowl.ItemAmount = GetQuantityCanSmith(new Inventory_SteelBowl());
+			availableItems.Add(steelBowl);
 
-			Inventory_SteelArrowTip item7 = new Inventory_SteelArrowTip();
-			item7.ItemAmount = GetQuantityCanSmith(new Inventory_SteelArrowTip());
-			availableItems.Add(item7);
+			Inventory_SteelArrowTip steelArrowTip = new Inventory_SteelArrowTip();
+			steelArrowTip.ItemAmount = GetQuantityCanSmith(new Inventory_SteelArrowTip());
+			availableItems.Add(steelArrowTip);
         }
         
         return availableItems;
