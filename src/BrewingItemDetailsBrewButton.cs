@@ -47,7 +47,6 @@ public class BrewingItemDetailsBrewButton : MonoBehaviour {
 				// Shows the hover texture for 0.75 seconds as click feedback before the brew
 				// starts.
 				StartHover();
-				string orderingBy = string.Empty;
 				// Expects exactly one object tagged BrewingItemDetailsPanel to be active in the
 				// scene.
 				GameObject.FindWithTag("BrewingItemDetailsPanel").GetComponent<BrewingItemDetailsPrefab>().StartBrew();

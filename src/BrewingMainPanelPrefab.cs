@@ -63,8 +63,7 @@ public class BrewingMainPanelPrefab : MonoBehaviour
 	{
 		if (_currentTab == 0) // brews
 		{
-			var BrewsString = "brews";
-			currentTabBrewableItems = BrewingRecipes.GetBrewableItems(BrewsString);
+			currentTabBrewableItems = BrewingRecipes.GetBrewableItems("brews");
 		}
 		
 		// Cause a refresh

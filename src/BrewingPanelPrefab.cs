@@ -25,8 +25,6 @@ public class BrewingPanelPrefab : MonoBehaviour
 	// Starts brewing an item, player handed us the item to brew with
 	public void StartBrewingProgress()
 	{
-		int totalSecondsToBrew = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "BrewingFinishTime");
-		
 		// Start the script and refresh it
 		BrewProgressObject.SetActive(true);
 		// Restart is needed because Start only runs once, and a reused progress panel would

@@ -48,7 +48,6 @@ public class BrewingProgressTakeButton : MonoBehaviour
 			}
 
 			StartHover();
-			var currentAction = string.Empty;		
 			
 			// Take the brewed items
 			GameObject.FindWithTag("BrewingProgressPanel").GetComponent<BrewingProgressPrefab>().TakeBrewedItemsToInventory();			

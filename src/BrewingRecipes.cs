@@ -72,8 +72,7 @@ public class BrewingRecipes : MonoBehaviour
 			if (possibleItemNeededName == "empty") { continue; } // Skip over empty ones
 			
 			// See how many of this item we have in inventory
-			int possibleQuantityCanBrew = 0;
-			possibleQuantityCanBrew = InventoryItemFunctions.GetTotalItemAmountInInventory(possibleItemNeeded); // amount possesed of item
+			int possibleQuantityCanBrew = InventoryItemFunctions.GetTotalItemAmountInInventory(possibleItemNeeded); // amount possesed of item
 			// Integer division: 7 owned with 3 needed per brew gives 2 brews; a needed amount of 0
 			// would throw.
 			possibleQuantityCanBrew = possibleQuantityCanBrew / possibleItemNeeded.ItemAmount; // Amount needed of this item in craft

@@ -59,8 +59,6 @@ public class CraftingItemDetailsCraftButton : MonoBehaviour {
 			// animate button
 			StartHover();
 			
-			string _itemString = string.Empty;
-			
 			// start crafting item: check to see that the player has all items in the recipe, etc,
 			GameObject.FindWithTag("CraftingItemDetailsPanel").GetComponent<CraftingItemDetailsPrefab>().StartCraft();
 		}

@@ -71,26 +71,19 @@ public class CraftingMainPanelPrefab : MonoBehaviour
 		// An index outside 0–6 keeps the previous tab's list. LoadTab would already have failed on
 		// TabsObjects for such an index.
 		if (_currentTab == 0){
-			string _typeName = "tools";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("tools");
 		} else if (_currentTab == 1){
-			string _typeName = "misc";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("misc");
 		} else if (_currentTab == 2){
-			string _typeName = "building";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("building");
 		} else if (_currentTab == 3){
-			string _typeName = "weaponry";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("weaponry");
 		} else if (_currentTab == 4){
-			string _typeName = "materials";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("materials");
 		} else if (_currentTab == 5){
-			string _typeName = "male clothing";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("male clothing");
 		} else if (_currentTab == 6){
-			string _typeName = "female clothing";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("female clothing");
 		}
 		
 		// The grid is rebuilt in the next Update, not here.

@@ -35,7 +35,6 @@ public class CraftingPanelPrefab : MonoBehaviour {
 
 	public void StartCraftingProgress()
 	{
-		int craftFinishTime = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingFinishTime");
 		CraftProgressObject.SetActive(true);
 		CraftProgressObject.GetComponent<CraftingProgressPrefab>().Restart();
 		CraftSelectionObject.SetActive(false);

@@ -56,7 +56,6 @@ public class CraftingProgressTakeButton : MonoBehaviour {
 				}
 				
 				StartHover();
-				string	itemTextToDisplay = string.Empty;
 				GameObject.FindWithTag("CraftingProgressPanel").GetComponent<CraftingProgressPrefab>().TakeCraftedItemsToInventory();
 			}
 		}

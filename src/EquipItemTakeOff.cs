@@ -53,8 +53,6 @@ public class EquipItemTakeOff : MonoBehaviour {
 			
 			StartHover();
 			
-			string action = string.Empty;
-
 			// This cell number is stored by EquipMainPanelItemDetailsButton when an equip cell is
 			// clicked.
 			int pickupItemID = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CurrentSelectedEquipItemDetailsCellNum");

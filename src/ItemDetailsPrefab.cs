@@ -352,8 +352,7 @@ public class ItemDetailsPrefab : MonoBehaviour
 			
 			// The crate is the object the player's hit collider is touching; this assumes one is
 			// being touched while Store is shown.
-			Item_Crate crateCollider = null;		
-		    crateCollider = GameObject.Find("PlayerHitCollider").
+			Item_Crate crateCollider = GameObject.Find("PlayerHitCollider").
 				GetComponent<PlayerHitColliderInteractionController>().currentCollidingObject.
 				GetComponent<Item_Crate>();
 			

@@ -36,9 +36,7 @@ public class ItemInventoryPrefab : MonoBehaviour
 		
 		string[] paramsItem = paramString.Split(new char[] { '*' });
 		
-		string inventorySaveItemsStr = string.Empty;
-		
-		inventorySaveItemsStr = paramsItem[4];
+		string inventorySaveItemsStr = paramsItem[4];
 		
 		if( inventorySaveItemsStr != string.Empty)
 		{

@@ -72,14 +72,11 @@ public class SmithingMainPanelPrefab : MonoBehaviour
     {
         if (_currentTab == 0)
         {
-            string firstCategory = "iron";
-            
-            this.currentTabSmithableItems = SmithingRecipes.GetSmithableItems(firstCategory);
+            this.currentTabSmithableItems = SmithingRecipes.GetSmithableItems("iron");
         }
         else if (_currentTab == 1)
         {
-            string firstCategory = "steel";
-            this.currentTabSmithableItems = SmithingRecipes.GetSmithableItems(firstCategory);
+            this.currentTabSmithableItems = SmithingRecipes.GetSmithableItems("steel");
         }
 
         this.refreshingItems = true;
@@ -196,10 +193,8 @@ public class SmithingMainPanelPrefab : MonoBehaviour
     {
         Inventory_Item newItemHold = this.currentVisibleTabSmithableItems[_buttonNumber];
 
-        string returnString = newItemHold.ItemID.ToString() + ';'
+        return newItemHold.ItemID.ToString() + ';'
             + newItemHold.ItemAmount.ToString() + ';'
             + newItemHold.CurrentHealth.ToString();
-
-        return returnString;
     }
 }

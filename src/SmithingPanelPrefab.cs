@@ -27,8 +27,6 @@ public class SmithingPanelPrefab : MonoBehaviour
     
     public void StartSmithingProgress()
     {
-        int finishTime = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "SmithingFinishTime");
-        
         this.SmithProgressObject.SetActive(true);
 
         this.SmithProgressObject.GetComponent<SmithingProgressPrefab>().Restart();

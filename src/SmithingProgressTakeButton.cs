@@ -48,7 +48,6 @@ public class SmithingProgressTakeButton : MonoBehaviour
             if (GameObject.Find("_Manager").GetComponent<MainMenuManager>().OverlapWindowString != string.Empty && this.transform.tag != "ConfirmDropButton") { return; }
 
             this.StartHover();   
-            string onClickValue = string.Empty;
             
             //action
             GameObject.FindWithTag("SmithingProgressPanel").GetComponent<SmithingProgressPrefab>().TakeSmithedItemsToInventory();

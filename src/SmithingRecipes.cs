@@ -121,9 +121,8 @@ public class SmithingRecipes : MonoBehaviour
             if (itemName != "empty")
             {
                 //get the max this recipe ingredient will enable if you smith it now
-                int tempNumCanSmith = 0;
                 //stack size of this resource in normal inventory / amount
-                tempNumCanSmith = InventoryItemFunctions.GetTotalItemAmountInInventory(itemNeeded) / itemNeeded.ItemAmount;
+                int tempNumCanSmith = InventoryItemFunctions.GetTotalItemAmountInInventory(itemNeeded) / itemNeeded.ItemAmount;
 
                 // -1 means unset, so the first real ingredient always sets the minimum.
                 if (numCanSmith == -1 || tempNumCanSmith < numCanSmith)
