@@ -201,7 +201,7 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 		// The level term is divided per unit before multiplying, as the display does; each unit
 		// takes at least 1 second, and a time of 0 stays 0.
 		int _tmpCraftTimePer = (int)selectedItem.CraftTimePer > 0 ? Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Brewing") / selectedItem.CraftTimePer) + 1) : 0;
-		int totalBrewTime = (int)_tmpCraftTimePer * currentAmountToBrew;
+		int totalBrewTime = _tmpCraftTimePer * currentAmountToBrew;
 		int timeToBrewEnd = timeToBrewStart + totalBrewTime;
 		
 		// Creative mode finishes one second after starting.

@@ -156,7 +156,7 @@ public class BrewingProgressPrefab : MonoBehaviour
 			return;
 		}
 		int secondsLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "BrewingFinishTime") - TimeFunctions.GetUnixTimestamp();		
-		ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(secondsLeft).ToString();
+		ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(secondsLeft);
 		
 		// Find bar size (finish - now) / (finish - start)
 		float PivotXSize = (float)secondsLeft / (float)GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "BrewingTotalTime");

@@ -67,7 +67,7 @@ public class BrewingRecipes : MonoBehaviour
 		// Look through each item needed to work out quantity that is craftable
 		for (int i=0; i<_item.ItemsNeededToCraft.Count; i++)
 		{
-			Inventory_Item possibleItemNeeded = (Inventory_Item)_item.ItemsNeededToCraft[i];
+			Inventory_Item possibleItemNeeded = _item.ItemsNeededToCraft[i];
 			var possibleItemNeededName = possibleItemNeeded.ItemName;
 			if (possibleItemNeededName == "empty") { continue; } // Skip over empty ones
 			

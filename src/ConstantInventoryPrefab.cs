@@ -71,7 +71,7 @@ public class ConstantInventoryPrefab : MonoBehaviour
 		
 		// Get Constant inventory
 		List<Inventory_Item> playerInventory = InventoryItemFunctions.GetInventoryItems((byte)SlotTypes.Normal);
-		Inventory_Item iInvItem = (Inventory_Item)playerInventory[SelectedCellNum];
+		Inventory_Item iInvItem = playerInventory[SelectedCellNum];
 		
 		GUITexture gTexCell = GameObject.Find("MainSelectedItemImage").GetComponent<GUITexture>();
 		GUIText gTextCell = GameObject.Find("MainSelectedItemNameText").GetComponent<GUIText>();
@@ -86,7 +86,7 @@ public class ConstantInventoryPrefab : MonoBehaviour
 		}
 		
 		if (iInvItem.ItemName != "empty") {
-			gTextCell.text = (iInvItem.ItemName + healthSuffix).ToString();
+			gTextCell.text = iInvItem.ItemName + healthSuffix;
 		} else {
 			gTextCell.text = "";
 		}
@@ -97,7 +97,7 @@ public class ConstantInventoryPrefab : MonoBehaviour
 		if (iInvItem.ItemDegradable) {
 			// Health as a fraction of max: 40 of 80 gives 0.5, scaling the bar to half of
 			// 0.0491675; a max of 0 would give infinity or NaN.
-			float PivotXSize = (float)((float)iInvItem.CurrentHealth / (float)iInvItem.ItemMaxHealth);
+			float PivotXSize = (float)iInvItem.CurrentHealth / (float)iInvItem.ItemMaxHealth;
 			Transform progressBarObject = MainItemHealthBar.transform.FindChild("CellHealthBar").transform;
 			progressBarObject.localScale = new Vector3(PivotXSize * progressBarFullSize, 1.371525f, 0.62265f);
 		}
@@ -106,7 +106,7 @@ public class ConstantInventoryPrefab : MonoBehaviour
 		// Loop through each one
 		for (int i=0; i<playerInventory.Count && i<8; i++)
 		{
-			iInvItem = (Inventory_Item)playerInventory[i];
+			iInvItem = playerInventory[i];
 			gTexCell = GameObject.Find("ConstantCellImage" + i).GetComponent<GUITexture>();
 			gTextCell = GameObject.Find("ConstantCellText" + i).GetComponent<GUIText>();
 			
@@ -123,7 +123,7 @@ public class ConstantInventoryPrefab : MonoBehaviour
 			// Set healthbar on that cell item
 			itemHealthBars[i].SetActive(iInvItem.ItemDegradable);
 			if (iInvItem.ItemDegradable) {
-				float PivotXSize = (float)((float)iInvItem.CurrentHealth / (float)iInvItem.ItemMaxHealth);
+				float PivotXSize = (float)iInvItem.CurrentHealth / (float)iInvItem.ItemMaxHealth;
 				Transform progressBarObject = itemHealthBars[i].transform.FindChild("CellHealthBar").transform;
 				progressBarObject.localScale = new Vector3(PivotXSize * progressBarFullSize, 1.371525f, 0.62265f);
 			}		

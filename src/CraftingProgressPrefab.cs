@@ -205,7 +205,7 @@ public class CraftingProgressPrefab : MonoBehaviour {
 		// Recomputed every frame from the stored times so the countdown survives reloads.
 		int timeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingFinishTime") - TimeFunctions.GetUnixTimestamp();
 			
-		ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft).ToString();
+		ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft);
 		float newFloatSize = (float)timeLeft/(float)GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingTotalTime");
 		PivotBarObject.SetActive(true);
 		PivotBarObject.transform.localScale = new Vector3(newFloatSize *healthbarFullSize,PivotBarObject.transform.localScale.y,PivotBarObject.transform.localScale.z);

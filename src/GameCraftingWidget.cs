@@ -107,7 +107,7 @@ public class GameCraftingWidget : MonoBehaviour
 	        // This can go negative once the finish time has passed; the label is set before the
 	        // clamp below, so it shows that raw value.
 	        int timeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CraftingFinishTime") - TimeFunctions.GetUnixTimestamp();	    
-            ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft).ToString();
+            ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft);
             
             if(timeLeft < 1)
             {

@@ -163,7 +163,7 @@ public class SmithingProgressPrefab : MonoBehaviour
             return;
         }
         int currentTimeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "SmithingFinishTime") - TimeFunctions.GetUnixTimestamp();
-        this.ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(currentTimeLeft).ToString();
+        this.ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(currentTimeLeft);
         
         float currentHealthPercent = (float)currentTimeLeft / (float)GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "SmithingTotalTime");
         this.PivotBarObject.SetActive(true);
