@@ -94,13 +94,13 @@ public class BrewingMainPanelPrefab : MonoBehaviour
 			for (int i=startFromItemNumber; i<currentTabBrewableItems.Count && i<startFromItemNumber+MaxVisibleBrewableItems; i++)
 			{
 				currentVisibleTabBrewableItems.Add(currentTabBrewableItems[i]);
-				Inventory_Item iCurTab = currentTabBrewableItems[i];
+				Inventory_Item iCurItem = currentTabBrewableItems[i];
 				// Widgets are found by name, so scene objects must be named "BrewItemImage N" and
 				// "BrewItem N" with N from 0 to 11.
-				GameObject.Find("BrewItemImage " + guiItemCount).GetComponent<GUITexture>().texture = iCurTab.ItemTexture;
+				GameObject.Find("BrewItemImage " + guiItemCount).GetComponent<GUITexture>().texture = iCurItem.ItemTexture;
 				
 				// Set this item as inactive/not possible if needed
-				if (iCurTab.ItemAmount == 0)
+				if (iCurItem.ItemAmount == 0)
 				{
 					GameObject.Find("BrewItem " + guiItemCount).GetComponent<BrewingMainPanelItemDetailsButton>().SetActive(false);
 				}

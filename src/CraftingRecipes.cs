@@ -416,7 +416,7 @@ public class CraftingRecipes : MonoBehaviour
 		// -1 means no ingredient has been counted yet. If every slot is "empty", or the list is
 		// empty, -1 is returned, and callers must treat it as "no limit known" rather than a
 		// count.
-		int diffTypesNeeded = -1;
+		int quantityCanCraft = -1;
 	
 		int i;
 		for(i = 0; i < _item.ItemsNeededToCraft.Count; i++)
@@ -445,13 +445,13 @@ public class CraftingRecipes : MonoBehaviour
 				}
 				// The result is the smallest per-ingredient count. With wood allowing 2 and stone
 				// allowing 5, the answer is 2.
-				if(diffTypesNeeded == -1 || quantityTemp < diffTypesNeeded)
+				if(quantityCanCraft == -1 || quantityTemp < quantityCanCraft)
 				{
-					diffTypesNeeded = quantityTemp;
+					quantityCanCraft = quantityTemp;
 				}
 			}
 		}
-		return diffTypesNeeded;
+		return quantityCanCraft;
 	}	
 	
 	// takes resources required for a recipe away from the player's inventory; if player has sufficient resources. 

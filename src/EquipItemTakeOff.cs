@@ -55,9 +55,9 @@ public class EquipItemTakeOff : MonoBehaviour {
 			
 			// This cell number is stored by EquipMainPanelItemDetailsButton when an equip cell is
 			// clicked.
-			int pickupItemID = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CurrentSelectedEquipItemDetailsCellNum");
+			int cellNum = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CurrentSelectedEquipItemDetailsCellNum");
 			
-			InventoryItemFunctions.UnwearItem(pickupItemID);
+			InventoryItemFunctions.UnwearItem(cellNum);
 
 			// The "Back" argument returns the window panel once the item has been taken off.
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty,string.Empty,"Back",string.Empty);

@@ -90,12 +90,9 @@ public class GameCraftingWidget : MonoBehaviour
 	    ShowWidget(false);
 	}
 	
-	/// <summary>
-	/// Despite the parameter name, true shows the widget.
-	/// </summary>
-	private void ShowWidget(bool isHide)
+	private void ShowWidget(bool show)
 	{
-        WidgetHolder.SetActive(isHide);
+        WidgetHolder.SetActive(show);
 	}
 	
 	void Update ()

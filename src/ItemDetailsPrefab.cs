@@ -352,11 +352,11 @@ public class ItemDetailsPrefab : MonoBehaviour
 			
 			// The crate is the object the player's hit collider is touching; this assumes one is
 			// being touched while Store is shown.
-			Item_Crate crateCollider = GameObject.Find("PlayerHitCollider").
+			Item_Crate crate = GameObject.Find("PlayerHitCollider").
 				GetComponent<PlayerHitColliderInteractionController>().currentCollidingObject.
 				GetComponent<Item_Crate>();
 			
-			InventoryItemFunctions.TakeItemFromPlayerToItemInventory(crateCollider.CrateID, cellNum);
+			InventoryItemFunctions.TakeItemFromPlayerToItemInventory(crate.CrateID, cellNum);
 		}
 	}
 }

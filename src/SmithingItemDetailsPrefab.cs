@@ -249,10 +249,10 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
         // ingredients are deducted for that many crafts and the selected item keeps its cap.
         Inventory_Item smithItem = GetSmithableItemFromPlayerPrefsString();
         smithItem.ItemAmount = currentAmountToSmith;
-        bool isSmeltable = SmithingRecipes.DeductItemRecipeFromInventory(smithItem);
+        bool hasAllMaterials = SmithingRecipes.DeductItemRecipeFromInventory(smithItem);
 
         // The job does not start if the ingredients could not be deducted.
-        if (isSmeltable == false)
+        if (hasAllMaterials == false)
         {
             return;
         }
