@@ -150,8 +150,6 @@ public class BrewingProgressPrefab : MonoBehaviour
 	
 	void Update()
 	{
-		// Once finished the finish time is -1, so the time and bar are left alone while the take
-		// button shows.
 		if (finishedBrewing == true) {
 			return;
 		}

@@ -58,8 +58,6 @@ public class CraftingItemDetailsDetailsRecipeBtn : MonoBehaviour {
 			// animate button
 			StartHover();
 			
-			// The panel only shows this button when the item has both positive and negative
-			// effects.
 			GameObject.FindWithTag("CraftingItemDetailsPanel").GetComponent<CraftingItemDetailsPrefab>().ToggleDetailsRecipe();
 		}
 	}

@@ -82,8 +82,6 @@ public class CraftingProgressPrefab : MonoBehaviour {
 	{
 		if(InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(currentCraftingItem))
 		{
-			// ItemAmount is per craft, so the stack taken is the product, e.g. 3 crafts of 2 give
-			// 6.
 			if(currentCraftingItem.AmountCrafted > 1)
 			{
 				currentCraftingItem.ItemAmount = currentCraftingItem.AmountCrafted * currentCraftingItem.ItemAmount;

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Crafting detail panel for the item stored under CurrentSelectedSmithableItem. It shows the
+/// Smithing detail panel for the item stored under CurrentSelectedSmithableItem. It shows the
 /// recipe or effects, the quantity, the time and the experience, and starts the job.
 /// </summary>
 public class SmithingItemDetailsPrefab : MonoBehaviour

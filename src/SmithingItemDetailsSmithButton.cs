@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Start button. It asks the details panel to begin the crafting job.
+/// Start button. It asks the details panel to begin the smithing job.
 /// </summary>
 public class SmithingItemDetailsSmithButton : MonoBehaviour
 {

@@ -156,8 +156,6 @@ public class SmithingProgressPrefab : MonoBehaviour
     
     void Update()
     {
-        // Once finished the finish time is -1, so the time and bar are left alone while the take
-        // button shows.
         if (this.finishedSmithing)
         {
             return;
