@@ -44,8 +44,6 @@ public class BrewingItemDetailsBrewButton : MonoBehaviour {
 					return;
 				}
 				
-				// Shows the hover texture for 0.75 seconds as click feedback before the brew
-				// starts.
 				StartHover();
 				// Expects exactly one object tagged BrewingItemDetailsPanel to be active in the
 				// scene.
@@ -69,7 +67,6 @@ public class BrewingItemDetailsBrewButton : MonoBehaviour {
 	}
 	
 	private void HandleHovering () {
-		// The texture is reset every frame once the hover window has passed, not just once.
 		if (hoverTimeLast < Time.time){
 			StopHover();
 		}

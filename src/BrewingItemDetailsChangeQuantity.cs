@@ -57,7 +57,6 @@ public class BrewingItemDetailsChangeQuantity : MonoBehaviour {
 		if (thisGUITexture != null){
 			thisGUITexture.texture = hoverTexture;
 		}
-		// The hover texture holds for 0.75 seconds after each click.
 		hoverTimeLast = Time.time + hoverTimeLength;
 	}
 	

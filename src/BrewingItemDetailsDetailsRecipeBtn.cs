@@ -56,7 +56,6 @@ public class BrewingItemDetailsDetailsRecipeBtn : MonoBehaviour {
 		if (thisGUITexture != null){
 			thisGUITexture.texture = hoverTexture;
 		}
-		// Keeps the pressed look for 0.75 seconds.
 		hoverTimeLast = Time.time + hoverTimeLength;
 	}
 	

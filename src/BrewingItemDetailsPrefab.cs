@@ -34,8 +34,6 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 
 	public void UpdateDisplay(string _panelType){
 		if (selectedItem == null){
-			// The selection is reread from storage each time; a different item resets the quantity
-			// to 1, but the same item keeps it.
 			selectedItem = GetBrewableItemFromPlayerPrefsString();
 		}
 		else if (selectedItem.ItemName != GetBrewableItemFromPlayerPrefsString().ItemName){
@@ -94,12 +92,10 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 			//loop through and populate the recipe 
 			List<Inventory_Item> tmpItemList = selectedItem.ItemsNeededToCraft;
 			for (int x = 0; x < tmpItemList.Count; x++){
-				// The per-unit amount is scaled by quantity, e.g. 2 per brew × 3 brews needs 6.
 				int itemAmountNeeded = tmpItemList[x].ItemAmount * currentAmountToBrew;
 				GameObject.Find("RecipeText " + x.ToString()).GetComponent<GUIText>().text = itemAmountNeeded.ToString() + " " + tmpItemList[x].ItemName;
 				GameObject.Find("RecipeIcon " + x.ToString()).GetComponent<GUITexture>().texture = tmpItemList[x].ItemTexture;
 				
-				// Red if the inventory can't cover this ingredient, green if it can.
 				if (InventoryItemFunctions.GetTotalItemAmountInInventory(tmpItemList[x]) < itemAmountNeeded){
 					GameObject.Find("RecipeText " + x.ToString()).GetComponent<GUIText>().color = new Color(1.0f, 2.7f / 10.0f, 2.7f / 10.0f, 1.0f);
 				}
@@ -113,8 +109,6 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 			int tmpTimeToCraft = (int)selectedItem.CraftTimePer * currentAmountToBrew;
 
 			if (tmpTimeToCraft > 0){
-				// As at brew start, the per-unit time is lowered by level, at least 1, then
-				// multiplied. For example, 20 - 5/20 + 1 gives 21 per unit.
 				tmpTimeToCraft = Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Brewing") / selectedItem.CraftTimePer) + 1) * currentAmountToBrew;
 				
 				TimeIcon.SetActive (true);
@@ -177,7 +171,6 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 		else if (_addRemove == "RemoveQuantity"){
 			currentAmountToBrew--;
 			
-			// The minimum is 1, so removing never reaches zero.
 			if (currentAmountToBrew < 1){
 				currentAmountToBrew = 1;
 			}
@@ -198,24 +191,19 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 		
 		string brewItemAsString = InventoryItemFunctions.ChangeItemAmountReturnItemString(selectedItem, currentAmountToBrew);
 		int timeToBrewStart = TimeFunctions.GetUnixTimestamp();
-		// The level term is divided per unit before multiplying, as the display does; each unit
-		// takes at least 1 second, and a time of 0 stays 0.
 		int _tmpCraftTimePer = (int)selectedItem.CraftTimePer > 0 ? Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Brewing") / selectedItem.CraftTimePer) + 1) : 0;
 		int totalBrewTime = _tmpCraftTimePer * currentAmountToBrew;
 		int timeToBrewEnd = timeToBrewStart + totalBrewTime;
 		
-		// Creative mode finishes one second after starting.
 		if (GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentMode") == "creative") {
 			timeToBrewEnd = timeToBrewStart + 1;			
 		}
 
-		// Times are Unix seconds; the finish time is the start plus the total brew time.
 		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentBrewingItem", brewItemAsString);
 		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "BrewingFinishTime", timeToBrewEnd);
 		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "BrewingStartTime", timeToBrewStart);
 		GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "BrewingTotalTime", totalBrewTime);
 
-		// The window closes before the brew panel starts showing progress.
 		GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty, string.Empty, "Back", string.Empty);
 		GameObject.FindWithTag("BrewPanel").GetComponent<BrewingPanelPrefab>().StartBrewingProgress();
 	}

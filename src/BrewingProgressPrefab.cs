@@ -76,8 +76,6 @@ public class BrewingProgressPrefab : MonoBehaviour
 		// Make sure we have space in inventory for this item, BEFORE taking it
 		if (InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(currentBrewingItem) == true) {
 		
-			// The displayed and stored amount is the number of brews; the final count is brews times
-			// per-brew yield, e.g. 2 brews of 3 gives 6.
 			if (currentBrewingItem.AmountCrafted > 1) {
 				// Several items are made per brew, so multiply the amount by what we craft at one time
 				currentBrewingItem.ItemAmount = currentBrewingItem.AmountCrafted * currentBrewingItem.ItemAmount;

@@ -62,8 +62,6 @@ public class BrewingProgressTakeButton : MonoBehaviour
 			thisGUITexture.texture = hoverTexture;
 		}
 		
-		// The hover texture lasts 0.75 seconds after a click, then HandleHovering restores the
-		// normal one.
 		hoverTimeLast = Time.time + hoverTimeLength;
 	}
 	

@@ -55,7 +55,6 @@ public class BrewingRecipes : MonoBehaviour
 	{
 		// If we are in creative mode, then always return a fixed amount of items
 		if (GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentMode") == "creative") {
-			// Creative mode offers ten of every brew regardless of inventory.
 			return 10;
 		}
 		
@@ -73,8 +72,6 @@ public class BrewingRecipes : MonoBehaviour
 			
 			// See how many of this item we have in inventory
 			int possibleQuantityCanBrew = InventoryItemFunctions.GetTotalItemAmountInInventory(possibleItemNeeded); // amount possesed of item
-			// Integer division: 7 owned with 3 needed per brew gives 2 brews; a needed amount of 0
-			// would throw.
 			possibleQuantityCanBrew = possibleQuantityCanBrew / possibleItemNeeded.ItemAmount; // Amount needed of this item in craft
 			
 			// If this is the lowest amount so far, or the first amount so far, then set it as the default limit

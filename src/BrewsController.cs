@@ -19,7 +19,6 @@ public class BrewsController : MonoBehaviour
         }
         else if (_brewType.ItemName == "Temperature resist brew")
         {
-            // The end time is stored in game memory; 600 s is 10 minutes from now.
             float TimeToEnd = Time.time + 600;
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"TemperatureResistTimeEnd",TimeToEnd);
 			PlayerFunctions.SetTemperatureResistTime(TimeToEnd);
@@ -31,7 +30,6 @@ public class BrewsController : MonoBehaviour
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"OverridedSpawnPosX",p.x);
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"OverridedSpawnPosY",p.y);
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"OverridedSpawnPosZ",p.z);
-			// loadedLevel is the build index of the current scene.
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"OverridedSpawnScene",Application.loadedLevel);
 			ChatFunctions.AddChatMessage("game", "You will now respawn here on death.");
 			
@@ -40,7 +38,6 @@ public class BrewsController : MonoBehaviour
         {
             //Edit the Char Controllers script
             float TimeToEnd = Time.time + 180;
-            // The fast movement lasts 180 s, which is 3 minutes.
             GameObject.FindWithTag("Player").GetComponent<CharController>().TimeToFinishFastMovement = TimeToEnd;
             GameObject.FindWithTag("Player").GetComponent<CharController>().WalkForwardSpeed = 6;
             GameObject.FindWithTag("Player").GetComponent<CharController>().RunForwardSpeed = 9;
@@ -56,7 +53,6 @@ public class BrewsController : MonoBehaviour
         }
         else if (_brewType.ItemName == "Defense brew")
         {
-            // The defense effect lasts only 60 s.
             float TimeToEnd = Time.time + 60;
 			GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"DefenseIncreaseTimeEnd",TimeToEnd);
         }

@@ -95,8 +95,6 @@ public class ConstantInventoryPrefab : MonoBehaviour
 		// Main cell health bar
 		MainItemHealthBar.SetActive(iInvItem.ItemDegradable);
 		if (iInvItem.ItemDegradable) {
-			// Health as a fraction of max: 40 of 80 gives 0.5, scaling the bar to half of
-			// 0.0491675; a max of 0 would give infinity or NaN.
 			float PivotXSize = (float)iInvItem.CurrentHealth / (float)iInvItem.ItemMaxHealth;
 			Transform progressBarObject = MainItemHealthBar.transform.FindChild("CellHealthBar").transform;
 			progressBarObject.localScale = new Vector3(PivotXSize * progressBarFullSize, 1.371525f, 0.62265f);

@@ -84,8 +84,6 @@ public class CraftingItemDetailsChangeQuantity : MonoBehaviour {
 	
 	void HandleHovering()
 	{
-		// This runs every frame, so the normal texture is reassigned over and over once the time
-		// has passed.
 		if(hoverTimeLast < Time.time){
 			StopHover();
 		}

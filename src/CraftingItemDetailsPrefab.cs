@@ -49,8 +49,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 	{
 		// if the currently selected item is null, load it from player prefs
 		if (selectedItem == null){
-			// The first call only loads the item. The batch size keeps whatever value it already
-			// had.
 			selectedItem = GetCraftableItemFromPlayerPrefsString();
 		// if the player prefs string is different, that means it should refresh to the new one... so load that item from player prefs
 		} else if (selectedItem.ItemName != GetCraftableItemFromPlayerPrefsString().ItemName){
@@ -78,7 +76,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 		ItemTexture.GetComponent<GUITexture>().texture = selectedItem.ItemTexture;
 		NameText.GetComponent<GUIText>().text = selectedItem.ItemName;
 		DescriptionText.GetComponent<GUIText>().text = selectedItem.ItemDescription;
-		// Shows the total to be received. For example, AmountCrafted 2 with a batch of 3 shows 6.
 		ItemCraftedAmountText.GetComponent<GUIText>().text = (selectedItem.AmountCrafted * currentAmountToCraft).ToString();	// show the number of items to receive when crafted
 
 		// toggle craft quantity button & change quantity - enabled / disabled
@@ -123,8 +120,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 			// A recipe with more than seven ingredients would look for a "RecipeText 7" object
 			// that the clearing loop above does not reach.
 			for (int i = 0; i < _tempList.Count; i++){
-				// For example, 4 planks per item with a batch of 3 needs 12. Ingredients that are
-				// not used up, such as tools, always show 1.
 				int _amountOfItemCraft = _tempList[i].ItemAmount * currentAmountToCraft;
 				if (_tempList[i].DoesDeductWhenCrafted == false){
 					_amountOfItemCraft = 1;
@@ -145,8 +140,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 			
 			// if the crafting time is greater than 0, the time per item will be lowered according to the player's crafting level (but at least 1), then multiplied by the amount that is crafted
 			if (_craftingTime > 0){
-				// Uses integer division. For example, 10 s with crafting level 25 gives 10 - 2 + 1
-				// = 9. Since 1 is added back, low levels can make the time one second longer.
 				_craftingTime = _craftingTime - (PlayerLevelFunctions.GetPlayerLevel("Crafting") / _craftingTime) + 1;
 				if (_craftingTime < 1){
 					_craftingTime = 1;
@@ -221,7 +214,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 	{
 		// load or parse item from player prefs
 		string _itemString = GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSelectedCraftableItem");
-		// Assumes the saved string parses to at least one item. Only the first item is used.
 		List<Inventory_Item> _tempList = InventoryItemFunctions.ParseInventoryItemsFromString(_itemString);
 		return _tempList[0];	// return the first item ("ParseInventoryItemsFromString" returns a list just for consistancy's sake)
 	}
@@ -243,7 +235,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 	{
 		// increment or decrement the amount to craft variable - also make sure it's within the amount of items they can craft
 		if (_addRemove == "AddQuantity"){
-			// Non-stackable items stay at a batch of 1. Stackable ones are capped at ItemAmount.
 			if (selectedItem.ItemIsStackable){
 				currentAmountToCraft++;
 				// If ItemAmount is 0, this cap would drop the batch to 0.
@@ -253,7 +244,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 				UpdateDisplay(string.Empty);	// update the display again (mostly the recipe & amount of items created)
 			}
 		} else if (_addRemove == "RemoveQuantity"){
-			// Decreasing never goes below 1, even for items that cannot be crafted.
 			currentAmountToCraft--;
 			if (currentAmountToCraft < 1){
 				currentAmountToCraft = 1;
@@ -270,7 +260,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 		_itemToDeduct.ItemAmount = currentAmountToCraft;	// change the item amount to the item crafting amount
 		
 		bool hasAllMaterials = CraftingRecipes.DeductItemRecipeFromInventory(_itemToDeduct);
-		// If materials are missing, nothing is saved and no timer starts.
 		if (!hasAllMaterials){
 			return;
 		}
@@ -287,8 +276,6 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 				_craftTimePerLowered = 1;
 			}
 		}
-		// The wait is the lowered per-item time multiplied by the batch, as the panel shows it. For
-		// example, a lowered 5 s × 3 = 15 s.
 		int _craftTimePerToWait = _craftTimePerLowered * currentAmountToCraft;
 		int _finishTimeStamp = _timeStamp + _craftTimePerToWait;
 		

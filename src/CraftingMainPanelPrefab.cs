@@ -156,8 +156,6 @@ public class CraftingMainPanelPrefab : MonoBehaviour
 				TabTypeText.SetActive(false);
 			}
 			
-			// The down arrow shows while items remain past this page. For example, with 30 items
-			// and a start of 20, 32 is not less than 30, so it is hidden.
 			if (startFromItemNumber + 12 < currentTabCraftableItems.Count){
 				DownScrollArrow.SetActive(true);
 			} else {

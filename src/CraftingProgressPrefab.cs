@@ -184,11 +184,8 @@ public class CraftingProgressPrefab : MonoBehaviour {
 			
 			ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft);
 			
-			// Fraction of the craft still remaining, e.g. 30 of 120 seconds gives 0.25 of the full
-			// bar width.
 			float newFloatSize = (float)timeLeft/(float)GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingTotalTime");
 			PivotBarObject.SetActive(true);
-			// The bar shrinks along x only; y and z keep their current scale.
 			PivotBarObject.transform.localScale = new Vector3(newFloatSize * healthbarFullSize,PivotBarObject.transform.localScale.y,PivotBarObject.transform.localScale.z);
 
 		}

@@ -28,7 +28,6 @@ public class CraftingProgressTakeButton : MonoBehaviour {
 	void Awake()
 	{
 		thisGUITexture = GetComponent<GUITexture>();
-		// The screen rect is captured once on wake and not refreshed afterwards.
 		thisButtonRect = thisGUITexture.GetScreenRect();
 	}
 	void Start()
@@ -68,8 +67,6 @@ public class CraftingProgressTakeButton : MonoBehaviour {
 			thisGUITexture.texture = hoverTexture;
 		}
 		
-		// The hover texture stays for hoverTimeLength seconds after the click, then HandleHovering
-		// restores the normal one.
 		hoverTimeLast = Time.time + hoverTimeLength;
 	}
 	

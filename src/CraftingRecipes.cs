@@ -70,8 +70,6 @@ public class CraftingRecipes : MonoBehaviour
           _item11.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianPickaxe());		  
 		  itemList.Add(_item11);	
 
-          // Declared as the base type, unlike the entries above; only ItemAmount and Add are used,
-          // so the behaviour is the same.
           Inventory_Item _item12 = new Inventory_WoodenShovel();
           _item12.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenShovel());		  
 		  itemList.Add(_item12);	  
@@ -433,18 +431,12 @@ public class CraftingRecipes : MonoBehaviour
 				// when crafting, see DeductItemRecipeFromInventory.
 				if(itemToFind.ItemName == "Pestle and mortar" && InventoryItemFunctions.GetTotalItemAmountInInventory(itemToFind) > 0)
 				{
-				    // Integer division: a need of 3 gives 1000 / 3 = 333. An ItemAmount of 0 here,
-				    // or below, throws DivideByZeroException.
 				    quantityTemp = 1000 / itemToFind.ItemAmount;
 				}
 				else
 				{
-				    // Integer division rounds down. Holding 7 wood with 3 needed per craft gives
-				    // 2.
 				    quantityTemp = InventoryItemFunctions.GetTotalItemAmountInInventory(itemToFind) / itemToFind.ItemAmount;
 				}
-				// The result is the smallest per-ingredient count. With wood allowing 2 and stone
-				// allowing 5, the answer is 2.
 				if(quantityCanCraft == -1 || quantityTemp < quantityCanCraft)
 				{
 					quantityCanCraft = quantityTemp;

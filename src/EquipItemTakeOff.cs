@@ -26,7 +26,6 @@ public class EquipItemTakeOff : MonoBehaviour {
 		// Access Local Components
 		thisGUITexture = GetComponent<GUITexture>();
 		
-		// Cached once in Awake, so it does not follow later changes to the screen size or layout.
 		thisButtonRect = thisGUITexture.GetScreenRect();
 	}
 	

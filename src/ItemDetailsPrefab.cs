@@ -109,8 +109,6 @@ public class ItemDetailsPrefab : MonoBehaviour
 		if(selectedItem.ItemDegradable)
 		{
 			ThisHealthBar.SetActive(true);
-			// Fraction of full health, e.g. 50 of 200 gives 0.25 and a bar 0.25 * 0.0491675 wide.
-			// Casting to float keeps integer division from rounding it to zero.
 			float percentThrough = (float)selectedItem.CurrentHealth / (float)selectedItem.ItemMaxHealth;
 			
 			Transform healthBar = GameObject.Find("CellHealthBARItemDetails").transform;		

@@ -67,7 +67,6 @@ public class ItemInventoryPrefab : MonoBehaviour
 
 			if(item.ItemDegradable)
 			{
-				// Health as a fraction of max, e.g. 50 of 200 gives 0.25 of the full bar width.
 				float itemHealthPercentLeft = (((float)item.CurrentHealth)/((float)item.ItemMaxHealth));
 				
 				Transform cellHealthBar = itemHealthBars[i].transform.FindChild("ItemInventory_CellHealthBar").transform;

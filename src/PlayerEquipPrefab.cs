@@ -23,8 +23,6 @@ public class PlayerEquipPrefab : MonoBehaviour {
 				GameObject.Find("EquipCellItemImage " + i).GetComponent<GUITexture>().texture = item.ItemTexture;
 				itemHealthBars[i].SetActive(item.ItemDegradable);
 				if(item.ItemDegradable){
-					// For example, health 30 of max 60 gives 0.5, so the bar's x scale is half of
-					// progressBarFullSize.
 					float perc = (float)item.CurrentHealth/(float)item.ItemMaxHealth;
 					Transform healthBarTransform = itemHealthBars[i].transform.FindChild("CellHealthBar").transform;
 					healthBarTransform.localScale = new Vector3(perc * progressBarFullSize, 1.3715250f, 0.62265f);

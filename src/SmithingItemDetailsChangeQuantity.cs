@@ -60,7 +60,6 @@ public class SmithingItemDetailsChangeQuantity : MonoBehaviour
             thisGUITexture.texture = hoverTexture;
         }
 
-        // The hover texture stays for 0.75 seconds after a click, then HandleHovering reverts it.
         hoverTimeLast = Time.time + hoverTimeLength;
     }
 

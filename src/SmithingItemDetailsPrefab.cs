@@ -54,8 +54,6 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
         ItemTexture.GetComponent<GUITexture>().texture = selectedItem.ItemTexture;
         NameText.GetComponent<GUIText>().text = selectedItem.ItemName;
         DescriptionText.GetComponent<GUIText>().text = selectedItem.ItemDescription;
-        // Output is the per-craft yield times the quantity. For example, a yield of 4 crafted 3
-        // times shows 12.
         SmithAmountText.GetComponent<GUIText>().text = (selectedItem.AmountCrafted * currentAmountToSmith).ToString();
 
         // Quantity
@@ -98,8 +96,6 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
         if (currentlyViewing == "Recipe")
         {
             RecipeParent.SetActive(true);
-            // There are seven recipe rows. All are cleared first, so rows left over from a
-            // previous item disappear. A recipe needs at most seven ingredients.
             for (int i = 0; i < 7; i++)
             {
                 GameObject.Find("RecipeText " + i).GetComponent<GUIText>().text = string.Empty;
@@ -110,8 +106,6 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
 
             for (int i = 0; i < itemsNeededToCraft.Count; i++)
             {
-                // For example, 2 Iron per craft times a quantity of 3 needs 6. The row turns red
-                // if the inventory holds fewer than that, green otherwise.
                 int neededAmnt = itemsNeededToCraft[i].ItemAmount * currentAmountToSmith;
 
                 GameObject.Find("RecipeText " + i).GetComponent<GUIText>().text = neededAmnt + " " + itemsNeededToCraft[i].ItemName;
@@ -127,9 +121,6 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
                 }
             }
 
-            // The per-craft time is shortened by level, at least 1 s, then multiplied, as StartSmith
-            // does. For example, 10 s at Smithing level 20 gives 10 - 2 + 1 = 9, times 2 gives 18
-            // seconds. A time of 0 hides the time icon and skips the division.
             int time = (int)selectedItem.CraftTimePer * currentAmountToSmith;
             if (time > 0)
             {
@@ -220,8 +211,6 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
             {
                 currentAmountToSmith++;
 
-                // The quantity only grows for stackable items, capped at ItemAmount. It never
-                // drops below 1.
                 if (currentAmountToSmith > selectedItem.ItemAmount)
                 {
                     currentAmountToSmith = selectedItem.ItemAmount;
@@ -251,7 +240,6 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
         smithItem.ItemAmount = currentAmountToSmith;
         bool hasAllMaterials = SmithingRecipes.DeductItemRecipeFromInventory(smithItem);
 
-        // The job does not start if the ingredients could not be deducted.
         if (hasAllMaterials == false)
         {
             return;
@@ -259,21 +247,15 @@ public class SmithingItemDetailsPrefab : MonoBehaviour
 
         string smithingItemString = InventoryItemFunctions.ChangeItemAmountReturnItemString(selectedItem, currentAmountToSmith);
         int currentTimestamp = TimeFunctions.GetUnixTimestamp();
-        // Per-item time shortened by level, at least 1 s. For example, 10 s at level 20 gives
-        // 10 - 2 + 1 = 9 s. For 3 items the total is 27 s. A time of 0 stays 0.
         int craftTime = (int)selectedItem.CraftTimePer > 0 ? Mathf.Max(1, (int)selectedItem.CraftTimePer - (int)(PlayerLevelFunctions.GetPlayerLevel("Smithing") / selectedItem.CraftTimePer) + 1) : 0;
         int totalCraftTime = craftTime * currentAmountToSmith;
         int finishTime = currentTimestamp + totalCraftTime;
 
         if (GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentMode") == "creative")
         {
-            // In creative mode, the job finishes one second after it starts, whatever the
-            // quantity.
             finishTime = currentTimestamp + 1; // 1 second for creative
         }
 
-        // Start, finish and total time are stored together so the smithing panel can show
-        // progress.
         GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "CurrentSmithingItem", smithingItemString);
         GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "SmithingFinishTime", finishTime);
         GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "SmithingStartTime", currentTimestamp);

@@ -59,7 +59,6 @@ public class SmithingItemDetailsSmithButton : MonoBehaviour
             thisGUITexture.texture = hoverTexture;
         }
 
-        // The hover texture stays for 0.75 seconds after a click, then HandleHovering reverts it.
         hoverTimeLast = Time.time + hoverTimeLength;
     }
 

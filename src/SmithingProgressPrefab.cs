@@ -146,8 +146,6 @@ public class SmithingProgressPrefab : MonoBehaviour
             int currentTimeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "SmithingFinishTime") - TimeFunctions.GetUnixTimestamp();
             this.ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(currentTimeLeft);
        
-            // Fraction of time left: 30 seconds left of 120 gives 0.25, so the bar shrinks from
-            // healthbarFullSize toward 0.
             float currentHealthPercent = (float)currentTimeLeft / (float)GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "SmithingTotalTime");
             this.PivotBarObject.SetActive(true);
             this.PivotBarObject.transform.localScale = new Vector3(currentHealthPercent * this.healthbarFullSize, this.PivotBarObject.transform.localScale.y, this.PivotBarObject.transform.localScale.z);

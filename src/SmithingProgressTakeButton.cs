@@ -61,8 +61,6 @@ public class SmithingProgressTakeButton : MonoBehaviour
             this.thisGUITexture.texture = this.hoverTexture;
         }
 
-        // Sets when the hover ends; HandleHovering restores the normal texture once Time.time
-        // passes it.
         this.hoverTimeLast = Time.time + this.hoverTimeLength;
     }
 
@@ -76,8 +74,6 @@ public class SmithingProgressTakeButton : MonoBehaviour
 
     private void HandleHovering()
     {
-        // This check runs every frame, so the normal texture is written again each frame after the
-        // hover has run out.
         if (this.hoverTimeLast < Time.time)
         {
             this.StopHover();
