@@ -45,8 +45,6 @@ public class BrewingItemDetailsBrewButton : MonoBehaviour {
 				}
 				
 				StartHover();
-				// Expects exactly one object tagged BrewingItemDetailsPanel to be active in the
-				// scene.
 				GameObject.FindWithTag("BrewingItemDetailsPanel").GetComponent<BrewingItemDetailsPrefab>().StartBrew();
 
 			}

@@ -38,8 +38,6 @@ public class BrewingItemDetailsChangeQuantity : MonoBehaviour {
 		if (Input.GetMouseButtonDown(0)){
 			//check hit test here	
 			if (GetComponent<GUITexture>().HitTest(Input.mousePosition)){
-				// The same overlap-window gate as the brew button; blocked clicks show no hover
-				// either.
 				if (GameObject.Find("_Manager").GetComponent<MainMenuManager>().OverlapWindowString != string.Empty && transform.tag != "ConfirmDropButton"){
 					return;
 				}

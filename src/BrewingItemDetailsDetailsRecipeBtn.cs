@@ -45,7 +45,6 @@ public class BrewingItemDetailsDetailsRecipeBtn : MonoBehaviour {
 				}
 				
 				StartHover();
-				// Swaps the panel between the recipe view and the effects view, then redraws it.
 				GameObject.FindWithTag("BrewingItemDetailsPanel").GetComponent<BrewingItemDetailsPrefab>().ToggleDetailsRecipe();
 
 			}

@@ -66,7 +66,6 @@ public class ConstantInventoryPrefab : MonoBehaviour
 		
 		// Keep the border at a fixed Z position
 		Vector3 borderPosition = GameObject.Find("ConstantCell " + SelectedCellNum).transform.position;
-		// Only x and y follow the cell; z stays fixed so the border keeps its depth.
 		SelectedItemBorder.transform.position = new Vector3(borderPosition.x, borderPosition.y, 246.7974f);
 		
 		// Get Constant inventory

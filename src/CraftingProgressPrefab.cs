@@ -95,13 +95,11 @@ public class CraftingProgressPrefab : MonoBehaviour {
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"CraftingTotalTime",0);
 				finishedCrafting = false;
 				
-				// Resets the panel back to the selection view before the chat message is built.
 				GameObject.FindWithTag("CraftPanel").GetComponent<CraftingPanelPrefab>().StopCraftingProgress();
 				
 				int itemAmount = currentCraftingItem.ItemAmount;
 				string itemName = string.Empty;
 
-				// Amount 1 uses the singular name, any other amount the plural name.
 				if(itemAmount == 1)
 				{
 					itemName = currentCraftingItem.ItemName;

@@ -58,7 +58,6 @@ public class EquipItemTakeOff : MonoBehaviour {
 			
 			InventoryItemFunctions.UnwearItem(cellNum);
 
-			// The "Back" argument returns the window panel once the item has been taken off.
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty,string.Empty,"Back",string.Empty);
 		}
 	}

@@ -180,8 +180,6 @@ public class GameCraftingWidget : MonoBehaviour
 				int itemAmount = resultItem.ItemAmount;
 				string itemNameType = string.Empty;
 				
-				// Only an amount of exactly 1 uses the singular name; 0 or more than 1 use the
-				// plural.
 				if(itemAmount == 1)
 				{
 				    itemNameType = resultItem.ItemName;

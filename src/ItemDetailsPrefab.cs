@@ -302,7 +302,6 @@ public class ItemDetailsPrefab : MonoBehaviour
 			
 			InventoryItemFunctions.WearItem(cellNum);
 
-			// Passing "Back" closes the details window after wearing.
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty, string.Empty, "Back", string.Empty);
 		}
 		else if(currentButtonText == "Move")
