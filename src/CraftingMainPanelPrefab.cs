@@ -166,7 +166,7 @@ public class CraftingMainPanelPrefab : MonoBehaviour
 		}
 	}
 	
-	// called from Buttons: CraftingMainPanelScrollingUp.cs / CraftingMainPanelScrollingDown.cs
+	// called from InventoryCellEffect, on the buttons tagged "CraftingScrollPanelButton"
 	// this function alters the "startFromItemNumber" variable to be 4 less (for up), or 4 more (for down), max of items to show is 12
 	public void ScrollItems(string _dir)
 	{
