@@ -90,13 +90,13 @@ public class BrewingItemDetailsPrefab : MonoBehaviour {
 			}
 			
 			//loop through and populate the recipe 
-			List<Inventory_Item> tmpItemList = selectedItem.ItemsNeededToCraft;
-			for (int x = 0; x < tmpItemList.Count; x++){
-				int itemAmountNeeded = tmpItemList[x].ItemAmount * currentAmountToBrew;
-				GameObject.Find("RecipeText " + x.ToString()).GetComponent<GUIText>().text = itemAmountNeeded.ToString() + " " + tmpItemList[x].ItemName;
-				GameObject.Find("RecipeIcon " + x.ToString()).GetComponent<GUITexture>().texture = tmpItemList[x].ItemTexture;
+			List<Inventory_Item> itemsNeededToCraft = selectedItem.ItemsNeededToCraft;
+			for (int x = 0; x < itemsNeededToCraft.Count; x++){
+				int itemAmountNeeded = itemsNeededToCraft[x].ItemAmount * currentAmountToBrew;
+				GameObject.Find("RecipeText " + x.ToString()).GetComponent<GUIText>().text = itemAmountNeeded.ToString() + " " + itemsNeededToCraft[x].ItemName;
+				GameObject.Find("RecipeIcon " + x.ToString()).GetComponent<GUITexture>().texture = itemsNeededToCraft[x].ItemTexture;
 				
-				if (InventoryItemFunctions.GetTotalItemAmountInInventory(tmpItemList[x]) < itemAmountNeeded){
+				if (InventoryItemFunctions.GetTotalItemAmountInInventory(itemsNeededToCraft[x]) < itemAmountNeeded){
 					GameObject.Find("RecipeText " + x.ToString()).GetComponent<GUIText>().color = new Color(1.0f, 2.7f / 10.0f, 2.7f / 10.0f, 1.0f);
 				}
 				else {

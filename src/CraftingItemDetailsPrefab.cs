@@ -116,19 +116,19 @@ public class CraftingItemDetailsPrefab : MonoBehaviour
 			}
 			
 			// set the amount of items needed to craft (multiplied by how many are desired to be crafted)
-			List<Inventory_Item> _tempList = selectedItem.ItemsNeededToCraft;
+			List<Inventory_Item> itemsNeededToCraft = selectedItem.ItemsNeededToCraft;
 			// A recipe with more than seven ingredients would look for a "RecipeText 7" object
 			// that the clearing loop above does not reach.
-			for (int i = 0; i < _tempList.Count; i++){
-				int _amountOfItemCraft = _tempList[i].ItemAmount * currentAmountToCraft;
-				if (_tempList[i].DoesDeductWhenCrafted == false){
+			for (int i = 0; i < itemsNeededToCraft.Count; i++){
+				int _amountOfItemCraft = itemsNeededToCraft[i].ItemAmount * currentAmountToCraft;
+				if (itemsNeededToCraft[i].DoesDeductWhenCrafted == false){
 					_amountOfItemCraft = 1;
 				}
-				GameObject.Find("RecipeText " + i.ToString()).GetComponent<GUIText>().text = _amountOfItemCraft.ToString() + " " + _tempList[i].ItemName;
-				GameObject.Find("RecipeIcon " + i.ToString()).GetComponent<GUITexture>().texture = _tempList[i].ItemTexture;
+				GameObject.Find("RecipeText " + i.ToString()).GetComponent<GUIText>().text = _amountOfItemCraft.ToString() + " " + itemsNeededToCraft[i].ItemName;
+				GameObject.Find("RecipeIcon " + i.ToString()).GetComponent<GUITexture>().texture = itemsNeededToCraft[i].ItemTexture;
 				
 				// if you don't have enough of a certain item, the text should turn red and you will hopefully need to craft more
-				if (InventoryItemFunctions.GetTotalItemAmountInInventory(_tempList[i]) < _amountOfItemCraft){
+				if (InventoryItemFunctions.GetTotalItemAmountInInventory(itemsNeededToCraft[i]) < _amountOfItemCraft){
 					GameObject.Find("RecipeText " + i.ToString()).GetComponent<GUIText>().color = new Color(1.0f, 0.27f, 0.27f, 1.0f);
 				} else { 
 					GameObject.Find("RecipeText " + i.ToString()).GetComponent<GUIText>().color = new Color(0.27f, 1.0f, 0.454f, 1.0f);
