@@ -90,9 +90,8 @@ public class InventoryCellEffect : MonoBehaviour {
 	
 	// This happens when you click down on a button.
 	private void StartHover(){
-		GUITexture _buttonGUITexture = thisGUITexture;		
-		if(_buttonGUITexture != null){
-			_buttonGUITexture.texture = hoverTexture;
+		if(thisGUITexture != null){
+			thisGUITexture.texture = hoverTexture;
 		}
 		
 		// This sets the "timer" for the interface to fing back to normal
@@ -101,9 +100,8 @@ public class InventoryCellEffect : MonoBehaviour {
 	
 	
 	private void StopHover(){
-		GUITexture _buttonGUITexture = thisGUITexture;		
-		if(_buttonGUITexture != null){
-			_buttonGUITexture.texture = texture;
+		if(thisGUITexture != null){
+			thisGUITexture.texture = texture;
 		}
 	}
 	
