@@ -44,12 +44,7 @@ public class BrewingItemDetailsBrewButton : MonoBehaviour {
 					return;
 				}
 				
-				// Shows the hover texture for 0.75 seconds as click feedback before the brew
-				// starts.
 				StartHover();
-				string orderingBy = string.Empty;
-				// Expects exactly one object tagged BrewingItemDetailsPanel to be active in the
-				// scene.
 				GameObject.FindWithTag("BrewingItemDetailsPanel").GetComponent<BrewingItemDetailsPrefab>().StartBrew();
 
 			}
@@ -70,7 +65,6 @@ public class BrewingItemDetailsBrewButton : MonoBehaviour {
 	}
 	
 	private void HandleHovering () {
-		// The texture is reset every frame once the hover window has passed, not just once.
 		if (hoverTimeLast < Time.time){
 			StopHover();
 		}

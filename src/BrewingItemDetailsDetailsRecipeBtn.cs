@@ -45,8 +45,6 @@ public class BrewingItemDetailsDetailsRecipeBtn : MonoBehaviour {
 				}
 				
 				StartHover();
-				string orderingBy = string.Empty;
-				// Swaps the panel between the recipe view and the effects view, then redraws it.
 				GameObject.FindWithTag("BrewingItemDetailsPanel").GetComponent<BrewingItemDetailsPrefab>().ToggleDetailsRecipe();
 
 			}
@@ -57,7 +55,6 @@ public class BrewingItemDetailsDetailsRecipeBtn : MonoBehaviour {
 		if (thisGUITexture != null){
 			thisGUITexture.texture = hoverTexture;
 		}
-		// Keeps the pressed look for 0.75 seconds.
 		hoverTimeLast = Time.time + hoverTimeLength;
 	}
 	

@@ -48,7 +48,6 @@ public class BrewingProgressTakeButton : MonoBehaviour
 			}
 
 			StartHover();
-			var currentAction = string.Empty;		
 			
 			// Take the brewed items
 			GameObject.FindWithTag("BrewingProgressPanel").GetComponent<BrewingProgressPrefab>().TakeBrewedItemsToInventory();			
@@ -63,8 +62,6 @@ public class BrewingProgressTakeButton : MonoBehaviour
 			thisGUITexture.texture = hoverTexture;
 		}
 		
-		// The hover texture lasts 0.75 seconds after a click, then HandleHovering restores the
-		// normal one.
 		hoverTimeLast = Time.time + hoverTimeLength;
 	}
 	

@@ -12,39 +12,39 @@ public class BrewingRecipes : MonoBehaviour
 		List<Inventory_Item> returnItems = new List<Inventory_Item>();
 		
 		if (_category == "brews") {
-			Inventory_BrewBase thisBrew = new Inventory_BrewBase();
+			Inventory_BrewBase brewBase = new Inventory_BrewBase();
 			// A separate fresh instance is used for the count, so the ingredient list read there
 			// is separate from the one on the listed item.
-			thisBrew.ItemAmount = GetQuantityCanBrew(new Inventory_BrewBase());
-			returnItems.Add(thisBrew);
+			brewBase.ItemAmount = GetQuantityCanBrew(new Inventory_BrewBase());
+			returnItems.Add(brewBase);
 			
-			Inventory_EnergyBrew thisBrewB = new Inventory_EnergyBrew();
-			thisBrewB.ItemAmount = GetQuantityCanBrew(new Inventory_EnergyBrew());
-			returnItems.Add(thisBrewB);
+			Inventory_EnergyBrew energyBrew = new Inventory_EnergyBrew();
+			energyBrew.ItemAmount = GetQuantityCanBrew(new Inventory_EnergyBrew());
+			returnItems.Add(energyBrew);
 			
-			Inventory_TemperatureResistBrew thisBrewC = new Inventory_TemperatureResistBrew();
-			thisBrewC.ItemAmount = GetQuantityCanBrew(new Inventory_TemperatureResistBrew());
-			returnItems.Add(thisBrewC);
+			Inventory_TemperatureResistBrew temperatureResistBrew = new Inventory_TemperatureResistBrew();
+			temperatureResistBrew.ItemAmount = GetQuantityCanBrew(new Inventory_TemperatureResistBrew());
+			returnItems.Add(temperatureResistBrew);
 			
-			Inventory_MemoryBrew thisBrewD = new Inventory_MemoryBrew();
-			thisBrewD.ItemAmount = GetQuantityCanBrew(new Inventory_MemoryBrew());
-			returnItems.Add(thisBrewD);
+			Inventory_MemoryBrew memoryBrew = new Inventory_MemoryBrew();
+			memoryBrew.ItemAmount = GetQuantityCanBrew(new Inventory_MemoryBrew());
+			returnItems.Add(memoryBrew);
 			
-			Inventory_SpeedBrew thisBrewE = new Inventory_SpeedBrew();
-			thisBrewE.ItemAmount = GetQuantityCanBrew(new Inventory_SpeedBrew());
-			returnItems.Add(thisBrewE);
+			Inventory_SpeedBrew speedBrew = new Inventory_SpeedBrew();
+			speedBrew.ItemAmount = GetQuantityCanBrew(new Inventory_SpeedBrew());
+			returnItems.Add(speedBrew);
 			
-			Inventory_StrengthBrew thisBrewF = new Inventory_StrengthBrew();
-			thisBrewF.ItemAmount = GetQuantityCanBrew(new Inventory_StrengthBrew());
-			returnItems.Add(thisBrewF);
+			Inventory_StrengthBrew strengthBrew = new Inventory_StrengthBrew();
+			strengthBrew.ItemAmount = GetQuantityCanBrew(new Inventory_StrengthBrew());
+			returnItems.Add(strengthBrew);
 			
-			Inventory_DefenseBrew thisBrewG = new Inventory_DefenseBrew();
-			thisBrewG.ItemAmount = GetQuantityCanBrew(new Inventory_DefenseBrew());
-			returnItems.Add(thisBrewG);
+			Inventory_DefenseBrew defenseBrew = new Inventory_DefenseBrew();
+			defenseBrew.ItemAmount = GetQuantityCanBrew(new Inventory_DefenseBrew());
+			returnItems.Add(defenseBrew);
 			
-			Inventory_RadiationBrew thisBrewH = new Inventory_RadiationBrew();
-			thisBrewH.ItemAmount = GetQuantityCanBrew(new Inventory_RadiationBrew());
-			returnItems.Add(thisBrewH);
+			Inventory_RadiationBrew radiationBrew = new Inventory_RadiationBrew();
+			radiationBrew.ItemAmount = GetQuantityCanBrew(new Inventory_RadiationBrew());
+			returnItems.Add(radiationBrew);
 		}
 		
 		return returnItems;
@@ -55,7 +55,6 @@ public class BrewingRecipes : MonoBehaviour
 	{
 		// If we are in creative mode, then always return a fixed amount of items
 		if (GameMemory.GetString(CurrentGame.instance.CURRENT_GAME_ID, "CurrentMode") == "creative") {
-			// Creative mode offers ten of every brew regardless of inventory.
 			return 10;
 		}
 		
@@ -67,15 +66,12 @@ public class BrewingRecipes : MonoBehaviour
 		// Look through each item needed to work out quantity that is craftable
 		for (int i=0; i<_item.ItemsNeededToCraft.Count; i++)
 		{
-			Inventory_Item possibleItemNeeded = (Inventory_Item)_item.ItemsNeededToCraft[i];
+			Inventory_Item possibleItemNeeded = _item.ItemsNeededToCraft[i];
 			var possibleItemNeededName = possibleItemNeeded.ItemName;
 			if (possibleItemNeededName == "empty") { continue; } // Skip over empty ones
 			
 			// See how many of this item we have in inventory
-			int possibleQuantityCanBrew = 0;
-			possibleQuantityCanBrew = InventoryItemFunctions.GetTotalItemAmountInInventory(possibleItemNeeded); // amount possesed of item
-			// Integer division: 7 owned with 3 needed per brew gives 2 brews; a needed amount of 0
-			// would throw.
+			int possibleQuantityCanBrew = InventoryItemFunctions.GetTotalItemAmountInInventory(possibleItemNeeded); // amount possesed of item
 			possibleQuantityCanBrew = possibleQuantityCanBrew / possibleItemNeeded.ItemAmount; // Amount needed of this item in craft
 			
 			// If this is the lowest amount so far, or the first amount so far, then set it as the default limit

@@ -58,10 +58,6 @@ public class CraftingItemDetailsDetailsRecipeBtn : MonoBehaviour {
 			// animate button
 			StartHover();
 			
-			string _itemString = string.Empty;
-			
-			// The panel only shows this button when the item has both positive and negative
-			// effects.
 			GameObject.FindWithTag("CraftingItemDetailsPanel").GetComponent<CraftingItemDetailsPrefab>().ToggleDetailsRecipe();
 		}
 	}
@@ -87,8 +83,6 @@ public class CraftingItemDetailsDetailsRecipeBtn : MonoBehaviour {
 	
 	void HandleHovering()
 	{
-		// This runs every frame, so the normal texture is reassigned over and over once the time
-		// has passed.
 		if(hoverTimeLast < Time.time){
 			StopHover();
 		}

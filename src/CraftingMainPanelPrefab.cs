@@ -71,26 +71,19 @@ public class CraftingMainPanelPrefab : MonoBehaviour
 		// An index outside 0–6 keeps the previous tab's list. LoadTab would already have failed on
 		// TabsObjects for such an index.
 		if (_currentTab == 0){
-			string _typeName = "tools";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("tools");
 		} else if (_currentTab == 1){
-			string _typeName = "misc";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("misc");
 		} else if (_currentTab == 2){
-			string _typeName = "building";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("building");
 		} else if (_currentTab == 3){
-			string _typeName = "weaponry";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("weaponry");
 		} else if (_currentTab == 4){
-			string _typeName = "materials";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("materials");
 		} else if (_currentTab == 5){
-			string _typeName = "male clothing";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("male clothing");
 		} else if (_currentTab == 6){
-			string _typeName = "female clothing";
-			currentTabCraftableItems = CraftingRecipes.GetCraftableItems(_typeName);
+			currentTabCraftableItems = CraftingRecipes.GetCraftableItems("female clothing");
 		}
 		
 		// The grid is rebuilt in the next Update, not here.
@@ -163,8 +156,6 @@ public class CraftingMainPanelPrefab : MonoBehaviour
 				TabTypeText.SetActive(false);
 			}
 			
-			// The down arrow shows while items remain past this page. For example, with 30 items
-			// and a start of 20, 32 is not less than 30, so it is hidden.
 			if (startFromItemNumber + 12 < currentTabCraftableItems.Count){
 				DownScrollArrow.SetActive(true);
 			} else {
@@ -175,7 +166,7 @@ public class CraftingMainPanelPrefab : MonoBehaviour
 		}
 	}
 	
-	// called from Buttons: CraftingMainPanelScrollingUp.cs / CraftingMainPanelScrollingDown.cs
+	// called from InventoryCellEffect, on the buttons tagged "CraftingScrollPanelButton"
 	// this function alters the "startFromItemNumber" variable to be 4 less (for up), or 4 more (for down), max of items to show is 12
 	public void ScrollItems(string _dir)
 	{

@@ -82,8 +82,6 @@ public class CraftingProgressPrefab : MonoBehaviour {
 	{
 		if(InventoryItemFunctions.CheckIfInventoryItemCanBeAddedToPlayerInventory(currentCraftingItem))
 		{
-			// ItemAmount is per craft, so the stack taken is the product, e.g. 3 crafts of 2 give
-			// 6.
 			if(currentCraftingItem.AmountCrafted > 1)
 			{
 				currentCraftingItem.ItemAmount = currentCraftingItem.AmountCrafted * currentCraftingItem.ItemAmount;
@@ -97,13 +95,11 @@ public class CraftingProgressPrefab : MonoBehaviour {
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID,"CraftingTotalTime",0);
 				finishedCrafting = false;
 				
-				// Resets the panel back to the selection view before the chat message is built.
 				GameObject.FindWithTag("CraftPanel").GetComponent<CraftingPanelPrefab>().StopCraftingProgress();
 				
 				int itemAmount = currentCraftingItem.ItemAmount;
 				string itemName = string.Empty;
 
-				// Amount 1 uses the singular name, any other amount the plural name.
 				if(itemAmount == 1)
 				{
 					itemName = currentCraftingItem.ItemName;
@@ -186,11 +182,8 @@ public class CraftingProgressPrefab : MonoBehaviour {
 			
 			ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft);
 			
-			// Fraction of the craft still remaining, e.g. 30 of 120 seconds gives 0.25 of the full
-			// bar width.
 			float newFloatSize = (float)timeLeft/(float)GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingTotalTime");
 			PivotBarObject.SetActive(true);
-			// The bar shrinks along x only; y and z keep their current scale.
 			PivotBarObject.transform.localScale = new Vector3(newFloatSize * healthbarFullSize,PivotBarObject.transform.localScale.y,PivotBarObject.transform.localScale.z);
 
 		}
@@ -205,7 +198,7 @@ public class CraftingProgressPrefab : MonoBehaviour {
 		// Recomputed every frame from the stored times so the countdown survives reloads.
 		int timeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingFinishTime") - TimeFunctions.GetUnixTimestamp();
 			
-		ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft).ToString();
+		ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft);
 		float newFloatSize = (float)timeLeft/(float)GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CraftingTotalTime");
 		PivotBarObject.SetActive(true);
 		PivotBarObject.transform.localScale = new Vector3(newFloatSize *healthbarFullSize,PivotBarObject.transform.localScale.y,PivotBarObject.transform.localScale.z);

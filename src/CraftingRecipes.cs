@@ -70,8 +70,6 @@ public class CraftingRecipes : MonoBehaviour
           _item11.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianPickaxe());		  
 		  itemList.Add(_item11);	
 
-          // Declared as the base type, unlike the entries above; only ItemAmount and Add are used,
-          // so the behaviour is the same.
           Inventory_Item _item12 = new Inventory_WoodenShovel();
           _item12.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenShovel());		  
 		  itemList.Add(_item12);	  
@@ -416,7 +414,7 @@ public class CraftingRecipes : MonoBehaviour
 		// -1 means no ingredient has been counted yet. If every slot is "empty", or the list is
 		// empty, -1 is returned, and callers must treat it as "no limit known" rather than a
 		// count.
-		int diffTypesNeeded = -1;
+		int quantityCanCraft = -1;
 	
 		int i;
 		for(i = 0; i < _item.ItemsNeededToCraft.Count; i++)
@@ -433,25 +431,19 @@ public class CraftingRecipes : MonoBehaviour
 				// when crafting, see DeductItemRecipeFromInventory.
 				if(itemToFind.ItemName == "Pestle and mortar" && InventoryItemFunctions.GetTotalItemAmountInInventory(itemToFind) > 0)
 				{
-				    // Integer division: a need of 3 gives 1000 / 3 = 333. An ItemAmount of 0 here,
-				    // or below, throws DivideByZeroException.
 				    quantityTemp = 1000 / itemToFind.ItemAmount;
 				}
 				else
 				{
-				    // Integer division rounds down. Holding 7 wood with 3 needed per craft gives
-				    // 2.
 				    quantityTemp = InventoryItemFunctions.GetTotalItemAmountInInventory(itemToFind) / itemToFind.ItemAmount;
 				}
-				// The result is the smallest per-ingredient count. With wood allowing 2 and stone
-				// allowing 5, the answer is 2.
-				if(diffTypesNeeded == -1 || quantityTemp < diffTypesNeeded)
+				if(quantityCanCraft == -1 || quantityTemp < quantityCanCraft)
 				{
-					diffTypesNeeded = quantityTemp;
+					quantityCanCraft = quantityTemp;
 				}
 			}
 		}
-		return diffTypesNeeded;
+		return quantityCanCraft;
 	}	
 	
 	// takes resources required for a recipe away from the player's inventory; if player has sufficient resources. 

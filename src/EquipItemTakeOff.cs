@@ -26,7 +26,6 @@ public class EquipItemTakeOff : MonoBehaviour {
 		// Access Local Components
 		thisGUITexture = GetComponent<GUITexture>();
 		
-		// Cached once in Awake, so it does not follow later changes to the screen size or layout.
 		thisButtonRect = thisGUITexture.GetScreenRect();
 	}
 	
@@ -53,15 +52,12 @@ public class EquipItemTakeOff : MonoBehaviour {
 			
 			StartHover();
 			
-			string action = string.Empty;
-
 			// This cell number is stored by EquipMainPanelItemDetailsButton when an equip cell is
 			// clicked.
-			int pickupItemID = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CurrentSelectedEquipItemDetailsCellNum");
+			int cellNum = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID,"CurrentSelectedEquipItemDetailsCellNum");
 			
-			InventoryItemFunctions.UnwearItem(pickupItemID);
+			InventoryItemFunctions.UnwearItem(cellNum);
 
-			// The "Back" argument returns the window panel once the item has been taken off.
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty,string.Empty,"Back",string.Empty);
 		}
 	}
@@ -69,9 +65,8 @@ public class EquipItemTakeOff : MonoBehaviour {
 	
 	// This happens when you click down on a button.
 	private void StartHover(){
-		GUITexture _buttonGUITexture = thisGUITexture;		
-		if(_buttonGUITexture != null){
-			_buttonGUITexture.texture = hoverTexture;
+		if(thisGUITexture != null){
+			thisGUITexture.texture = hoverTexture;
 		}
 		
 		// This sets the "timer" for the interface to fing back to normal
@@ -80,9 +75,8 @@ public class EquipItemTakeOff : MonoBehaviour {
 	
 	
 	private void StopHover(){
-		GUITexture _buttonGUITexture = thisGUITexture;		
-		if(_buttonGUITexture != null){
-			_buttonGUITexture.texture = texture;
+		if(thisGUITexture != null){
+			thisGUITexture.texture = texture;
 		}
 	}
 	

@@ -90,12 +90,9 @@ public class GameCraftingWidget : MonoBehaviour
 	    ShowWidget(false);
 	}
 	
-	/// <summary>
-	/// Despite the parameter name, true shows the widget.
-	/// </summary>
-	private void ShowWidget(bool isHide)
+	private void ShowWidget(bool show)
 	{
-        WidgetHolder.SetActive(isHide);
+        WidgetHolder.SetActive(show);
 	}
 	
 	void Update ()
@@ -107,7 +104,7 @@ public class GameCraftingWidget : MonoBehaviour
 	        // This can go negative once the finish time has passed; the label is set before the
 	        // clamp below, so it shows that raw value.
 	        int timeLeft = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "CraftingFinishTime") - TimeFunctions.GetUnixTimestamp();	    
-            ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft).ToString();
+            ItemTimeLeftTextObject.GetComponent<GUIText>().text = TimeFunctions.GetMinsAndSecsFromSecs(timeLeft);
             
             if(timeLeft < 1)
             {
@@ -183,8 +180,6 @@ public class GameCraftingWidget : MonoBehaviour
 				int itemAmount = resultItem.ItemAmount;
 				string itemNameType = string.Empty;
 				
-				// Only an amount of exactly 1 uses the singular name; 0 or more than 1 use the
-				// plural.
 				if(itemAmount == 1)
 				{
 				    itemNameType = resultItem.ItemName;

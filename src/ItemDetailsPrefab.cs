@@ -109,8 +109,6 @@ public class ItemDetailsPrefab : MonoBehaviour
 		if(selectedItem.ItemDegradable)
 		{
 			ThisHealthBar.SetActive(true);
-			// Fraction of full health, e.g. 50 of 200 gives 0.25 and a bar 0.25 * 0.0491675 wide.
-			// Casting to float keeps integer division from rounding it to zero.
 			float percentThrough = (float)selectedItem.CurrentHealth / (float)selectedItem.ItemMaxHealth;
 			
 			Transform healthBar = GameObject.Find("CellHealthBARItemDetails").transform;		
@@ -304,7 +302,6 @@ public class ItemDetailsPrefab : MonoBehaviour
 			
 			InventoryItemFunctions.WearItem(cellNum);
 
-			// Passing "Back" closes the details window after wearing.
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel(string.Empty, string.Empty, "Back", string.Empty);
 		}
 		else if(currentButtonText == "Move")
@@ -352,12 +349,11 @@ public class ItemDetailsPrefab : MonoBehaviour
 			
 			// The crate is the object the player's hit collider is touching; this assumes one is
 			// being touched while Store is shown.
-			Item_Crate crateCollider = null;		
-		    crateCollider = GameObject.Find("PlayerHitCollider").
+			Item_Crate crate = GameObject.Find("PlayerHitCollider").
 				GetComponent<PlayerHitColliderInteractionController>().currentCollidingObject.
 				GetComponent<Item_Crate>();
 			
-			InventoryItemFunctions.TakeItemFromPlayerToItemInventory(crateCollider.CrateID, cellNum);
+			InventoryItemFunctions.TakeItemFromPlayerToItemInventory(crate.CrateID, cellNum);
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Start button. It asks the details panel to begin the crafting job.
+/// Start button. It asks the details panel to begin the smithing job.
 /// </summary>
 public class SmithingItemDetailsSmithButton : MonoBehaviour
 {
@@ -59,7 +59,6 @@ public class SmithingItemDetailsSmithButton : MonoBehaviour
             thisGUITexture.texture = hoverTexture;
         }
 
-        // The hover texture stays for 0.75 seconds after a click, then HandleHovering reverts it.
         hoverTimeLast = Time.time + hoverTimeLength;
     }
 
