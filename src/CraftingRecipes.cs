@@ -20,369 +20,369 @@ public class CraftingRecipes : MonoBehaviour
 		// appear.
 		if(_category == "tools")
 		{
-		  Inventory_StoneHammer _item0 = new Inventory_StoneHammer();
+		  Inventory_StoneHammer stoneHammer = new Inventory_StoneHammer();
           // A separate instance is passed in, so whatever GetQuantityCanCraft does to the recipe's
           // ingredient data cannot touch the listed item.
-          _item0.ItemAmount = GetQuantityCanCraft(new Inventory_StoneHammer());
-		  itemList.Add(_item0);
+          stoneHammer.ItemAmount = GetQuantityCanCraft(new Inventory_StoneHammer());
+		  itemList.Add(stoneHammer);
 		  
-		  Inventory_IronHammer _item1 = new Inventory_IronHammer();
-          _item1.ItemAmount = GetQuantityCanCraft(new Inventory_IronHammer());		  
-		  itemList.Add(_item1);
+		  Inventory_IronHammer ironHammer = new Inventory_IronHammer();
+          ironHammer.ItemAmount = GetQuantityCanCraft(new Inventory_IronHammer());		  
+		  itemList.Add(ironHammer);
 		  
-		  Inventory_SteelHammer _item2 = new Inventory_SteelHammer();
-          _item2.ItemAmount = GetQuantityCanCraft(new Inventory_SteelHammer());		  
-		  itemList.Add(_item2);
+		  Inventory_SteelHammer steelHammer = new Inventory_SteelHammer();
+          steelHammer.ItemAmount = GetQuantityCanCraft(new Inventory_SteelHammer());		  
+		  itemList.Add(steelHammer);
 		  
-		  Inventory_ObsidianHammer _item3 = new Inventory_ObsidianHammer();
-          _item3.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianHammer());		  
-		  itemList.Add(_item3);	
+		  Inventory_ObsidianHammer obsidianHammer = new Inventory_ObsidianHammer();
+          obsidianHammer.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianHammer());		  
+		  itemList.Add(obsidianHammer);	
 		
-		  Inventory_StoneHatchet _item4 = new Inventory_StoneHatchet();
-          _item4.ItemAmount = GetQuantityCanCraft(new Inventory_StoneHatchet());		  
-		  itemList.Add(_item4);
+		  Inventory_StoneHatchet stoneHatchet = new Inventory_StoneHatchet();
+          stoneHatchet.ItemAmount = GetQuantityCanCraft(new Inventory_StoneHatchet());		  
+		  itemList.Add(stoneHatchet);
 		  
-		  Inventory_IronHatchet _item5 = new Inventory_IronHatchet();
-          _item5.ItemAmount = GetQuantityCanCraft(new Inventory_IronHatchet());		  
-		  itemList.Add(_item5);
+		  Inventory_IronHatchet ironHatchet = new Inventory_IronHatchet();
+          ironHatchet.ItemAmount = GetQuantityCanCraft(new Inventory_IronHatchet());		  
+		  itemList.Add(ironHatchet);
 		  
-		  Inventory_SteelHatchet _item6 = new Inventory_SteelHatchet();
-          _item6.ItemAmount = GetQuantityCanCraft(new Inventory_SteelHatchet());		  
-		  itemList.Add(_item6);
+		  Inventory_SteelHatchet steelHatchet = new Inventory_SteelHatchet();
+          steelHatchet.ItemAmount = GetQuantityCanCraft(new Inventory_SteelHatchet());		  
+		  itemList.Add(steelHatchet);
 		  
-		  Inventory_ObsidianHatchet _item7 = new Inventory_ObsidianHatchet();
-          _item7.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianHatchet());		  
-		  itemList.Add(_item7);	
+		  Inventory_ObsidianHatchet obsidianHatchet = new Inventory_ObsidianHatchet();
+          obsidianHatchet.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianHatchet());		  
+		  itemList.Add(obsidianHatchet);	
 		  
-		  Inventory_StonePickaxe _item8 = new Inventory_StonePickaxe();
-          _item8.ItemAmount = GetQuantityCanCraft(new Inventory_StonePickaxe());		  
-		  itemList.Add(_item8);
+		  Inventory_StonePickaxe stonePickaxe = new Inventory_StonePickaxe();
+          stonePickaxe.ItemAmount = GetQuantityCanCraft(new Inventory_StonePickaxe());		  
+		  itemList.Add(stonePickaxe);
 		  
-		  Inventory_IronPickaxe _item9 = new Inventory_IronPickaxe();
-          _item9.ItemAmount = GetQuantityCanCraft(new Inventory_IronPickaxe());		  
-		  itemList.Add(_item9);
+		  Inventory_IronPickaxe ironPickaxe = new Inventory_IronPickaxe();
+          ironPickaxe.ItemAmount = GetQuantityCanCraft(new Inventory_IronPickaxe());		  
+		  itemList.Add(ironPickaxe);
 		  
-		  Inventory_SteelPickaxe _item10 = new Inventory_SteelPickaxe();
-          _item10.ItemAmount = GetQuantityCanCraft(new Inventory_SteelPickaxe());		  
-		  itemList.Add(_item10);
+		  Inventory_SteelPickaxe steelPickaxe = new Inventory_SteelPickaxe();
+          steelPickaxe.ItemAmount = GetQuantityCanCraft(new Inventory_SteelPickaxe());		  
+		  itemList.Add(steelPickaxe);
 		  
-		  Inventory_ObsidianPickaxe _item11 = new Inventory_ObsidianPickaxe();
-          _item11.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianPickaxe());		  
-		  itemList.Add(_item11);	
+		  Inventory_ObsidianPickaxe obsidianPickaxe = new Inventory_ObsidianPickaxe();
+          obsidianPickaxe.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianPickaxe());		  
+		  itemList.Add(obsidianPickaxe);	
 
-          Inventory_Item _item12 = new Inventory_WoodenShovel();
-          _item12.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenShovel());		  
-		  itemList.Add(_item12);	  
+          Inventory_Item woodenShovel = new Inventory_WoodenShovel();
+          woodenShovel.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenShovel());		  
+		  itemList.Add(woodenShovel);	  
 		  
-          Inventory_Item _item13 = new Inventory_IronShovel();
-          _item13.ItemAmount = GetQuantityCanCraft(new Inventory_IronShovel());		  
-		  itemList.Add(_item13);
+          Inventory_Item ironShovel = new Inventory_IronShovel();
+          ironShovel.ItemAmount = GetQuantityCanCraft(new Inventory_IronShovel());		  
+		  itemList.Add(ironShovel);
 
-          Inventory_Item _item14 = new Inventory_SteelShovel();
-          _item14.ItemAmount = GetQuantityCanCraft(new Inventory_SteelShovel());		  
-		  itemList.Add(_item14);
+          Inventory_Item steelShovel = new Inventory_SteelShovel();
+          steelShovel.ItemAmount = GetQuantityCanCraft(new Inventory_SteelShovel());		  
+		  itemList.Add(steelShovel);
 
-          Inventory_Item _item15 = new Inventory_ObsidianShovel();
-          _item15.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianShovel());		  
-		  itemList.Add(_item15);		  
+          Inventory_Item obsidianShovel = new Inventory_ObsidianShovel();
+          obsidianShovel.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianShovel());		  
+		  itemList.Add(obsidianShovel);		  
 		  
 		}
 		else if(_category == "misc")
 		{
-		  Inventory_WoodenPaddle _item0 = new Inventory_WoodenPaddle();
-          _item0.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenPaddle());
-		  itemList.Add(_item0);
+		  Inventory_WoodenPaddle woodenPaddle = new Inventory_WoodenPaddle();
+          woodenPaddle.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenPaddle());
+		  itemList.Add(woodenPaddle);
 
-		  Inventory_WoodenBoat _item1 = new Inventory_WoodenBoat();
-          _item1.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenBoat());
-		  itemList.Add(_item1);
+		  Inventory_WoodenBoat woodenBoat = new Inventory_WoodenBoat();
+          woodenBoat.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenBoat());
+		  itemList.Add(woodenBoat);
 
-		  Inventory_WoodenChest _item2 = new Inventory_WoodenChest();
-          _item2.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenChest());
-		  itemList.Add(_item2);
+		  Inventory_WoodenChest woodenChest = new Inventory_WoodenChest();
+          woodenChest.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenChest());
+		  itemList.Add(woodenChest);
 
-		  Inventory_WoodenBucket _item3 = new Inventory_WoodenBucket();
-          _item3.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenBucket());
-		  itemList.Add(_item3);
+		  Inventory_WoodenBucket woodenBucket = new Inventory_WoodenBucket();
+          woodenBucket.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenBucket());
+		  itemList.Add(woodenBucket);
 
-		  Inventory_EmptyWaterskin _item4 = new Inventory_EmptyWaterskin();
-          _item4.ItemAmount = GetQuantityCanCraft(new Inventory_EmptyWaterskin());
-		  itemList.Add(_item4);
+		  Inventory_EmptyWaterskin emptyWaterskin = new Inventory_EmptyWaterskin();
+          emptyWaterskin.ItemAmount = GetQuantityCanCraft(new Inventory_EmptyWaterskin());
+		  itemList.Add(emptyWaterskin);
 
-		  Inventory_Compass _item5 = new Inventory_Compass();
-          _item5.ItemAmount = GetQuantityCanCraft(new Inventory_Compass());
-		  itemList.Add(_item5);
+		  Inventory_Compass compass = new Inventory_Compass();
+          compass.ItemAmount = GetQuantityCanCraft(new Inventory_Compass());
+		  itemList.Add(compass);
 
-	      Inventory_GlassVial _item6 = new Inventory_GlassVial();
-          _item6.ItemAmount = GetQuantityCanCraft(new Inventory_GlassVial());
-		  itemList.Add(_item6);
+	      Inventory_GlassVial glassVial = new Inventory_GlassVial();
+          glassVial.ItemAmount = GetQuantityCanCraft(new Inventory_GlassVial());
+		  itemList.Add(glassVial);
 
-	      Inventory_SleepingBearFur _item7 = new Inventory_SleepingBearFur();
-          _item7.ItemAmount = GetQuantityCanCraft(new Inventory_SleepingBearFur());
-		  itemList.Add(_item7);
+	      Inventory_SleepingBearFur sleepingBearFur = new Inventory_SleepingBearFur();
+          sleepingBearFur.ItemAmount = GetQuantityCanCraft(new Inventory_SleepingBearFur());
+		  itemList.Add(sleepingBearFur);
 		  
-	      Inventory_SleepingWolfSkin _item8 = new Inventory_SleepingWolfSkin();
-          _item8.ItemAmount = GetQuantityCanCraft(new Inventory_SleepingWolfSkin());
-		  itemList.Add(_item8);		  
+	      Inventory_SleepingWolfSkin sleepingWolfSkin = new Inventory_SleepingWolfSkin();
+          sleepingWolfSkin.ItemAmount = GetQuantityCanCraft(new Inventory_SleepingWolfSkin());
+		  itemList.Add(sleepingWolfSkin);		  
 		  
-	      Inventory_ClothBed _item9 = new Inventory_ClothBed();
-          _item9.ItemAmount = GetQuantityCanCraft(new Inventory_ClothBed());
-		  itemList.Add(_item9);
+	      Inventory_ClothBed clothBed = new Inventory_ClothBed();
+          clothBed.ItemAmount = GetQuantityCanCraft(new Inventory_ClothBed());
+		  itemList.Add(clothBed);
 
-	      Inventory_Torch _item10 = new Inventory_Torch();
-          _item10.ItemAmount = GetQuantityCanCraft(new Inventory_Torch());
-		  itemList.Add(_item10);
+	      Inventory_Torch torch = new Inventory_Torch();
+          torch.ItemAmount = GetQuantityCanCraft(new Inventory_Torch());
+		  itemList.Add(torch);
 
-	      Inventory_TikiTorch _item11 = new Inventory_TikiTorch();
-          _item11.ItemAmount = GetQuantityCanCraft(new Inventory_TikiTorch());
-		  itemList.Add(_item11);
+	      Inventory_TikiTorch tikiTorch = new Inventory_TikiTorch();
+          tikiTorch.ItemAmount = GetQuantityCanCraft(new Inventory_TikiTorch());
+		  itemList.Add(tikiTorch);
 		  
-	      Inventory_Firepit _item12 = new Inventory_Firepit();
-          _item12.ItemAmount = GetQuantityCanCraft(new Inventory_Firepit());
-		  itemList.Add(_item12);
+	      Inventory_Firepit firepit = new Inventory_Firepit();
+          firepit.ItemAmount = GetQuantityCanCraft(new Inventory_Firepit());
+		  itemList.Add(firepit);
 
-	      Inventory_Forge _item13 = new Inventory_Forge();
-          _item13.ItemAmount = GetQuantityCanCraft(new Inventory_Forge());
-		  itemList.Add(_item13);
+	      Inventory_Forge forge = new Inventory_Forge();
+          forge.ItemAmount = GetQuantityCanCraft(new Inventory_Forge());
+		  itemList.Add(forge);
 
-	      Inventory_Anvil _item14 = new Inventory_Anvil();
-          _item14.ItemAmount = GetQuantityCanCraft(new Inventory_Anvil());
-		  itemList.Add(_item14);
+	      Inventory_Anvil anvil = new Inventory_Anvil();
+          anvil.ItemAmount = GetQuantityCanCraft(new Inventory_Anvil());
+		  itemList.Add(anvil);
 		  
-	      Inventory_BrewingCauldron _item15 = new Inventory_BrewingCauldron();
-          _item15.ItemAmount = GetQuantityCanCraft(new Inventory_BrewingCauldron());
-		  itemList.Add(_item15);
+	      Inventory_BrewingCauldron brewingCauldron = new Inventory_BrewingCauldron();
+          brewingCauldron.ItemAmount = GetQuantityCanCraft(new Inventory_BrewingCauldron());
+		  itemList.Add(brewingCauldron);
 
-	      Inventory_PestleMortar _item16 = new Inventory_PestleMortar();
-          _item16.ItemAmount = GetQuantityCanCraft(new Inventory_PestleMortar());
-		  itemList.Add(_item16);
+	      Inventory_PestleMortar pestleMortar = new Inventory_PestleMortar();
+          pestleMortar.ItemAmount = GetQuantityCanCraft(new Inventory_PestleMortar());
+		  itemList.Add(pestleMortar);
 		  
-	      Inventory_WorldMap _item17 = new Inventory_WorldMap();
-          _item17.ItemAmount = GetQuantityCanCraft(new Inventory_WorldMap());
-		  itemList.Add(_item17);		  
+	      Inventory_WorldMap worldMap = new Inventory_WorldMap();
+          worldMap.ItemAmount = GetQuantityCanCraft(new Inventory_WorldMap());
+		  itemList.Add(worldMap);		  
 		  
 		}
 		else if(_category == "building")
 		{
-		  Inventory_WoodenFoundation _item0 = new Inventory_WoodenFoundation();
-          _item0.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenFoundation());
-		  itemList.Add(_item0);	  
+		  Inventory_WoodenFoundation woodenFoundation = new Inventory_WoodenFoundation();
+          woodenFoundation.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenFoundation());
+		  itemList.Add(woodenFoundation);	  
 
-		  Inventory_WoodenPanel _item1 = new Inventory_WoodenPanel();
-          _item1.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenPanel());
-		  itemList.Add(_item1);	  
+		  Inventory_WoodenPanel woodenPanel = new Inventory_WoodenPanel();
+          woodenPanel.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenPanel());
+		  itemList.Add(woodenPanel);	  
 		  
-		  Inventory_WoodenWall _item2 = new Inventory_WoodenWall();
-          _item2.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenWall());
-		  itemList.Add(_item2);	
+		  Inventory_WoodenWall woodenWall = new Inventory_WoodenWall();
+          woodenWall.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenWall());
+		  itemList.Add(woodenWall);	
 		  
-		  Inventory_WoodenLowWall _item3 = new Inventory_WoodenLowWall();
-          _item3.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenLowWall());
-		  itemList.Add(_item3);	
+		  Inventory_WoodenLowWall woodenLowWall = new Inventory_WoodenLowWall();
+          woodenLowWall.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenLowWall());
+		  itemList.Add(woodenLowWall);	
 		  
-		  Inventory_WoodenDoor _item4 = new Inventory_WoodenDoor();
-          _item4.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenDoor());
-		  itemList.Add(_item4);		  
+		  Inventory_WoodenDoor woodenDoor = new Inventory_WoodenDoor();
+          woodenDoor.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenDoor());
+		  itemList.Add(woodenDoor);		  
 
-		  Inventory_WoodenDoorWall _item5 = new Inventory_WoodenDoorWall();
-          _item5.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenDoorWall());
-		  itemList.Add(_item5);		  
+		  Inventory_WoodenDoorWall woodenDoorWall = new Inventory_WoodenDoorWall();
+          woodenDoorWall.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenDoorWall());
+		  itemList.Add(woodenDoorWall);		  
 		  
-		  Inventory_WoodenWindowWall _item6 = new Inventory_WoodenWindowWall();
-          _item6.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenWindowWall());
-		  itemList.Add(_item6);		  
+		  Inventory_WoodenWindowWall woodenWindowWall = new Inventory_WoodenWindowWall();
+          woodenWindowWall.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenWindowWall());
+		  itemList.Add(woodenWindowWall);		  
 
-		  Inventory_WoodenSlopes _item7 = new Inventory_WoodenSlopes();
-          _item7.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenSlopes());
-		  itemList.Add(_item7);		
+		  Inventory_WoodenSlopes woodenSlopes = new Inventory_WoodenSlopes();
+          woodenSlopes.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenSlopes());
+		  itemList.Add(woodenSlopes);		
 
-		  Inventory_WoodenStairs _item8 = new Inventory_WoodenStairs();
-          _item8.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenStairs());
-		  itemList.Add(_item8);		  
+		  Inventory_WoodenStairs woodenStairs = new Inventory_WoodenStairs();
+          woodenStairs.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenStairs());
+		  itemList.Add(woodenStairs);		  
 		  
-		  Inventory_FoundationSteps _item9 = new Inventory_FoundationSteps();
-          _item9.ItemAmount = GetQuantityCanCraft(new Inventory_FoundationSteps());
-		  itemList.Add(_item9);		 
+		  Inventory_FoundationSteps foundationSteps = new Inventory_FoundationSteps();
+          foundationSteps.ItemAmount = GetQuantityCanCraft(new Inventory_FoundationSteps());
+		  itemList.Add(foundationSteps);		 
 		}
 		else if(_category == "weaponry")
 		{
-		  Inventory_IronMachete _item0 = new Inventory_IronMachete();
-          _item0.ItemAmount = GetQuantityCanCraft(new Inventory_IronMachete());
-		  itemList.Add(_item0);	
+		  Inventory_IronMachete ironMachete = new Inventory_IronMachete();
+          ironMachete.ItemAmount = GetQuantityCanCraft(new Inventory_IronMachete());
+		  itemList.Add(ironMachete);	
 
-		  Inventory_SteelMachete _item1 = new Inventory_SteelMachete();
-          _item1.ItemAmount = GetQuantityCanCraft(new Inventory_SteelMachete());
-		  itemList.Add(_item1);		
+		  Inventory_SteelMachete steelMachete = new Inventory_SteelMachete();
+          steelMachete.ItemAmount = GetQuantityCanCraft(new Inventory_SteelMachete());
+		  itemList.Add(steelMachete);		
 
-		  Inventory_ObsidianMachete _item2 = new Inventory_ObsidianMachete();
-          _item2.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianMachete());
-		  itemList.Add(_item2);		  
+		  Inventory_ObsidianMachete obsidianMachete = new Inventory_ObsidianMachete();
+          obsidianMachete.ItemAmount = GetQuantityCanCraft(new Inventory_ObsidianMachete());
+		  itemList.Add(obsidianMachete);		  
 		  
-		  Inventory_Longbow _item3 = new Inventory_Longbow();
-          _item3.ItemAmount = GetQuantityCanCraft(new Inventory_Longbow());
-		  itemList.Add(_item3);
+		  Inventory_Longbow longbow = new Inventory_Longbow();
+          longbow.ItemAmount = GetQuantityCanCraft(new Inventory_Longbow());
+		  itemList.Add(longbow);
 		  
-		  Inventory_CompositeBow _item4 = new Inventory_CompositeBow();
-          _item4.ItemAmount = GetQuantityCanCraft(new Inventory_CompositeBow());
-		  itemList.Add(_item4);
+		  Inventory_CompositeBow compositeBow = new Inventory_CompositeBow();
+          compositeBow.ItemAmount = GetQuantityCanCraft(new Inventory_CompositeBow());
+		  itemList.Add(compositeBow);
 
-		  Inventory_WoodenArrow _item5 = new Inventory_WoodenArrow();
-          _item5.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenArrow());
-		  itemList.Add(_item5);		
+		  Inventory_WoodenArrow woodenArrow = new Inventory_WoodenArrow();
+          woodenArrow.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenArrow());
+		  itemList.Add(woodenArrow);		
 
-		  Inventory_IronTippedArrow _item6 = new Inventory_IronTippedArrow();
-          _item6.ItemAmount = GetQuantityCanCraft(new Inventory_IronTippedArrow());
-		  itemList.Add(_item6);
+		  Inventory_IronTippedArrow ironTippedArrow = new Inventory_IronTippedArrow();
+          ironTippedArrow.ItemAmount = GetQuantityCanCraft(new Inventory_IronTippedArrow());
+		  itemList.Add(ironTippedArrow);
 		  
-		  Inventory_SteelTippedArrow _item7 = new Inventory_SteelTippedArrow();
-          _item7.ItemAmount = GetQuantityCanCraft(new Inventory_SteelTippedArrow());
-		  itemList.Add(_item7);		
+		  Inventory_SteelTippedArrow steelTippedArrow = new Inventory_SteelTippedArrow();
+          steelTippedArrow.ItemAmount = GetQuantityCanCraft(new Inventory_SteelTippedArrow());
+		  itemList.Add(steelTippedArrow);		
 		  
-		  Inventory_IvoryTippedArrow _item8 = new Inventory_IvoryTippedArrow();
-          _item8.ItemAmount = GetQuantityCanCraft(new Inventory_IvoryTippedArrow());
-		  itemList.Add(_item8);		  
+		  Inventory_IvoryTippedArrow ivoryTippedArrow = new Inventory_IvoryTippedArrow();
+          ivoryTippedArrow.ItemAmount = GetQuantityCanCraft(new Inventory_IvoryTippedArrow());
+		  itemList.Add(ivoryTippedArrow);		  
 		}
 		else if(_category == "materials")
 		{
-		  Inventory_RadiationPill _item0 = new Inventory_RadiationPill();
-          _item0.ItemAmount = GetQuantityCanCraft(new Inventory_RadiationPill());		  
-		  itemList.Add(_item0);
+		  Inventory_RadiationPill radiationPill = new Inventory_RadiationPill();
+          radiationPill.ItemAmount = GetQuantityCanCraft(new Inventory_RadiationPill());		  
+		  itemList.Add(radiationPill);
 		  
-		  Inventory_SteelOre _item1 = new Inventory_SteelOre();
-          _item1.ItemAmount = GetQuantityCanCraft(new Inventory_SteelOre());		  
-		  itemList.Add(_item1);
+		  Inventory_SteelOre steelOre = new Inventory_SteelOre();
+          steelOre.ItemAmount = GetQuantityCanCraft(new Inventory_SteelOre());		  
+		  itemList.Add(steelOre);
 		  
-		  Inventory_IvoryArrowTip _item2 = new Inventory_IvoryArrowTip();
-          _item2.ItemAmount = GetQuantityCanCraft(new Inventory_IvoryArrowTip());		  
-		  itemList.Add(_item2);
+		  Inventory_IvoryArrowTip ivoryArrowTip = new Inventory_IvoryArrowTip();
+          ivoryArrowTip.ItemAmount = GetQuantityCanCraft(new Inventory_IvoryArrowTip());		  
+		  itemList.Add(ivoryArrowTip);
 		  
-		  Inventory_String _item3 = new Inventory_String();
-          _item3.ItemAmount = GetQuantityCanCraft(new Inventory_String());		  
-		  itemList.Add(_item3);
+		  Inventory_String str = new Inventory_String();
+          str.ItemAmount = GetQuantityCanCraft(new Inventory_String());		  
+		  itemList.Add(str);
 		  
-		  Inventory_Cloth _item4 = new Inventory_Cloth();
-          _item4.ItemAmount = GetQuantityCanCraft(new Inventory_Cloth());		  
-		  itemList.Add(_item4);
+		  Inventory_Cloth cloth = new Inventory_Cloth();
+          cloth.ItemAmount = GetQuantityCanCraft(new Inventory_Cloth());		  
+		  itemList.Add(cloth);
 		  
-		  Inventory_WoodenStick _item5 = new Inventory_WoodenStick();
-          _item5.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenStick());		  
-		  itemList.Add(_item5);
+		  Inventory_WoodenStick woodenStick = new Inventory_WoodenStick();
+          woodenStick.ItemAmount = GetQuantityCanCraft(new Inventory_WoodenStick());		  
+		  itemList.Add(woodenStick);
 		  
-		  Inventory_CrushedBone _item6 = new Inventory_CrushedBone();
-          _item6.ItemAmount = GetQuantityCanCraft(new Inventory_CrushedBone());		  
-		  itemList.Add(_item6);
+		  Inventory_CrushedBone crushedBone = new Inventory_CrushedBone();
+          crushedBone.ItemAmount = GetQuantityCanCraft(new Inventory_CrushedBone());		  
+		  itemList.Add(crushedBone);
 		  
-		  Inventory_CrushedHoundHorn _item7 = new Inventory_CrushedHoundHorn();
-          _item7.ItemAmount = GetQuantityCanCraft(new Inventory_CrushedHoundHorn());		  
-		  itemList.Add(_item7);
+		  Inventory_CrushedHoundHorn crushedHoundHorn = new Inventory_CrushedHoundHorn();
+          crushedHoundHorn.ItemAmount = GetQuantityCanCraft(new Inventory_CrushedHoundHorn());		  
+		  itemList.Add(crushedHoundHorn);
 
-		  Inventory_CrushedStagHorn _item8 = new Inventory_CrushedStagHorn();
-          _item8.ItemAmount = GetQuantityCanCraft(new Inventory_CrushedStagHorn());		  
-		  itemList.Add(_item8);
+		  Inventory_CrushedStagHorn crushedStagHorn = new Inventory_CrushedStagHorn();
+          crushedStagHorn.ItemAmount = GetQuantityCanCraft(new Inventory_CrushedStagHorn());		  
+		  itemList.Add(crushedStagHorn);
 		  
-		  Inventory_Fiber _item9 = new Inventory_Fiber();
-          _item9.ItemAmount = GetQuantityCanCraft(new Inventory_Fiber());		  
-		  itemList.Add(_item9);		  
+		  Inventory_Fiber fiber = new Inventory_Fiber();
+          fiber.ItemAmount = GetQuantityCanCraft(new Inventory_Fiber());		  
+		  itemList.Add(fiber);		  
 		}
 		else if(_category == "male clothing")
 		{
-		  Inventory_MaleShirt1 _item0 = new Inventory_MaleShirt1();
-          _item0.ItemAmount = GetQuantityCanCraft(new Inventory_MaleShirt1());		  
-		  itemList.Add(_item0);
+		  Inventory_MaleShirt1 maleShirt1 = new Inventory_MaleShirt1();
+          maleShirt1.ItemAmount = GetQuantityCanCraft(new Inventory_MaleShirt1());		  
+		  itemList.Add(maleShirt1);
 		  
-		  Inventory_MaleJacket _item1 = new Inventory_MaleJacket();
-          _item1.ItemAmount = GetQuantityCanCraft(new Inventory_MaleJacket());		  
-		  itemList.Add(_item1);		  
+		  Inventory_MaleJacket maleJacket = new Inventory_MaleJacket();
+          maleJacket.ItemAmount = GetQuantityCanCraft(new Inventory_MaleJacket());		  
+		  itemList.Add(maleJacket);		  
 		  
-		  Inventory_ClothPantsM _item2 = new Inventory_ClothPantsM();
-          _item2.ItemAmount = GetQuantityCanCraft(new Inventory_ClothPantsM());		  
-		  itemList.Add(_item2);
+		  Inventory_ClothPantsM clothPantsM = new Inventory_ClothPantsM();
+          clothPantsM.ItemAmount = GetQuantityCanCraft(new Inventory_ClothPantsM());		  
+		  itemList.Add(clothPantsM);
 		  
-		  Inventory_MaleDenimPants _item3 = new Inventory_MaleDenimPants();
-          _item3.ItemAmount = GetQuantityCanCraft(new Inventory_MaleDenimPants());		  
-		  itemList.Add(_item3);
+		  Inventory_MaleDenimPants maleDenimPants = new Inventory_MaleDenimPants();
+          maleDenimPants.ItemAmount = GetQuantityCanCraft(new Inventory_MaleDenimPants());		  
+		  itemList.Add(maleDenimPants);
 
-		  Inventory_LightBootsM _item4 = new Inventory_LightBootsM();
-          _item4.ItemAmount = GetQuantityCanCraft(new Inventory_LightBootsM());		  
-		  itemList.Add(_item4);
+		  Inventory_LightBootsM lightBootsM = new Inventory_LightBootsM();
+          lightBootsM.ItemAmount = GetQuantityCanCraft(new Inventory_LightBootsM());		  
+		  itemList.Add(lightBootsM);
 		  
-		  Inventory_HeavyBootsM _item5 = new Inventory_HeavyBootsM();
-          _item5.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyBootsM());		  
-		  itemList.Add(_item5);		  
+		  Inventory_HeavyBootsM heavyBootsM = new Inventory_HeavyBootsM();
+          heavyBootsM.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyBootsM());		  
+		  itemList.Add(heavyBootsM);		  
 		  
-		  Inventory_LightHelmetM _item6 = new Inventory_LightHelmetM();
-          _item6.ItemAmount = GetQuantityCanCraft(new Inventory_LightHelmetM());		  
-		  itemList.Add(_item6);
+		  Inventory_LightHelmetM lightHelmetM = new Inventory_LightHelmetM();
+          lightHelmetM.ItemAmount = GetQuantityCanCraft(new Inventory_LightHelmetM());		  
+		  itemList.Add(lightHelmetM);
 		  
-		  Inventory_HeavyHelmetM _item7 = new Inventory_HeavyHelmetM();
-          _item7.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyHelmetM());		  
-		  itemList.Add(_item7);		  
+		  Inventory_HeavyHelmetM heavyHelmetM = new Inventory_HeavyHelmetM();
+          heavyHelmetM.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyHelmetM());		  
+		  itemList.Add(heavyHelmetM);		  
 		  
-		  Inventory_RadiationJacketM _item8 = new Inventory_RadiationJacketM();
-          _item8.ItemAmount = GetQuantityCanCraft(new Inventory_RadiationJacketM());		  
-		  itemList.Add(_item8);
+		  Inventory_RadiationJacketM radiationJacketM = new Inventory_RadiationJacketM();
+          radiationJacketM.ItemAmount = GetQuantityCanCraft(new Inventory_RadiationJacketM());		  
+		  itemList.Add(radiationJacketM);
 		  
-		  Inventory_ArmorVestM _item9 = new Inventory_ArmorVestM();
-          _item9.ItemAmount = GetQuantityCanCraft(new Inventory_ArmorVestM());		  
-		  itemList.Add(_item9);		  
+		  Inventory_ArmorVestM armorVestM = new Inventory_ArmorVestM();
+          armorVestM.ItemAmount = GetQuantityCanCraft(new Inventory_ArmorVestM());		  
+		  itemList.Add(armorVestM);		  
 
-		  Inventory_HatMaskM _item10 = new Inventory_HatMaskM();
-          _item10.ItemAmount = GetQuantityCanCraft(new Inventory_HatMaskM());		  
-		  itemList.Add(_item10);
+		  Inventory_HatMaskM hatMaskM = new Inventory_HatMaskM();
+          hatMaskM.ItemAmount = GetQuantityCanCraft(new Inventory_HatMaskM());		  
+		  itemList.Add(hatMaskM);
 
-		  Inventory_BalaclavaM _item11 = new Inventory_BalaclavaM();
-          _item11.ItemAmount = GetQuantityCanCraft(new Inventory_BalaclavaM());		  
-		  itemList.Add(_item11);		  
+		  Inventory_BalaclavaM balaclavaM = new Inventory_BalaclavaM();
+          balaclavaM.ItemAmount = GetQuantityCanCraft(new Inventory_BalaclavaM());		  
+		  itemList.Add(balaclavaM);		  
 		}
 		else if(_category == "female clothing")
 		{
-		  Inventory_FemaleShirt1 _item0 = new Inventory_FemaleShirt1();
-          _item0.ItemAmount = GetQuantityCanCraft(new Inventory_FemaleShirt1());		  
-		  itemList.Add(_item0);
+		  Inventory_FemaleShirt1 femaleShirt1 = new Inventory_FemaleShirt1();
+          femaleShirt1.ItemAmount = GetQuantityCanCraft(new Inventory_FemaleShirt1());		  
+		  itemList.Add(femaleShirt1);
 		  
-		  Inventory_FemaleJacket _item1 = new Inventory_FemaleJacket();
-          _item1.ItemAmount = GetQuantityCanCraft(new Inventory_FemaleJacket());		  
-		  itemList.Add(_item1);		  
+		  Inventory_FemaleJacket femaleJacket = new Inventory_FemaleJacket();
+          femaleJacket.ItemAmount = GetQuantityCanCraft(new Inventory_FemaleJacket());		  
+		  itemList.Add(femaleJacket);		  
 		  
-		  Inventory_ClothPantsF _item2 = new Inventory_ClothPantsF();
-          _item2.ItemAmount = GetQuantityCanCraft(new Inventory_ClothPantsF());		  
-		  itemList.Add(_item2);
+		  Inventory_ClothPantsF clothPantsF = new Inventory_ClothPantsF();
+          clothPantsF.ItemAmount = GetQuantityCanCraft(new Inventory_ClothPantsF());		  
+		  itemList.Add(clothPantsF);
 
-		  Inventory_FemaleDenimPants _item3 = new Inventory_FemaleDenimPants();
-          _item3.ItemAmount = GetQuantityCanCraft(new Inventory_FemaleDenimPants());		  
-		  itemList.Add(_item3);
+		  Inventory_FemaleDenimPants femaleDenimPants = new Inventory_FemaleDenimPants();
+          femaleDenimPants.ItemAmount = GetQuantityCanCraft(new Inventory_FemaleDenimPants());		  
+		  itemList.Add(femaleDenimPants);
 		  
-		  Inventory_LightBootsF _item4 = new Inventory_LightBootsF();
-          _item4.ItemAmount = GetQuantityCanCraft(new Inventory_LightBootsF());		  
-		  itemList.Add(_item4);
+		  Inventory_LightBootsF lightBootsF = new Inventory_LightBootsF();
+          lightBootsF.ItemAmount = GetQuantityCanCraft(new Inventory_LightBootsF());		  
+		  itemList.Add(lightBootsF);
 		  
-		  Inventory_HeavyBootsF _item5 = new Inventory_HeavyBootsF();
-          _item5.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyBootsF());		  
-		  itemList.Add(_item5);		  
+		  Inventory_HeavyBootsF heavyBootsF = new Inventory_HeavyBootsF();
+          heavyBootsF.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyBootsF());		  
+		  itemList.Add(heavyBootsF);		  
 		  
-		  Inventory_LightHelmetF _item6 = new Inventory_LightHelmetF();
-          _item6.ItemAmount = GetQuantityCanCraft(new Inventory_LightHelmetF());		  
-		  itemList.Add(_item6);
+		  Inventory_LightHelmetF lightHelmetF = new Inventory_LightHelmetF();
+          lightHelmetF.ItemAmount = GetQuantityCanCraft(new Inventory_LightHelmetF());		  
+		  itemList.Add(lightHelmetF);
 		  
-		  Inventory_HeavyHelmetF _item7 = new Inventory_HeavyHelmetF();
-          _item7.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyHelmetF());		  
-		  itemList.Add(_item7);		  
+		  Inventory_HeavyHelmetF heavyHelmetF = new Inventory_HeavyHelmetF();
+          heavyHelmetF.ItemAmount = GetQuantityCanCraft(new Inventory_HeavyHelmetF());		  
+		  itemList.Add(heavyHelmetF);		  
 		  
-		  Inventory_RadiationJacketF _item8 = new Inventory_RadiationJacketF();
-          _item8.ItemAmount = GetQuantityCanCraft(new Inventory_RadiationJacketF());		  
-		  itemList.Add(_item8);
+		  Inventory_RadiationJacketF radiationJacketF = new Inventory_RadiationJacketF();
+          radiationJacketF.ItemAmount = GetQuantityCanCraft(new Inventory_RadiationJacketF());		  
+		  itemList.Add(radiationJacketF);
 		  
-		  Inventory_ArmorVestF _item9 = new Inventory_ArmorVestF();
-          _item9.ItemAmount = GetQuantityCanCraft(new Inventory_ArmorVestF());		  
-		  itemList.Add(_item9);		  
+		  Inventory_ArmorVestF armorVestF = new Inventory_ArmorVestF();
+          armorVestF.ItemAmount = GetQuantityCanCraft(new Inventory_ArmorVestF());		  
+		  itemList.Add(armorVestF);		  
 
-		  Inventory_HatMaskF _item10 = new Inventory_HatMaskF();
-          _item10.ItemAmount = GetQuantityCanCraft(new Inventory_HatMaskF());		  
-		  itemList.Add(_item10);
+		  Inventory_HatMaskF hatMaskF = new Inventory_HatMaskF();
+          hatMaskF.ItemAmount = GetQuantityCanCraft(new Inventory_HatMaskF());		  
+		  itemList.Add(hatMaskF);
 
-		  Inventory_BalaclavaF _item11 = new Inventory_BalaclavaF();
-          _item11.ItemAmount = GetQuantityCanCraft(new Inventory_BalaclavaF());		  
-		  itemList.Add(_item11);		  
+		  Inventory_BalaclavaF balaclavaF = new Inventory_BalaclavaF();
+          balaclavaF.ItemAmount = GetQuantityCanCraft(new Inventory_BalaclavaF());		  
+		  itemList.Add(balaclavaF);		  
 		}
 		return itemList;
 	}
