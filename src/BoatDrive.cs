@@ -213,11 +213,11 @@ public class BoatDrive : MonoBehaviour {
 		GetComponent<Rigidbody>().AddForce(transform.TransformDirection(localDragCoef)*500);
 		
 		// calculate rudder
-		float p = Vector3.Dot(GetComponent<Rigidbody>().velocity, transform.forward); 
+		float forwardSpeed = Vector3.Dot(GetComponent<Rigidbody>().velocity, transform.forward); 
 		
 		// The torque grows with the square of forward speed, so a still boat cannot turn. Squaring
 		// drops the sign, so reversing turns the same way as going forward.
-		GetComponent<Rigidbody>().AddTorque(transform.up * p*p * rudder * steer);
+		GetComponent<Rigidbody>().AddTorque(transform.up * forwardSpeed*forwardSpeed * rudder * steer);
 
 		// rpmPitch eases toward the absolute throttle at 0.4 per second.
 		rpmPitch = Mathf.Lerp(rpmPitch, Mathf.Abs(throttle), Time.deltaTime * 0.4f);

@@ -29,10 +29,10 @@ public class HorseStatController : MonoBehaviour
         ticksLeft = DEFAULT_TICKS_PER_HUNGER_DEDUCT;
 
         string objName = myTransform.parent.name;
-        string[] allObjNames = objName.Split(' ');
+        string[] nameParts = objName.Split(' ');
         // The ID is the number after the space in the parent spawner's name, e.g.
         // "AnimalSpawner_Horse 3" gives 3.
-        myHorseID = int.Parse(allObjNames[1]);
+        myHorseID = int.Parse(nameParts[1]);
 
         nextUpdateStatTime = Time.time + 30;
     }

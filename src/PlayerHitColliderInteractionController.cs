@@ -155,7 +155,7 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 		if(currentCollidingObject.GetComponent<InworldItem>() == null){
 			currentCollidingObject = currentCollidingObject.transform.root.gameObject;
 		}
-		Inventory_Item tempItem = InventoryItemList.getItemClass(currentCollidingObject.GetComponent<InworldItem>().ItemName);
+		Inventory_Item itemToTake = InventoryItemList.getItemClass(currentCollidingObject.GetComponent<InworldItem>().ItemName);
 		GameObject currentActiveTakingObject = null;
 		bool validToTake = true;
 		
@@ -165,9 +165,9 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 			if(currentActiveTakingObjectNameString == "Wooden chest")
 			{
 				// Check for no items in container before taking
-				int tempCrateInt = currentActiveTakingObject.GetComponent<Item_Crate>().CrateID;
-				List<Inventory_Item> tempTakeInventory = InventoryItemFunctions.ParseInventoryItemsFromString(GameMemory.GetString( CurrentGame.instance.CURRENT_GAME_ID, "ItemInventory "+tempCrateInt.ToString()));
-				if(InventoryItemFunctions.DoesInventoryContainAnyItems( tempTakeInventory )){
+				int crateID = currentActiveTakingObject.GetComponent<Item_Crate>().CrateID;
+				List<Inventory_Item> crateInventory = InventoryItemFunctions.ParseInventoryItemsFromString(GameMemory.GetString( CurrentGame.instance.CURRENT_GAME_ID, "ItemInventory "+crateID.ToString()));
+				if(InventoryItemFunctions.DoesInventoryContainAnyItems( crateInventory )){
 					ChatFunctions.AddChatMessage("game", Languages.instance.Translate("Cannot take this item whilst it is holding items")+".");
 					validToTake = false;
 				}
@@ -193,9 +193,9 @@ public class PlayerHitColliderInteractionController : MonoBehaviour {
 			}
 		}
 		// add the object to inventory
-		if(validToTake && tempItem.isTakeable == true && !tempItem.IsDestroyableInsteadOfTaking && InventoryItemFunctions.AddItemToInventory(tempItem) != null){
+		if(validToTake && itemToTake.isTakeable == true && !itemToTake.IsDestroyableInsteadOfTaking && InventoryItemFunctions.AddItemToInventory(itemToTake) != null){
 			KillSelectedItem();
-		}else if(validToTake && tempItem.IsDestroyableInsteadOfTaking)
+		}else if(validToTake && itemToTake.IsDestroyableInsteadOfTaking)
 		{
 			KillSelectedItem();
 		}else if(currentCollidingObject.GetComponent<InworldItem>() != null){

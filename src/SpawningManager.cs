@@ -13,23 +13,23 @@ public class SpawningManager : MonoBehaviour {
 
 	//Use this for initialization
 	void Start () {
-        float px = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosX");
-        float py = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosY");
-        float pz = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosZ");
+        float lastPosX = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosX");
+        float lastPosY = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosY");
+        float lastPosZ = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "LastPlayerPosZ");
 
-        Vector3 PlayerLastPos = new Vector3(px, py, pz);
+        Vector3 PlayerLastPos = new Vector3(lastPosX, lastPosY, lastPosZ);
 
-        float brx = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerReturnBkPosX");
-        float bry = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerReturnBkPosY");
-        float brz = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerReturnBkPosZ");
+        float returnPosX = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerReturnBkPosX");
+        float returnPosY = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerReturnBkPosY");
+        float returnPosZ = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerReturnBkPosZ");
 
-        Vector3 PlayerReturnBkPos = new Vector3(brx, bry, brz);
+        Vector3 PlayerReturnBkPos = new Vector3(returnPosX, returnPosY, returnPosZ);
 
-        float inx = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosX");
-        float iny = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosY");
-        float inz = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosZ");
+        float sleptPosX = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosX");
+        float sleptPosY = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosY");
+        float sleptPosZ = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "PlayerSleptPosZ");
 
-        Vector3 PlayerSleptPos = new Vector3(inx, iny, inz);
+        Vector3 PlayerSleptPos = new Vector3(sleptPosX, sleptPosY, sleptPosZ);
 
         Vector3 SpawnPoint = Vector3.zero;
 
@@ -63,11 +63,11 @@ public class SpawningManager : MonoBehaviour {
                     Application.LoadLevel("LoadingScreen");
                 }
                 
-                float ppx = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "OverridedSpawnPosX");
-                float ppy = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "OverridedSpawnPosY");
-                float ppz = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "OverridedSpawnPosZ");
+                float overridePosX = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "OverridedSpawnPosX");
+                float overridePosY = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "OverridedSpawnPosY");
+                float overridePosZ = GameMemory.GetFloat(CurrentGame.instance.CURRENT_GAME_ID, "OverridedSpawnPosZ");
 
-                SpawnPoint = new Vector3(ppx, ppy, ppz);
+                SpawnPoint = new Vector3(overridePosX, overridePosY, overridePosZ);
                 
             }
             else {
@@ -107,8 +107,8 @@ public class SpawningManager : MonoBehaviour {
 	private Vector3 GetRandomSpawnPoint() {
 		// Integer Random.Range excludes the upper bound, so the index is 0 to 3 and SpawnPoints
 		// needs at least four entries.
-		int itemArrayNumber = Random.Range(0, 4);
-		return SpawnPoints[itemArrayNumber].position;
+		int spawnPointIndex = Random.Range(0, 4);
+		return SpawnPoints[spawnPointIndex].position;
 	}
 
     private bool CheckIfSpawnLocationOverrided() {

@@ -281,9 +281,9 @@ public class UIFunctions : MonoBehaviour {
 	/// </summary>
 	public static void UpdateEnemyProgressBars(int maxHealth, int currHealth){
 		float healthLevel = (float)currHealth/(float)maxHealth;
-		int HLVLPercenet = (int)(healthLevel*100f);
+		int healthPercent = (int)(healthLevel*100f);
 		Transform healthProgressBar = GameObject.Find("ProgressBarEnemyStatHealth").transform;
-		GameObject.Find("EnemyStatTextHealth").GetComponent<GUIText>().text = Languages.instance.Translate("Health") + ": " + HLVLPercenet.ToString() + "%";
+		GameObject.Find("EnemyStatTextHealth").GetComponent<GUIText>().text = Languages.instance.Translate("Health") + ": " + healthPercent.ToString() + "%";
 		healthProgressBar.transform.localScale = new Vector3(healthLevel*ProgressBarFullLength , 0.03755573f,0.01508291f);
 	}
 

@@ -55,8 +55,8 @@ public class WeatherController : MonoBehaviour
             if (Random.Range(0, 100) < PercentChanceToChangeWeather)
             {
                 // An empty island list makes this index throw.
-                string weatherTypeChance = currentIslandPotentialWeathers[Random.Range(0, currentIslandPotentialWeathers.Length)];
-                ChangeWeather(weatherTypeChance);                
+                string newWeather = currentIslandPotentialWeathers[Random.Range(0, currentIslandPotentialWeathers.Length)];
+                ChangeWeather(newWeather);                
             }
         }
         else
