@@ -21,7 +21,7 @@ public class BottomBarConstantRelay : MonoBehaviour
 			invPrefab.Refresh();
 			
 			// Wear the weapon of our current item slot
-			int SelectedCellNum = (int)invPrefab.SelectedCellNum;
+			int SelectedCellNum = invPrefab.SelectedCellNum;
 			// SelectedCellNum must be within the normal inventory list, so the hotbar and
 			// inventory must agree on cell count.
 			Inventory_Item currItem = InventoryItemFunctions.GetInventoryItems((byte)SlotTypes.Normal)[SelectedCellNum];

@@ -475,9 +475,7 @@ public class CharController : MonoBehaviour {
             // length. Falling starts once the hit is more than 3 units down, which is 2 units
             // below the pivot.
             if (Physics.Raycast(new Vector3(myTransform.position.x, raycastHeight, myTransform.position.z), Vector3.down * 10.0f, out hit)) {
-                float distance = hit.distance;
-
-                if (distance > 3.0f) {
+                if (hit.distance > 3.0f) {
                     if (!isFalling) {
                         isFalling = true;
                         startFallingHeight = myTransform.position.y;

@@ -55,7 +55,7 @@ public class InworldItem : MonoBehaviour {
 			GameObject.Find("_Manager").GetComponent<MainMenuManager>().ToggleWindowPanel("Inventory", "Brewing", string.Empty, string.Empty);
 		}else if(ItemName == "Cloth bed" || ItemName == "Sleeping bear fur" || ItemName == "Sleeping wolf skin"){
 			// Hours strictly between 7 and 19 are day, as Player reads the sky.
-			float currentTime = (float) GameObject.Find("Sky Dome").GetComponent<TOD_Sky>().Cycle.Hour;
+			float currentTime = GameObject.Find("Sky Dome").GetComponent<TOD_Sky>().Cycle.Hour;
 			if(currentTime > 7 && currentTime < 19){
 				ChatFunctions.AddChatMessage("game", Languages.instance.Translate("You can only sleep at night time") + ".");
 				return;

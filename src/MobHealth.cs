@@ -23,7 +23,7 @@ public class MobHealth : MonoBehaviour
 		mobHealth -= _dmg;
 		
 		if (enemyStatBar != null) {
-			enemyStatBar.GetComponent<EnemyStatBar>().HitEnemy(mobMaxHealth,mobHealth);
+			enemyStatBar.HitEnemy(mobMaxHealth,mobHealth);
 		}
 		
 		GetComponent<MobBrain>().GetHit();
@@ -36,7 +36,7 @@ public class MobHealth : MonoBehaviour
 		}
 		
 		if (enemyStatBar != null) {
-			enemyStatBar.GetComponent<EnemyStatBar>().HitEnemy(mobMaxHealth,mobHealth);
+			enemyStatBar.HitEnemy(mobMaxHealth,mobHealth);
 		}
 	}
 	

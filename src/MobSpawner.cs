@@ -82,8 +82,7 @@ public class MobSpawner : MonoBehaviour
 
 		// The prefab is loaded from Resources as "Prefabs/SpawnableMobs/Spawnable_" plus a
 		// randomly chosen name.
-		GameObject _mobToSpawn = (GameObject)Instantiate (Resources.Load ("Prefabs/SpawnableMobs/Spawnable_" + MobsToSpawnName [Random.Range (0, MobsToSpawnName.Length)], typeof(GameObject)), myTransform.position, Quaternion.identity);
-		currentSpawnedMob = _mobToSpawn;
+		currentSpawnedMob = (GameObject)Instantiate (Resources.Load ("Prefabs/SpawnableMobs/Spawnable_" + MobsToSpawnName [Random.Range (0, MobsToSpawnName.Length)], typeof(GameObject)), myTransform.position, Quaternion.identity);
 		currentSpawnedMob.transform.eulerAngles = new Vector3 (0, Random.Range (1, 360), 0);
 		currentSpawnedMob.transform.parent = myTransform;
 		MobLoot _mobLoot = currentSpawnedMob.GetComponent<MobLoot> ();

@@ -57,8 +57,7 @@ public class OrbitCamera : MonoBehaviour {
 	//scales mouse sensitivity
 	public void SetSensitivity(float sensitivityPercent){
 		// Maps 0..1 to 10..100. Example: 0.5 gives 10 + 0.9 * 50 = 55.
-		float tempsens = 10.0f+ (.9f*(sensitivityPercent*100));
-		MOUSE_SENSITIVITY = tempsens;
+		MOUSE_SENSITIVITY = 10.0f+ (.9f*(sensitivityPercent*100));
 	}
 	
 	//scales distance

@@ -134,10 +134,9 @@ public class Player : MonoBehaviour {
 				radResistActive = true;
 				RadiationActiveObject.SetActive(true);
 			}
-			float tempFloat = isResistantToRadiationTime-Time.time;
-			int tempInt = (int)tempFloat;
+			int secondsLeft = (int)(isResistantToRadiationTime-Time.time);
 			// Remaining seconds are truncated, so 12.9 s shows as "12 seconds".
-			RadResistText.GetComponent<GUIText>().text = tempInt.ToString()+" seconds";
+			RadResistText.GetComponent<GUIText>().text = secondsLeft.ToString()+" seconds";
 		}else if(radResistActive){
 			RadResistText.GetComponent<GUIText>().text = "0 seconds";
 			radResistActive = false;
@@ -187,7 +186,7 @@ public class Player : MonoBehaviour {
 					SetTemperatureColdStatus(true);
 					return;
 				}
-				float currentTime = (float) GameObject.Find("Sky Dome").GetComponent<TOD_Sky>().Cycle.Hour;
+				float currentTime = GameObject.Find("Sky Dome").GetComponent<TOD_Sky>().Cycle.Hour;
 				// Hours strictly between 7 and 19 count as day, which is warm.
 				if( currentTime > 7 && currentTime < 19 ){
 					SetTemperatureColdStatus(false);
@@ -198,7 +197,7 @@ public class Player : MonoBehaviour {
 			
 		}else if(!IsInColdArea && nextCheckColdTime < Time.time && GameObject.Find("Sky Dome") != null){
 			// Player is in the sunny bit!
-			float currentTime = (float) GameObject.Find("Sky Dome").GetComponent<TOD_Sky>().Cycle.Hour;
+			float currentTime = GameObject.Find("Sky Dome").GetComponent<TOD_Sky>().Cycle.Hour;
 			// Outside a cold area, night sets cold. Daytime leaves the status as it is, and
 			// nextCheckColdTime is not advanced in this branch.
 			if( currentTime > 7 && currentTime < 19 ){

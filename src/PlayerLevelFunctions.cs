@@ -7,17 +7,14 @@ public class PlayerLevelFunctions : MonoBehaviour {
 	/// renaming one orphans its saved progress.
 	/// </summary>
 	public static string[] GetPlayerLevelNames () {
-		string[] skillNames = {"Health", "Stamina", "Crafting", "Lumbering", "Mining", "Smelting", "Smithing", "Hunting", "Cooking", "Brewing"};
-		return skillNames;
+		return new string[] {"Health", "Stamina", "Crafting", "Lumbering", "Mining", "Smelting", "Smithing", "Hunting", "Cooking", "Brewing"};
 	}
 	
 	public static int GetPlayerLevel (string skill) {
-		int level = GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Level");
-		return level;
+		return GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Level");
 	}
 	public static int GetPlayerExperience (string skill) {
-		int exp = GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Exp");
-		return exp;
+		return GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Exp");
 	}
 
 	public static int AddPlayerLevel (string skill, int amount) {
