@@ -321,7 +321,7 @@ public class UIFunctions : MonoBehaviour {
 
 		// The overheat bar shows only the part above 100; at 100 or below it is empty.
 		if(temperatureLevel > MaxtemperatureLevel){
-			float overheatTemperature = ((float)temperatureLevel - 100f)/MaxtemperatureLevel;
+			float overheatTemperature = ((float)temperatureLevel - MaxtemperatureLevel)/MaxtemperatureLevel;
 			Transform temperatureOverheatProgressBar = GameObject.Find("ProgressBarPlayerStatOverheat").transform;
 			temperatureOverheatProgressBar.transform.localScale = new Vector3(overheatTemperature*ProgressBarFullLength , 0.03755573f,0.01508291f);
 		}
