@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Xml.Serialization;
 
 //This class does all kinds of things for the UI, 
 //such as adjusting progress bars, updating the inventory etc.
