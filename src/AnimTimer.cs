@@ -5,9 +5,6 @@ using UnityEngine;
 // the t (transition) parameter
 // -----------------------------------------------------------------------
 public struct AnimTimer {
-    /// <summary>
-    /// Because this is a struct, calling Update on a copy does not advance the stored timer.
-    /// </summary>
     bool enabled;   // enabled (or disabled) - prevent 'start' from being procesed if disabled
     bool running;  // started (or stopped) - allow to be updated if started
     float elapsed;  // elapsed accumated sec.
@@ -49,8 +46,6 @@ public struct AnimTimer {
         ntPrev = nt;
         if(running) {
             elapsed += dt;
-            // With duration 2 and dt 0.5, nt goes 0.25, 0.5, 0.75, 1. It stays running until
-            // elapsed passes 2 on the next update.
             if(elapsed > duration) {
                 nt=1.0f;        // clip so we don't overshoot
                 running = false;

@@ -30,7 +30,6 @@ public class BoatDrive : MonoBehaviour {
 		rigid = GetComponent<Rigidbody>();
 	}
 	void GetStatus(GUIText status) {
-		// Multiplying by 3.6 turns m/s into km/h, so 5 m/s shows "v=18.0 km/h".
 		status.text = "v=" + (GetComponent<Rigidbody>().velocity.magnitude * 3.6).ToString("f1") + " km/h";
 	}
 	void GetControlString(GUIText info) {
@@ -119,8 +118,6 @@ public class BoatDrive : MonoBehaviour {
 		if(isRowing && lastRowTime + RowSoundTime < Time.time)
 		{
 			
-			// Range(0,100) on ints gives 0 to 99, so each clip has a 50 in 100 chance. At most one
-			// stroke plays per RowSoundTime seconds.
 			AudioClip snd;
 			if(UnityEngine.Random.Range(0,100) < 50)
 				snd = SwimStroke1;
@@ -140,8 +137,7 @@ public class BoatDrive : MonoBehaviour {
 		
 		float distanceAboveWater = transform.position.y - waterHeight;
 		// The result is 0 when the centre sits size.y/2 above the level and 1 when it sits
-		// size.y/2 below. With size.y 3 at the level it is (0+1.5)/3 = 0.5. With volume 9000 and
-		// gravity -9.81 that lifts with 44145 N.
+		// size.y/2 below.
 		float immersionDepth = Mathf.Clamp01((-distanceAboveWater+0.5f*size.y)/size.y);
 		
 		
@@ -182,8 +178,6 @@ public class BoatDrive : MonoBehaviour {
 			float sternangle = steer * propellerTurningAngle * Mathf.Deg2Rad;
 			
 			Vector3 propDir;
-			// With steer 1 and a 20 degree angle, thrust is 0.94 forward and 0.34 to the left at
-			// the stern, which swings the bow right.
 			propDir = transform.forward*Mathf.Cos(sternangle) - transform.right*Mathf.Sin(sternangle);
 			
 			// Apply the propulsion force
@@ -205,10 +199,10 @@ public class BoatDrive : MonoBehaviour {
 		Vector3 bouyancyAtFront =  new Vector3(transform.position.x,waterHeight-heightInWater,transform.position.z);
 		
 		// This drag grows with speed squared. It is scaled from 1 when dry up to waterDragFactor
-		// when fully immersed; with factor 8 and immersion 0.5 the scale is 4.5.
+		// when fully immersed.
 		GetComponent<Rigidbody>().AddForceAtPosition(transform.TransformDirection(localDragCoef)*GetComponent<Rigidbody>().velocity.magnitude*(1 + immersionDepth*(waterSurface.GetComponent<FloatableWater>().waterDragFactor-1)), bouyancyAtFront);
 		
-		// A fixed linear drag at the centre of mass, applied even when the boat is out of water.
+		// A fixed linear drag at the centre of mass, whatever the immersion.
 		GetComponent<Rigidbody>().AddForce(transform.TransformDirection(localDragCoef)*500);
 		
 		// calculate rudder
@@ -218,7 +212,6 @@ public class BoatDrive : MonoBehaviour {
 		// drops the sign, so reversing turns the same way as going forward.
 		GetComponent<Rigidbody>().AddTorque(transform.up * forwardSpeed*forwardSpeed * rudder * steer);
 
-		// rpmPitch eases toward the absolute throttle at 0.4 per second.
 		rpmPitch = Mathf.Lerp(rpmPitch, Mathf.Abs(throttle), Time.deltaTime * 0.4f);
 		
 		// reset the water height each frame

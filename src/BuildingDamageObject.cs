@@ -1,9 +1,6 @@
 // Attach this script as a parent object of the meshes that make up your building. Combine mesh optimization should be disabled.
 using UnityEngine;
 
-/// <summary>
-/// Five hits of 20 destroy the building. After 20 s with no hit, it returns to full health.
-/// </summary>
 public class BuildingDamageObject : MonoBehaviour {
     
     private float buildingHealth = 100.0f;
@@ -32,7 +29,6 @@ public class BuildingDamageObject : MonoBehaviour {
         buildingHealth -= 20;
         //Time for next damage opportunity. 20 seconds.
         nextHealTime = Time.time + 20;
-        // After five hits health is exactly 0, so the check below 1 catches it.
         if (buildingHealth < 1)
         {           
             // Only deployed objects with DeploySaving give two logs and drop their saved record.

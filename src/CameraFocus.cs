@@ -17,7 +17,6 @@ public class CameraFocus : MonoBehaviour {
 
     void Update() {
         Vector3 targetPosition = CameraFocusPos.position + offset;
-        // velocity is kept between frames because SmoothDamp carries it through the ref argument.
         myTransform.position = Vector3.SmoothDamp(myTransform.position, targetPosition, ref velocity, smoothTime);
     }
 }

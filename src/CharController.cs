@@ -98,7 +98,6 @@ public class CharController : MonoBehaviour {
         DoAnimations();
 
         if (gameObject.tag == "Player") {
-            // Only the object tagged Player turns to the camera's yaw.
             SnapRotationToCam();
         }
     }
@@ -208,8 +207,7 @@ public class CharController : MonoBehaviour {
             axisHoriz = horizInput;
             axisVert = vertInput;
 
-            // Only the dominant axis is kept, so movement is never diagonal. Ties go to vertical:
-            // (0.6, 0.8) becomes (0, 0.8), and (0.5, 0.5) becomes (0, 0.5).
+            // Only the dominant axis is kept, so movement is never diagonal. Ties go to vertical.
             if (axisVert != 0f || axisHoriz != 0f) {
                 if (Mathf.Abs(axisHoriz) > Mathf.Abs(axisVert)) {
                     axisVert = 0f;
@@ -267,7 +265,6 @@ public class CharController : MonoBehaviour {
     }
 
     public void DoJump() {
-        // lastJumpStartTime allows a jump request at most once every 2 seconds.
         if (Time.time > lastJumpStartTime) {
             if (IsPlayerInput && !isJumping && !IsSwimming) {
 
@@ -286,8 +283,6 @@ public class CharController : MonoBehaviour {
 		// velocity stays fixed.
 		if (controller.isGrounded || myTransform.position.y == 254.58f) {
 
-            // When the boost time passes, speeds are set to 4 walking and 6 running, whatever they
-            // were before.
             if (TimeToFinishFastMovement != 0.0f && IsPlayerInput) {
                 if (TimeToFinishFastMovement < Time.time) {
                     WalkForwardSpeed = 4.0f;
@@ -314,8 +309,6 @@ public class CharController : MonoBehaviour {
 				moveDirection *= runSpeedTouse;
 
                 if (IsPlayerInput) {
-                    // Running out of stamina while moving forward drops the player back to
-                    // walking.
                     if (PlayerFunctions.GetPlayerStamina() < 1 && isRunning) {
                         //IF RUNNING OUT OF STAMINA, SWITCH BACK TO NORMAL WALKING
                         GameObject.Find("_PlayerManager").GetComponent<Player>().SetDeductingStam(false);
@@ -358,8 +351,6 @@ public class CharController : MonoBehaviour {
                     timeStartedMoving = Time.time;
                 }
                 else {
-                    // Every 3 seconds of continuous movement grants 2 Stamina experience, then the
-                    // timer restarts.
                     if (Time.time - timeStartedMoving > 3f) {
                         PlayerLevelFunctions.AddPlayerExperience("Stamina", 2);
 
@@ -374,8 +365,7 @@ public class CharController : MonoBehaviour {
 			if (isJumping || isFalling){
                 if (isFalling) {
                    
-                    // Fall damage applies only beyond 7 units. The cast binds before the multiply:
-                    // a 9.6 drop gives (int)9.6 = 9, then 9 * 3 = 27.
+                    // Fall damage applies only beyond 7 units; the cast truncates the drop before the multiply.
                     float diff = startFallingHeight - myTransform.position.y;
                    
                     SoundManager.Instance.PlaySound(ThudSound, GameMemory.GetFloat("", "SFXVolume"));
@@ -407,7 +397,6 @@ public class CharController : MonoBehaviour {
                 }
             }
 			else if (startJumping && lastJumpTime < Time.time){
-                // Another jump is blocked for 2 seconds.
                 lastJumpTime = Time.time + 2.0f;
 				startJumping = false;
 				isJumping = true;

@@ -50,9 +50,6 @@ public class CharacterControllerScript : MonoBehaviour{
 	            // Get the length of the directon vector and then normalize it
 	            // Dividing by the length is cheaper than normalizing when we already have the length anyway
 	            float directionLength = directionVector.magnitude;
-	            // Worked example: raw input (0.6, 0, 0.8) has length 1, so after squaring it stays
-	            // (0.6, 0, 0.8). Half-tilted input (0.3, 0, 0.4) has length 0.5, which becomes
-	            // 0.25, giving (0.15, 0, 0.2).
 	            directionVector = directionVector / directionLength;
 	            
 	            // Make sure the length is no bigger than 1

@@ -51,7 +51,6 @@ public class DeploySaving : MonoBehaviour {
 		}
 		
 		int activeBoatID = GameMemory.GetInt(CurrentGame.instance.CURRENT_GAME_ID, "ActiveBoatID");
-		// The boat whose id matches ActiveBoatID is renamed "READY_BOAT".
 		if(activeBoatID == _id){
 			transform.name = "READY_BOAT";
 		}
@@ -96,7 +95,7 @@ public class DeploySaving : MonoBehaviour {
 	
 	/// <summary>
 	/// Reuses the lowest empty slot. If none is empty, the loop ends at max+1 and the count grows
-	/// by one. Example: count 3, all full, returns 4 and the count becomes 4.
+	/// by one.
 	/// </summary>
 	private int GetNextAvailableID(){
 		string curGameID = string.Empty;

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class FloatableWater : MonoBehaviour
 { 
-    /// <summary>
-    /// waveFreq1 defaults to 0, so sin stays 0 and the first wave term adds nothing.
-    /// </summary>
     public float waveFreq1; 
     public float waveXMotion1 = 0.08f; 
     public float waveYMotion1 = 0.015f;

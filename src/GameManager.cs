@@ -27,8 +27,6 @@ public class GameManager : MonoBehaviour
         }
         else
         {
-            // A fresh game starts at level 1, with 1 experience and needing 100, written back
-            // immediately.
             PlayerLevel = 1;
             GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, "PlayerLevel", PlayerLevel);
         }

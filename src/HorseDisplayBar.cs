@@ -18,8 +18,6 @@ public class HorseDisplayBar : MonoBehaviour {
 	public void UpdateDisplay(int value){
 		TextObject.GetComponent<GUIText>().text = value.ToString() + "%";
 		
-		// Integer percent to a fraction, e.g. 45 gives 0.45, so the x scale is 0.45 * 0.0491675.
-		// Values over 100 overshoot the full size.
 		float scale = value / 100.0f;
 				
 		PivotBarObject.transform.localScale= new Vector3(scale * healthbarFullSize, PivotBarObject.transform.localScale.y, PivotBarObject.transform.localScale.z);

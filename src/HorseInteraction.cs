@@ -54,7 +54,6 @@ public class HorseInteraction : MonoBehaviour {
             }
             else
             {
-                // Example: 90 tameness plus a 25 item gives 115, clamped to 100.
                 int finalFeedAmount = myHorseController.TamingValue + InventoryItemFunctions.GetSelectedConstantInventoryItem().HungerHealAmount;
                 if(finalFeedAmount > 100)
                     finalFeedAmount = 100;

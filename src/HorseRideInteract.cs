@@ -38,8 +38,6 @@ public class HorseRideInteract : MonoBehaviour
 
             GameObject.Find("HorseTamingProgress").GetComponent<HorseDisplayBar>().ShowDisplay(GetComponent<HorseStatController>().TamingValue);
 
-            // Renamed while ridden, presumably so other code can find the mounted horse; restored
-            // to "Horse" on dismount.
             transform.name = "ACTIVE_HORSE";
         }
     }
@@ -71,7 +69,7 @@ public class HorseRideInteract : MonoBehaviour
                 GameObject.Find("_PlayerManager").GetComponent<Player>().FemaleCharacterObject.transform.position = playerPos;
             }
 
-            // A null target presumably returns the camera to its default follow.
+            // A null target makes the camera look for the Player-tagged object again.
             Camera.main.GetComponent<OrbitCamera>().SetTarget(null);
 
             GameObject.Find("HorseTamingProgress").GetComponent<HorseDisplayBar>().HideDisplay();

@@ -6,8 +6,6 @@ public class ImpactEffectDeath : MonoBehaviour
 
     private void Awake()
     {
-        // Deadline is fixed once at creation, so the effect always lives about two seconds
-        // regardless of frame rate.
         timeToDie = Time.time + 2f;
     }
 

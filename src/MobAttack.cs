@@ -45,8 +45,7 @@ public class MobAttack : MonoBehaviour {
 			}
 
 
-			// ArmorBonus acts as a percent block chance, since Range(0,100) gives 0 to 99. A bonus
-			// of 30 blocks on rolls 0 to 30, which is 31%.
+			// ArmorBonus acts as a percent block chance, since Range(0,100) gives 0 to 99.
 			if(Random.Range(0,100) > GameObject.Find("_PlayerManager").GetComponent<Player>().ArmorBonus){
 				if( PlayerFunctions.HitPlayer(hitAmount) < 1){
 					return true; //player is dead, start death on this mob

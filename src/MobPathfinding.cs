@@ -15,8 +15,6 @@ public class MobPathfinding : MonoBehaviour
 	void Update ()
 	{	
 
-		// Three rays are cast: straight ahead and slightly to the left and right (offset 0.25 in
-		// local x), each reaching 2.25.
 		Vector3 _rayDirection = transform.TransformDirection (Vector3.forward);
 		Vector3 _rayDirection_Left = transform.TransformDirection (Vector3.forward + new Vector3 (-0.25f, 0, 0));
 		Vector3 _rayDirection_Right = transform.TransformDirection (Vector3.forward + new Vector3 (0.25f, 0, 0));

@@ -43,8 +43,6 @@ public class MobSpawner : MonoBehaviour
 			
 			if (nextSpawnCheckTime < Time.time) {
 				
-				// Spawning is checked every 20 seconds, and only when the player is within 350
-				// units.
 				if (Vector3.Distance (playerTransform.position, myTransform.position) < 350.0f) {
 					SpawnMob ();
 				}
@@ -80,8 +78,6 @@ public class MobSpawner : MonoBehaviour
 			myTransform = transform;
 		}
 
-		// The prefab is loaded from Resources as "Prefabs/SpawnableMobs/Spawnable_" plus a
-		// randomly chosen name.
 		currentSpawnedMob = (GameObject)Instantiate (Resources.Load ("Prefabs/SpawnableMobs/Spawnable_" + MobsToSpawnName [Random.Range (0, MobsToSpawnName.Length)], typeof(GameObject)), myTransform.position, Quaternion.identity);
 		currentSpawnedMob.transform.eulerAngles = new Vector3 (0, Random.Range (1, 360), 0);
 		currentSpawnedMob.transform.parent = myTransform;
@@ -92,9 +88,7 @@ public class MobSpawner : MonoBehaviour
 			if (DropRandomLoot) {
 				
 				string[] stringSplit = _loot.Split(";"[0]);
-				// Random loot entries read "item;amount;dropPercent". A drop rate of 30 means the
-				// entry is added when a roll from 0 to 99 comes out below 30, and such loot can be
-				// taken with any tool.
+				// Random loot entries read "item;amount;dropPercent"; such loot can be taken with any tool.
 				int _dropRate = int.Parse(stringSplit[2]);
 				string randomItemAndAmount = stringSplit[0] + ";" + stringSplit[1] + ";ANY";
 				

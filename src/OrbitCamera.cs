@@ -56,7 +56,6 @@ public class OrbitCamera : MonoBehaviour {
 	
 	//scales mouse sensitivity
 	public void SetSensitivity(float sensitivityPercent){
-		// Maps 0..1 to 10..100. Example: 0.5 gives 10 + 0.9 * 50 = 55.
 		MOUSE_SENSITIVITY = 10.0f+ (.9f*(sensitivityPercent*100));
 	}
 	
@@ -131,8 +130,6 @@ public class OrbitCamera : MonoBehaviour {
 			_pitch = Mathf.SmoothDamp(_pitch, _pitchObjective, ref _pitchProgress, ROTATE_DAMP_TIME);
 			_yaw = Mathf.SmoothDamp(_yaw, _yawObjective, ref _yawProgress, ROTATE_DAMP_TIME);
 
-			// Distance grows with pitch. With DEFAULT_DISTANCE 3: pitch 80 gives 3.88, pitch -40
-			// gives 2.56.
 			float tempDist = DEFAULT_DISTANCE + (_pitch*0.011f);
 			transform.rotation = Quaternion.Euler(_pitch, _yaw, 0.0f);
 			// The camera is placed at full distance first, because CalculateDistance builds its

@@ -135,7 +135,6 @@ public class Player : MonoBehaviour {
 				RadiationActiveObject.SetActive(true);
 			}
 			int secondsLeft = (int)(isResistantToRadiationTime-Time.time);
-			// Remaining seconds are truncated, so 12.9 s shows as "12 seconds".
 			RadResistText.GetComponent<GUIText>().text = secondsLeft.ToString()+" seconds";
 		}else if(radResistActive){
 			RadResistText.GetComponent<GUIText>().text = "0 seconds";
@@ -288,8 +287,7 @@ public class Player : MonoBehaviour {
 		
 		if(Time.time > nextAddStaminaTime && !isRunning){
 			
-			// Regen is 5 plus half the Stamina level using integer division. At level 7 that is 5
-			// + 3 = 8, doubled to 16 when resting still.
+			// Regen is 5 plus half the Stamina level using integer division, doubled when resting still.
 			int addAmount = 5 + PlayerLevelFunctions.GetPlayerLevel("Stamina")/2;
 			int resultant = addAmount;
 			if( isRestingStill ){

@@ -21,8 +21,7 @@ public class PlayerFunctions : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Negative amt is damage, positive is healing; the result is clamped to 0..100, e.g. 30 +
-	/// (-45) gives 0 and 90 + 25 gives 100.
+	/// Negative amt is damage, positive is healing; the result is clamped to 0..100.
 	/// </summary>
 	public static int AddPlayerHealth (int amt) {
 		int newAmt = (GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, "PlayerHealthAmount")) + amt;
@@ -241,8 +240,6 @@ public class PlayerFunctions : MonoBehaviour {
 
 		// Any death callback from this call runs before the gear wear and UI refresh below.
 		int newAmt = AddPlayerHealth (_dmg);
-		// Gear wears at twice the health change, e.g. _dmg = -10 takes 20 from each degradable
-		// equipped item.
 		DamageWornItems (_dmg * 2);
 		
 		UIFunctions.UpdatePlayerProgressBars ();

@@ -65,7 +65,7 @@ public class PlayerLevelFunctions : MonoBehaviour {
 
 	/// <summary>
 	/// The sum runs over levels below the target. lvl / 7 is integer division, so the factor
-	/// doubles every 7 levels, e.g. level 2 gives floor((1 + 300) / 4) * 1.2 = 90.
+	/// doubles every 7 levels.
 	/// </summary>
 	public static int GetExperienceAtLevel (int level) {
 		float total = 0;

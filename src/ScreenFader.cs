@@ -34,7 +34,6 @@ public class ScreenFader : MonoBehaviour {
 	
 	public void StartFadingClear () {
        texture.color = Color.black;
-        // Clearing runs ten times faster than blackening (2.0 against 0.2).
         fadeSpeed = 2.0f;
         fadingClear = true;
         fadingBlack = false;

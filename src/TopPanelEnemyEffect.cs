@@ -30,8 +30,6 @@ public class TopPanelEnemyEffect : MonoBehaviour {
 		
 		cachedTransform = transform;
 		
-		// Passing the opposite of isVisible makes the state differ, so the flag flips, sliding
-		// starts and "ToggleVisiblex" is broadcast once at startup.
 		ToggleVisible(!isVisible); // opposite state, so that ToggleVisible runs and sends its message
 	}
 	
@@ -56,8 +54,7 @@ public class TopPanelEnemyEffect : MonoBehaviour {
 				cachedTransform.Translate(vec * SlideSpeed * Time.deltaTime);
 			}
 			
-			// For Down, VisibleY is the lower stop and HiddenY the upper, e.g. 0.02 and -0.32 as
-			// defaults, so the defaults suit Up rather than Down.
+			// For Down, VisibleY is the lower stop and HiddenY the upper.
 			if(dir == Direction.Down){
 				Vector3 _pos = cachedTransform.position;
 				if(useLocalPos) _pos = cachedTransform.localPosition;
@@ -81,8 +78,7 @@ public class TopPanelEnemyEffect : MonoBehaviour {
 				Vector3 _pos = cachedTransform.position;
 				if(useLocalPos) _pos = cachedTransform.localPosition;
 				
-				// For Up, VisibleY is the upper stop and HiddenY the lower; with defaults a panel
-				// slides between -0.32 and 0.02.
+				// For Up, VisibleY is the upper stop and HiddenY the lower.
 				if(_pos.y > VisibleY) {
 					if(useLocalPos) cachedTransform.localPosition = new Vector3(cachedTransform.localPosition.x, VisibleY, cachedTransform.localPosition.z);
 					else cachedTransform.position = new Vector3(cachedTransform.position.x, VisibleY, cachedTransform.position.z);

@@ -4,8 +4,7 @@ using UnityEngine;
 //such as adjusting progress bars, updating the inventory etc.
 public class UIFunctions : MonoBehaviour {
 	/// <summary>
-	/// Width of a bar at 100%. Every bar sets its X scale to fraction times this, so 0.5 gives
-	/// 0.00506555; Y and Z stay at the fixed values used everywhere in this class.
+	/// Width of a bar at 100%. Every bar sets its X scale to fraction times this.
 	/// </summary>
 	private static float ProgressBarFullLength = .0101311f;
 
@@ -98,8 +97,8 @@ public class UIFunctions : MonoBehaviour {
 	/// <summary>
 	/// Sets the main and secondary action buttons. A collider target takes priority over the held
 	/// item; with no target and no item, the buttons depend on what the collider finds. The child
-	/// object is renamed with an _Interact suffix or an empty one, and those names are presumably
-	/// read elsewhere to pick the action, so keep them in step with the texture and label.
+	/// object is renamed with an _Interact suffix or an empty one, which ControlPanelActionButton
+	/// reads to pick the action, so keep them in step with the texture and label.
 	/// </summary>
 	public static void DoActionButtonDisplay(Inventory_Item _item)
 	{
@@ -109,7 +108,6 @@ public class UIFunctions : MonoBehaviour {
 		}
 		GameObject MainButton = GameObject.Find ("MainActionButton");
 		GameObject SecondaryButton = GameObject.Find ("SecondaryActionButton");
-		// All textures are loaded on every call, even though each branch uses at most two.
 		Texture2D FistButtonTexture = (Texture2D)Resources.Load("Images/GUI/FistActionIcon", typeof(Texture2D));
 		Texture2D KickButtonTexture = (Texture2D)Resources.Load("Images/GUI/KickActionIcon", typeof(Texture2D));
 		Texture2D InteractButtonTexture = (Texture2D)Resources.Load("Images/GUI/InteractActionIcon", typeof(Texture2D));
@@ -195,7 +193,6 @@ public class UIFunctions : MonoBehaviour {
 			else if(CollidingObject!=null){
 				ItemName = CollidingObject.GetComponent<InworldItem>().ItemName;
 			}
-			// What getItemClass returns for an empty name decides whether the next line throws.
 			Inventory_Item _itemTarget = InventoryItemList.getItemClass(ItemName);
 			if(_itemTarget.isTakeable){
 				SecondaryButton.transform.GetChild(0).name = "SecondaryActionButtonImage_Interact";
@@ -274,10 +271,6 @@ public class UIFunctions : MonoBehaviour {
 		}
 	}
 
-	/// <summary>
-	/// If maxHealth is 0 the float division gives Infinity or NaN, and the bar scale follows. With
-	/// 30 of 120 the text reads "25%" and the scale is 0.25 times the full length.
-	/// </summary>
 	public static void UpdateEnemyProgressBars(int maxHealth, int currHealth){
 		float healthLevel = (float)currHealth/(float)maxHealth;
 		int healthPercent = (int)(healthLevel*100f);
@@ -372,9 +365,8 @@ public class UIFunctions : MonoBehaviour {
 				GameMemory.Set(CurrentGame.instance.CURRENT_GAME_ID, PlayerLevelFunctions.GetPlayerLevelNames()[i] + "Level", 1);
 			}
 			int curXP = PlayerLevelFunctions.GetPlayerExperience( PlayerLevelFunctions.GetPlayerLevelNames()[i] );
-			// The bar shows progress within the current level. If level 2 starts at 100 XP, level
-			// 3 at 250, and the player has 160, the fill is 60/150 = 0.4. Levels are read back
-			// from storage after the write above.
+			// The bar shows progress within the current level. Levels are read back from storage
+			// after the write above.
 			int curXPAfterSubtraction = curXP - PlayerLevelFunctions.GetExperienceAtLevel( PlayerLevelFunctions.GetPlayerLevel(PlayerLevelFunctions.GetPlayerLevelNames()[i]) );
 			int maxXPAfterSubtraction = PlayerLevelFunctions.GetExperienceAtLevel( PlayerLevelFunctions.GetPlayerLevel(PlayerLevelFunctions.GetPlayerLevelNames()[i])+1 ) - PlayerLevelFunctions.GetExperienceAtLevel( PlayerLevelFunctions.GetPlayerLevel(PlayerLevelFunctions.GetPlayerLevelNames()[i]) );
 			float xpFloat = (float)curXPAfterSubtraction/(float)maxXPAfterSubtraction;

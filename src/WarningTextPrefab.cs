@@ -12,8 +12,6 @@ public class WarningTextPrefab : MonoBehaviour {
 	
 	private void Update () {
 		if (startDying){
-			// Same timing as the status bar text, but only the text fades, with no background
-			// texture.
 			alpha = Mathf.Lerp(alpha, 0, 1.0f  * Time.deltaTime);
 			GetComponentInChildren<GUIText>().GetComponent<GUIText>().color = new Color (GetComponentInChildren<GUIText>().GetComponent<GUIText>().color.r, GetComponentInChildren<GUIText>().GetComponent<GUIText>().color.g, GetComponentInChildren<GUIText>().GetComponent<GUIText>().color.b, alpha);
 			if (alpha < 0.1){

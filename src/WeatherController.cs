@@ -50,8 +50,6 @@ public class WeatherController : MonoBehaviour
     {
         if (CurrentWeatherNormal)
         {
-            // Random.Range with ints excludes the maximum, so 0..99 gives exactly a
-            // PercentChanceToChangeWeather percent chance.
             if (Random.Range(0, 100) < PercentChanceToChangeWeather)
             {
                 // An empty island list makes this index throw.
@@ -67,7 +65,7 @@ public class WeatherController : MonoBehaviour
             }
         }
 
-        // Rescheduled whether or not the weather changed; 300 means one roll every five minutes.
+        // Rescheduled whether or not the weather changed.
         nextTimeCheckWeatherChange = Time.time + IntervalCheckWeatherTime;
     }
     

@@ -17,10 +17,6 @@ public class thirdPersonAnimator : MonoBehaviour {
 		}
 	}
 	
-	/// <summary>
-	/// Called once those floats are set. The Animator's controller blends the move direction from
-	/// them itself, so nothing more is worked out here.
-	/// </summary>
 	public void DetermineCurrentMoveDirection () {
 	}
 }

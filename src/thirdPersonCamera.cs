@@ -33,8 +33,7 @@ public class thirdPersonCamera : MonoBehaviour
             }
             angleY = Mathf.Clamp(angleY, yMinLimit, yMaxLimit);
 
-            // Spherical coordinates, with angleY in degrees measured from straight up. With angleX
-            // 0 and angleY 90, the offset is (3, 0, 0).
+            // Spherical coordinates, with angleY in degrees measured from straight up.
             float Xpos = radius * Mathf.Cos(angleX * Mathf.Deg2Rad) * Mathf.Sin(angleY * Mathf.Deg2Rad);
             float ZPos = radius * Mathf.Sin(angleX * Mathf.Deg2Rad) * Mathf.Sin(angleY * Mathf.Deg2Rad);
             float YPos = radius * Mathf.Cos(angleY * Mathf.Deg2Rad);
