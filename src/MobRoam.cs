@@ -133,15 +133,11 @@ public class MobRoam : MonoBehaviour
 			myTransform.LookAt (currentChasingTarget);
 			
 		} else if (isRoaming) {
-			// A pending turn is applied as a single frame of 360 degrees per second rotation, then
-			// cleared.
 			if (directionTurning != 0 && lastTurnTime + 3.0f < Time.time) {
 				myTransform.Rotate (new Vector3 (0, ((45.0f * directionTurning) * 8.0f) * Time.deltaTime, 0));				
 				directionTurning = 0;
 			} else {
 				int _rng = Random.Range (0, 100);
-				// Each frame has a 5% chance of starting a new turn once 3 seconds have passed
-				// since the last one.
 				if (_rng < 5 && lastTurnTime + 3.0f < Time.time) {
 					TurnLeftOrRight ();
 				}
