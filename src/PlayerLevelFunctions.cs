@@ -7,17 +7,14 @@ public class PlayerLevelFunctions : MonoBehaviour {
 	/// renaming one orphans its saved progress.
 	/// </summary>
 	public static string[] GetPlayerLevelNames () {
-		string[] skillNames = {"Health", "Stamina", "Crafting", "Lumbering", "Mining", "Smelting", "Smithing", "Hunting", "Cooking", "Brewing"};
-		return skillNames;
+		return new string[] {"Health", "Stamina", "Crafting", "Lumbering", "Mining", "Smelting", "Smithing", "Hunting", "Cooking", "Brewing"};
 	}
 	
 	public static int GetPlayerLevel (string skill) {
-		int level = GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Level");
-		return level;
+		return GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Level");
 	}
 	public static int GetPlayerExperience (string skill) {
-		int exp = GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Exp");
-		return exp;
+		return GameMemory.GetInt (CurrentGame.instance.CURRENT_GAME_ID, skill + "Exp");
 	}
 
 	public static int AddPlayerLevel (string skill, int amount) {
@@ -68,7 +65,7 @@ public class PlayerLevelFunctions : MonoBehaviour {
 
 	/// <summary>
 	/// The sum runs over levels below the target. lvl / 7 is integer division, so the factor
-	/// doubles every 7 levels, e.g. level 2 gives floor((1 + 300) / 4) * 1.2 = 90.
+	/// doubles every 7 levels.
 	/// </summary>
 	public static int GetExperienceAtLevel (int level) {
 		float total = 0;
